@@ -1,0 +1,64 @@
+using System.Net;
+using System.Net.Sockets;
+
+namespace EditLorlarix
+{
+    public class ClientSocket
+    {
+        private Socket clientSocket;
+
+        /// <summary>
+        /// 数据传输，不返回数据
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="ServerIP"></param>
+        public void Start(string data,string ServerIP)//开启客户端连接服务器并进行相应操作
+        {
+            //设置服务IP，设置TCP端口123
+            IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
+            //定义一个套接字用于通信
+            clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            clientSocket.Connect(serverIP);//连接到服务器
+
+            string userMessage;
+            byte[] Message = new byte[512];
+            byte[] ReturnMessage = new byte[512];
+
+            userMessage = data;//读取格式化用户信息
+            Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+
+            //向服务器发送信息
+            clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
+
+            //关闭对象
+            clientSocket.Close();//关闭客户端连接
+        }        
+
+        public byte[] Start1(string data,string ServerIP)
+        {
+            //设置服务IP，设置TCP端口123
+            IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
+            //定义一个套接字用于通信
+            clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            clientSocket.Connect(serverIP);//连接到服务器
+
+            string userMessage;
+            byte[] Message = new byte[512];
+            byte[] ReturnMessage = new byte[512];
+
+            userMessage = data;//读取格式化用户信息
+            Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+
+            //向服务器发送信息
+            clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
+            //服务器处理数据
+            clientSocket.Receive(ReturnMessage, ReturnMessage.Length, SocketFlags.None);//服务器向客户端发送缓存信息
+
+            //关闭对象
+            clientSocket.Close();//关闭客户端连接
+
+            return ReturnMessage;
+        }
+
+    }
+}
