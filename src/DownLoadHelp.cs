@@ -5,11 +5,6 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using EditLorlarix.UseObject;
-using EditLorlarix.WinformControl;
-using EditLorlarix.Assistants.HDL_Lorlarix;
-using Navigation;
-using EditLorlarix.Assistants;
 
 namespace EditLorlarix
 {

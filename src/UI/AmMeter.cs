@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using EditLorlarix.AmmeterClass;
 
-using RALDAVO;
 
 namespace EditLorlarix.UI
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using EditLorlarix.General;
-using EditLorlarix.DAL;
 
 namespace EditLorlarix.UI
 {

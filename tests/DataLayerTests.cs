@@ -1,0 +1,71 @@
+using Xunit;
+
+namespace EditLorlarix.Tests
+{
+    /// <summary>
+    /// The rules of clsDataConnect, over the Jet stand-in, that every job rests on.
+    /// </summary>
+    public class DataLayerTests
+    {
+        [Fact]
+        public void GetIdentityGivesTheNewRowsIdAndIntegersComeBackAsInt32()
+        {
+            TestProject.Create();
+            Assert.Equal(1, clsDataConnect.getIdentity("insert into sZone(zoneName,backimage) values('Hall','')", "sZone"));
+            Assert.Equal(2, clsDataConnect.getIdentity("insert into sZone(zoneName,backimage) values('Bath','')", "sZone"));
+            // A failing statement rolls back and gives -1.
+            Assert.Equal(-1, clsDataConnect.getIdentity("insert into noSuchTable(a) values(1)", "noSuchTable"));
+            object[][] rows = clsDataConnect.getData("select ID,zoneName from sZone order by ID");
+            Assert.Equal(2, rows.Length);
+            Assert.IsType<int>(rows[1][0]);
+            Assert.Equal("Bath", rows[1][1]);
+        }
+
+        [Fact]
+        public void NoRowsAndFailingQueriesGiveNull()
+        {
+            TestProject.Create();
+            Assert.Null(clsDataConnect.getData("select * from sZone"));
+            Assert.Null(clsDataConnect.getData("select * from noSuchTable"));
+            Assert.False(clsDataConnect.ExceSql("insert into noSuchTable(a) values(1)"));
+        }
+
+        [Fact]
+        public void FieldAndTableChecksAnswerFromTheDatabase()
+        {
+            TestProject.Create();
+            Assert.True(clsDataConnect.fieldExitsOrNot("yuyinName", "sZoneID"));
+            Assert.True(clsDataConnect.fieldExitsOrNot("YUYINNAME", "szoneid"));
+            Assert.False(clsDataConnect.fieldExitsOrNot("yuyinName", "noSuchColumn"));
+            Assert.False(clsDataConnect.fieldExitsOrNot("noSuchTable", "sZoneID"));
+            Assert.True(clsDataConnect.tableExitsOrNot("sZone"));
+            Assert.False(clsDataConnect.tableExitsOrNot("noSuchTable"));
+        }
+
+        [Fact]
+        public void CreateEmptyTableKeepsTheVoiceTablesAndTheirRows()
+        {
+            TestProject.Create();
+            Assert.True(clsDataConnect.ExceSql("insert into yuyinName(yuyinName,sZoneID) values('lights on',3)"));
+            ControlTableObject.createEmptyTable();
+            object[][] rows = clsDataConnect.getData("select yuyinName,sZoneID from yuyinName");
+            Assert.Single(rows);
+            Assert.Equal(3, rows[0][1]);
+        }
+
+        [Fact]
+        public void TheAccessSqlThatTheProgramSendsRuns()
+        {
+            TestProject.Create();
+            // A table name that starts with a digit, Access column types and "delete *".
+            Assert.True(clsDataConnect.ExceSql("create table 232fenqu3(ID AutoIncrement not null primary key,remark string,memos memo,num int not null default 0)"));
+            Assert.Equal(1, clsDataConnect.getIdentity("insert into 232fenqu3(remark,num) values('000000',7)", "232fenqu3"));
+            object[][] rows = clsDataConnect.getData("select * from 232fenqu3");
+            Assert.Equal("000000", rows[0][1]);
+            Assert.Equal(7, rows[0][3]);
+            Assert.True(clsDataConnect.ExceSql("update 232fenqu3 set num=8"));
+            Assert.True(clsDataConnect.ExceSql("delete * from 232fenqu3 where num=8"));
+            Assert.Null(clsDataConnect.getData("select * from 232fenqu3"));
+        }
+    }
+}
