@@ -84,6 +84,41 @@ namespace EditLorlarix
             }
         }
 
+        //导入备份的区域文件夹
+        private void importToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK)
+                importZoneFolder(folderBrowserDialog1.SelectedPath);
+        }
+
+        /// <summary>
+        /// Imports the tablet's exported configuration in folder into a new project database, then
+        /// opens the project chosen in ImportDoneForm, or reopens the one that was open before.
+        /// </summary>
+        internal void importZoneFolder(string folder)
+        {
+            ImportDataHelp.selectFolderPath_Import = folder;
+            ImportDataHelp.fromExeFolder_Or_ExportBackUpFolder = 0;
+            ImportDataHelp.countImportData_Number = 0;
+            ImportDataHelp.curImportProgress_number = 0;
+            if (!ImportDataHelp.isCorrectZoneFolder(folder))
+            {
+                MessageBox.Show("The folder holds no usable zone.txt: " + folder);
+                return;
+            }
+            using (ImportDataProgressForm progressForm = new ImportDataProgressForm())
+                progressForm.ShowDialog(this);
+            using (ImportDoneForm doneForm = new ImportDoneForm())
+                doneForm.ShowDialog(this);
+            // The import replaced the shared connection.
+            if (ImportDataHelp.openDataBase_Import_or_Before == 1)
+                openProjectDataBase(ControlAccessData.openProjectDataBasePath_Temp);
+            else if (ImportDataHelp.beforeDownloadDataBasePath_Import != null)
+                openProjectDataBase(ImportDataHelp.beforeDownloadDataBasePath_Import);
+            else
+                clsDataConnect.closeDataConnect();
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();

@@ -84,13 +84,12 @@ namespace EditLorlarix
                                 if (devArray != null && devArray.Length > 0 && devArray[0] != "") countImportData_Number = countImportData_Number + devArray.Length;
                             }
                         }
-                        //VoiceControl.txt--ActivateZoneanString .定义的房间语音控制
-                        string voicCustomerPath = Path.Combine(checkFolderPath, "VoiceControl.txt");
                         //RENVETOAccess.txt--门禁数据
                         string DoorLockDataPath = Path.Combine(checkFolderPath, "RENVETOAccess.txt");
                         //SecurityLockPWD.txt--安防密码设置
                         string securityPassWordPath = Path.Combine(checkFolderPath, "SecurityLockPWD.txt");
-                        if (File.Exists(voicCustomerPath) && (new FileInfo(voicCustomerPath).Length > 0)) countImportData_Number = countImportData_Number + rNum;
+                        //每个房间一格，processDataChangeBegin每处理完一个房间加一
+                        countImportData_Number = countImportData_Number + rNum;
                         if (File.Exists(DoorLockDataPath) && (new FileInfo(DoorLockDataPath).Length > 0)) countImportData_Number++;
                         if (File.Exists(securityPassWordPath) && (new FileInfo(securityPassWordPath).Length > 0)) countImportData_Number++;
                     }

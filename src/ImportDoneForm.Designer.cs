@@ -136,7 +136,6 @@ namespace EditLorlarix
             this.programNameHeader.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.programNameHeader.HeaderText = "项目名称";
             this.programNameHeader.Name = "programNameHeader";
-            this.programNameHeader.ReadOnly = true;
             this.programNameHeader.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.programNameHeader.Width = 250;
             // 

@@ -158,6 +158,9 @@ namespace EditLorlarix
         private void dataGridView26_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             dataGridView26.ReadOnly = true;
+            // Mono raises CellValidated before the edited name reaches the cell, so the target is
+            // worked out again from the committed name.
+            dataGridView26_CellValidated(sender, e);
             try
             {
                 if (dataGridView26.CurrentRow != null && dataGridView26.SelectedRows.Count == 1)//can edit like that
