@@ -1801,7 +1801,7 @@ namespace EditLorlarix
                 return "1";
         }
         /// <summary>
-        /// Reverse of Temperatrue_Mode. Only "1" to "4" have their own case. Every other string,
+        /// Reverse of Temperatrue_Mode. Only "1" to "5" have their own case. Every other string,
         /// "0" included, falls to the default and shows as Normal.
         /// </summary>
         public static string Get_Temperatrue_Mode(string str)
@@ -1816,6 +1816,8 @@ namespace EditLorlarix
                     return Languages.Night;
                 case "4":
                     return Languages.Away;
+                case "5":
+                    return Languages.Timer;
                 default:
                     return Languages.Normal;
             }
