@@ -84,6 +84,26 @@ namespace EditLorlarix
             }
         }
 
+        //下载多媒体影片列表到区域的语音命令
+        private void mediaVoiceListToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (DownLoadMediaForm form = mediaVoiceListForm())
+                if (form != null) form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The media voice list form for the selected zone; null, after a message, when no zone is selected.
+        /// </summary>
+        internal DownLoadMediaForm mediaVoiceListForm()
+        {
+            if (selectedZoneId < 0)
+            {
+                MessageBox.Show("Open a project and select a zone first.");
+                return null;
+            }
+            return new DownLoadMediaForm(selectedZoneId);
+        }
+
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
