@@ -89,6 +89,33 @@ namespace EditLorlarix
             Close();
         }
 
+        //检查更新
+        private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            checkForUpdates();
+        }
+
+        /// <summary>
+        /// Downloads the update server's XML from the xmlDownLoadURL setting; its completion handler
+        /// compares versions and MD5s and asks the user; on Yes AutoUpdateForm downloads the files.
+        /// </summary>
+        internal void checkForUpdates()
+        {
+            AutoUpdateProject.isDoneLoadXMLconfig = false;
+            AutoUpdateProject.isOpenAutoUpdateForm = false;
+            AutoUpdateProject.xmlDownLoadURL = ControlTableObject.getAppConfig("xmlDownLoadURL", AutoUpdateProject.xmlDownLoadURL);
+            AutoUpdateProject.downLoadXMLandSave(AutoUpdateProject.xmlDownLoadURL, AutoUpdateProject.xmlSaveFolderPath);
+            // The completion handler comes back on this thread and returns after the user's answer.
+            while (!AutoUpdateProject.isDoneLoadXMLconfig)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            if (AutoUpdateProject.isOpenAutoUpdateForm)
+                using (AutoUpdateForm form = new AutoUpdateForm())
+                    form.ShowDialog(this);
+        }
+
         private class ZoneItem
         {
             public readonly int Id;

@@ -8,7 +8,7 @@ namespace EditLorlarix.Tests
 {
     /// <summary>
     /// Answers the message boxes that a job shows while it runs: each one's text is recorded and
-    /// the box is closed with the given answer.
+    /// the box is closed with the given answer (OK where OK is its only button).
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -22,7 +22,8 @@ namespace EditLorlarix.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) + "|" + box.Text);
-                    box.DialogResult = answer;
+                    // A box with only an OK button can only be answered OK.
+                    box.DialogResult = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) == MessageBoxButtons.OK ? DialogResult.OK : answer;
                 }
             };
             timer.Start();
