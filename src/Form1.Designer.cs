@@ -24,6 +24,8 @@ namespace EditLorlarix
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mediaVoiceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listBoxZones = new System.Windows.Forms.ListBox();
             this.listViewDevices = new System.Windows.Forms.ListView();
             this.columnDeviceName = new System.Windows.Forms.ColumnHeader();
@@ -38,7 +40,8 @@ namespace EditLorlarix
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.zoneToolStripMenuItem});
+            this.zoneToolStripMenuItem,
+            this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(984, 24);
@@ -83,6 +86,19 @@ namespace EditLorlarix
             this.mediaVoiceListToolStripMenuItem.Name = "mediaVoiceListToolStripMenuItem";
             this.mediaVoiceListToolStripMenuItem.Text = "&Media voice list...";
             this.mediaVoiceListToolStripMenuItem.Click += new System.EventHandler(this.mediaVoiceListToolStripMenuItem_Click);
+            // 
+            // helpToolStripMenuItem
+            // 
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.checkForUpdatesToolStripMenuItem});
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Text = "&Help";
+            // 
+            // checkForUpdatesToolStripMenuItem
+            // 
+            this.checkForUpdatesToolStripMenuItem.Name = "checkForUpdatesToolStripMenuItem";
+            this.checkForUpdatesToolStripMenuItem.Text = "Check for &updates";
+            this.checkForUpdatesToolStripMenuItem.Click += new System.EventHandler(this.checkForUpdatesToolStripMenuItem_Click);
             // 
             // listBoxZones
             // 
@@ -159,6 +175,8 @@ namespace EditLorlarix
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zoneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mediaVoiceListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
         private System.Windows.Forms.ListBox listBoxZones;
         private System.Windows.Forms.ListView listViewDevices;
         private System.Windows.Forms.ColumnHeader columnDeviceName;

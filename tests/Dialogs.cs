@@ -8,7 +8,8 @@ namespace EditLorlarix.Tests
 {
     /// <summary>
     /// Answers the message boxes that a job shows while it runs: each one's text is recorded and
-    /// the box is closed with the given answer. Other forms that open are handed to onForm once.
+    /// the box is closed with the given answer (OK where OK is its only button). Other forms that
+    /// open are handed to onForm once.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -29,7 +30,8 @@ namespace EditLorlarix.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) + "|" + box.Text);
-                    box.DialogResult = answer;
+                    // A box with only an OK button can only be answered OK.
+                    box.DialogResult = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) == MessageBoxButtons.OK ? DialogResult.OK : answer;
                 }
             };
             timer.Start();
