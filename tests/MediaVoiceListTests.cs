@@ -97,6 +97,7 @@ namespace EditLorlarix.Tests
             using (DownLoadMediaForm form = main.mediaVoiceListForm())
             {
                 form.Show();
+                Directory.CreateDirectory(AutoUpdateProject.movieDefaultSaveFolderPath);
                 File.WriteAllText(AutoUpdateProject.movieDefaultFilePath, "#list*Old\r\n#MovieFileMessage*1*1*Rock 'n' Roll*2*9\r\n#MovieFileMessage*1*2\r\n#MovieFileMessage*1*3*Lost*2*9\r\n");
                 File.WriteAllText(AutoUpdateProject.musicDefaultFilePath, "#MusicFileMessage*1*1*Lost too*2*9\r\n");
                 clsGloba.isDoneMediaList = true;
@@ -158,7 +159,14 @@ namespace EditLorlarix.Tests
 
         static void Send(string list)
         {
-            using (TcpClient client = new TcpClient("127.0.0.1", 6600))
+            TcpClient client = new TcpClient();
+            // The receiving thread may not be listening yet.
+            for (int tries = 0; !client.Connected; tries++)
+            {
+                try { client.Connect("127.0.0.1", 6600); }
+                catch (SocketException) when (tries < 50) { Thread.Sleep(20); }
+            }
+            using (client)
             {
                 byte[] bytes = Encoding.UTF8.GetBytes(list);
                 client.GetStream().Write(bytes, 0, bytes.Length);
