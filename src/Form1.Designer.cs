@@ -121,6 +121,7 @@ namespace EditLorlarix
             this.listViewDevices.Size = new System.Drawing.Size(300, 537);
             this.listViewDevices.TabIndex = 2;
             this.listViewDevices.View = System.Windows.Forms.View.Details;
+            this.listViewDevices.SelectedIndexChanged += new System.EventHandler(this.listViewDevices_SelectedIndexChanged);
             // 
             // columnDeviceName
             // 

@@ -72,6 +72,7 @@ namespace EditLorlarix
         private void listBoxZones_SelectedIndexChanged(object sender, EventArgs e)
         {
             listViewDevices.Items.Clear();
+            panelDevice.Controls.Clear();
             if (selectedZoneId < 0) return;
             object[][] devices = clsDataConnect.getData(string.Format("select cDevice_Name,cDevice_cid from cDeviceOrder where sZone_ID={0} order by cDevice_orderNum", selectedZoneId));
             if (devices == null) return;
@@ -81,6 +82,24 @@ namespace EditLorlarix
                 item.SubItems.Add(ControlTableObject.getDeviceNameDefault(device[1].ToString()));
                 item.Tag = device[1].ToString();
                 listViewDevices.Items.Add(item);
+            }
+        }
+
+        //设备页面：所选设备的编辑页面显示在主窗口右侧
+        private void listViewDevices_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            panelDevice.Controls.Clear();
+            if (listViewDevices.SelectedItems.Count == 1)
+                showDevicePage(int.Parse((string)listViewDevices.SelectedItems[0].Tag), selectedZoneId);
+        }
+
+        /// <summary>
+        /// Shows, in the right-hand panel, the page of a device of type cid in zone zoneId.
+        /// </summary>
+        internal void showDevicePage(int cid, int zoneId)
+        {
+            switch (cid)
+            {
             }
         }
 
