@@ -74,7 +74,7 @@ namespace EditLorlarix
             listViewDevices.Items.Clear();
             panelDevice.Controls.Clear();
             if (selectedZoneId < 0) return;
-            object[][] devices = clsDataConnect.getData(string.Format("select cDevice_Name,cDevice_cid from cDeviceOrder where sZone_ID={0} order by cDevice_orderNum", selectedZoneId));
+            object[][] devices = clsDataConnect.getData("select cDevice_Name,cDevice_cid from cDeviceOrder where sZone_ID=? order by cDevice_orderNum", selectedZoneId);
             if (devices == null) return;
             foreach (object[] device in devices)
             {

@@ -136,6 +136,28 @@ namespace EditLorlarix
         }
 
         /// <summary>
+        /// ExceSql on the OLE DB connection with the statement's ? placeholders taking values, in
+        /// order, as parameters.
+        /// </summary>
+        public static bool ExceSql(string strsql, params object[] values)
+        {
+            foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
+            try { return clsDataConnect.ExceSql(strsql); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+        }
+
+        /// <summary>
+        /// getData on the OLE DB connection with the statement's ? placeholders taking values, in
+        /// order, as parameters.
+        /// </summary>
+        public static object[][] getData(string strsql, params object[] values)
+        {
+            foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
+            try { return clsDataConnect.getOledbData(strsql); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+        }
+
+        /// <summary>
         /// Returns null both when the query fails and when it yields no rows, so callers must treat
         /// null as "no data".
         /// </summary>

@@ -110,8 +110,19 @@ namespace EditLorlarix
         public void Dispose() { }
     }
 
+    public class OleDbParameterCollection
+    {
+        internal readonly System.Collections.Generic.List<object> values = new System.Collections.Generic.List<object>();
+
+        // OLE DB parameters are positional: the name is not used.
+        public void AddWithValue(string name, object value) { values.Add(value); }
+
+        public void Clear() { values.Clear(); }
+    }
+
     public class OleDbCommand : IDisposable
     {
+        public readonly OleDbParameterCollection Parameters = new OleDbParameterCollection();
         public CommandType CommandType { get; set; }
         public OleDbConnection Connection { get; set; }
         public string CommandText { get; set; }
@@ -121,7 +132,10 @@ namespace EditLorlarix
         private SqliteCommand Prepare()
         {
             if (Connection == null || Connection.sqlite == null) throw new InvalidOperationException("The connection is not open.");
-            return new SqliteCommand(ToSqlite(CommandText), Connection.sqlite);
+            SqliteCommand command = new SqliteCommand(ToSqlite(CommandText), Connection.sqlite);
+            foreach (object value in Parameters.values)
+                command.Parameters.Add(new SqliteParameter { Value = value });
+            return command;
         }
 
         /// <summary>Turns the Access SQL that the program sends into SQLite SQL.</summary>

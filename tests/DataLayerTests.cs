@@ -54,6 +54,15 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
+        public void ParametersTakeTheValuesInOrderAndDoNotOutliveTheirStatement()
+        {
+            TestProject.Create();
+            Assert.True(clsDataConnect.ExceSql("insert into sZone(zoneName,backimage,autoID) values(?,?,?)", "O'Neil's room", "", 7));
+            Assert.Equal("O'Neil's room", clsDataConnect.getData("select zoneName from sZone where autoID=?", 7)[0][0]);
+            Assert.Single(clsDataConnect.getData("select * from sZone"));
+        }
+
+        [Fact]
         public void TheAccessSqlThatTheProgramSendsRuns()
         {
             TestProject.Create();
