@@ -100,6 +100,9 @@ namespace EditLorlarix
         {
             switch (cid)
             {
+                case 7:
+                    panelDevice.Controls.Add(new UI.BackMusicList(zoneId));
+                    break;
             }
         }
 
