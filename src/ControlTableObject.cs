@@ -785,9 +785,9 @@ namespace EditLorlarix
         /// <param name="zone_id"></param>
         public static void deleteBackMusicListWithName(string plsName, string music_btn_id, string zone_id)
         {
-            // Z_Audio_List is matched by button and name only, with no zone, so its row stays while
-            // another zone's button of this id still has a playlist of this name.
-            string createString = string.Format("delete * from Z_Audio_List where ZAudioID={0} and ZAudioName='{1}' and not exists (select ID from PlsListMusicList where plsName=ZAudioName and music_btn_id=ZAudioID and zone_id<>{2})", music_btn_id, escapeSql(plsName), zone_id);
+            // Z_Audio_List is matched by button and name only, with no zone, while the playlist
+            // rows below are also matched by zone.
+            string createString = string.Format("delete * from Z_Audio_List where ZAudioID={0} and ZAudioName='{1}'", music_btn_id, escapeSql(plsName));
             clsDataConnect.ExceSql(createString);
             string retstr1 = string.Format("select * from PlsListMusicList where plsName='{0}' and music_btn_id={1} and zone_id={2}", escapeSql(plsName), music_btn_id, zone_id);
             object[][] retArr = clsDataConnect.getData(retstr1);
@@ -823,8 +823,6 @@ namespace EditLorlarix
                     string retStr2 = string.Format("delete * from PlsMusicNameList where plsID={0}", retArr[i][0].ToString());
                     clsDataConnect.ExceSql(retStr2);
                 }
-                string retStr3 = string.Format("delete * from Z_Audio_List where exists (select ID from PlsListMusicList where plsName=ZAudioName and music_btn_id=ZAudioID and music_btn_id={0} and zone_id={1}) and not exists (select ID from PlsListMusicList where plsName=ZAudioName and music_btn_id=ZAudioID and zone_id<>{1})", musicbtnid, zoneid);
-                clsDataConnect.ExceSql(retStr3);
                 string retStr4 = string.Format("delete * from PlsListMusicList where music_btn_id={0} and zone_id={1}", musicbtnid, zoneid);
                 clsDataConnect.ExceSql(retStr4);
             }
@@ -846,8 +844,6 @@ namespace EditLorlarix
                     string retStr2 = string.Format("delete * from PlsMusicNameList where plsID={0}", retArr[i][0].ToString());
                     clsDataConnect.ExceSql(retStr2);
                 }
-                string retStr3 = string.Format("delete * from Z_Audio_List where exists (select ID from PlsListMusicList where plsName=ZAudioName and music_btn_id=ZAudioID and zone_id={0}) and not exists (select ID from PlsListMusicList where plsName=ZAudioName and music_btn_id=ZAudioID and zone_id<>{0})", zoneid);
-                clsDataConnect.ExceSql(retStr3);
                 string retStr4 = string.Format("delete * from PlsListMusicList where zone_id={0}", zoneid);
                 clsDataConnect.ExceSql(retStr4);
             }

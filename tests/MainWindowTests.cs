@@ -13,9 +13,9 @@ namespace EditLorlarix.Tests
             string path = TestProject.Create("two zones");
             int hall = clsDataConnect.getIdentity("insert into sZone(zoneName,backimage) values('Hall','')", "sZone");
             int bath = clsDataConnect.getIdentity("insert into sZone(zoneName,backimage) values('Bath','')", "sZone");
-            clsDataConnect.ExceSql(string.Format("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Drapes',6,2,{0})", hall));
-            clsDataConnect.ExceSql(string.Format("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Lamp',2,1,{0})", hall));
-            clsDataConnect.ExceSql(string.Format("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Meter',18,1,{0})", bath));
+            clsDataConnect.ExceSql("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Drapes',6,2,?)", hall);
+            clsDataConnect.ExceSql("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Lamp',2,1,?)", hall);
+            clsDataConnect.ExceSql("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Meter',18,1,?)", bath);
             clsDataConnect.closeDataConnect();
 
             using (Form1 form = new Form1())

@@ -55,7 +55,7 @@ namespace EditLorlarix.Tests
         {
             using (Form1 main = OpenZone(out int zone))
             {
-                clsDataConnect.ExceSql(string.Format("insert into yuyinName(yuyinName,sZoneID) values('lights on',{0})", zone));
+                clsDataConnect.ExceSql("insert into yuyinName(yuyinName,sZoneID) values('lights on',?)", zone);
                 Assert.Equal(Failed, Download(main, "127.0.0.1", f => false));
                 Assert.Single(clsDataConnect.getData("select * from yuyinName"));
             }
@@ -153,7 +153,7 @@ namespace EditLorlarix.Tests
 
         static string[] VoiceCommands(int zone)
         {
-            object[][] rows = clsDataConnect.getData(string.Format("select n.yuyinName,d.SubNet,d.Devid,d.dtype,d.object1,d.object2 from yuyinName n inner join yuyinDevice d on d.yuyinid=n.ID where n.sZoneID={0} and d.sZoneID={0} order by n.ID", zone));
+            object[][] rows = clsDataConnect.getData("select n.yuyinName,d.SubNet,d.Devid,d.dtype,d.object1,d.object2 from yuyinName n inner join yuyinDevice d on d.yuyinid=n.ID where n.sZoneID=? and d.sZoneID=? order by n.ID", zone, zone);
             return (rows ?? new object[0][]).Select(r => r[0] + "|" + string.Join(",", r.Skip(1))).ToArray();
         }
 

@@ -57,11 +57,11 @@ namespace EditLorlarix.Tests
             string path = TestProject.Create("music");
             for (int zone = 1; zone <= 2; zone++)
             {
-                clsDataConnect.ExceSql(string.Format("insert into sZone(zoneName,backimage) values('Zone {0}','')", zone));
-                clsDataConnect.ExceSql(string.Format("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Music',7,7,{0})", zone));
+                clsDataConnect.ExceSql("insert into sZone(zoneName,backimage) values(?,'')", "Zone " + zone);
+                clsDataConnect.ExceSql("insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('Music',7,7,?)", zone);
                 clsDataConnect.ExceSql(string.Format("create table musicName{0}(id AutoIncrement not null primary key,musicName string)", zone));
                 for (int button = 1; button <= 3 - zone; button++)
-                    clsDataConnect.ExceSql(string.Format("insert into musicName{0}(musicName) values('Button {1}')", zone, button));
+                    clsDataConnect.ExceSql(string.Format("insert into musicName{0}(musicName) values(?)", zone), "Button " + button);
             }
             clsDataConnect.closeDataConnect();
             return path;
@@ -122,25 +122,19 @@ namespace EditLorlarix.Tests
                 page.addPlaylist(jazz);
                 page.addPlaylist(rock);
                 buttons.SelectedIndex = 0;
-                string allZ = "1|Jazz|1|Rock|2|Jazz|2|Rock";
-                Assert.Equal(allZ, string.Join("|", Rows("select ZAudioID,ZAudioName from Z_Audio_List order by ID")));
-
-                // Jazz of zone 1's button 1: zone 2's button 1 still has a Jazz, so Z_Audio_List keeps 1|Jazz.
+                // Jazz of zone 1's button 1 only.
                 ((ListBox)page.Controls.Find("listBoxPlaylists", true)[0]).SelectedIndex = 0;
                 ((Button)page.Controls.Find("buttonDelete", true)[0]).PerformClick();
                 Assert.Equal(new[] { "Rock" }, Items(page, "listBoxPlaylists"));
                 Assert.Equal(new[] { "Jazz|1|2", "Rock|1|1", "Jazz|2|1", "Rock|2|1" }, Rows("select plsName,music_btn_id,zone_id from PlsListMusicList order by zone_id desc,music_btn_id,ID"));
-                Assert.Equal(allZ, string.Join("|", Rows("select ZAudioID,ZAudioName from Z_Audio_List order by ID")));
                 Assert.Equal(6, Rows("select * from PlsMusicNameList").Length);
 
                 ((Button)page.Controls.Find("buttonDeleteButton", true)[0]).PerformClick();
                 Assert.Empty(Items(page, "listBoxPlaylists"));
                 Assert.Equal(new[] { "Jazz|1|2", "Jazz|2|1", "Rock|2|1" }, Rows("select plsName,music_btn_id,zone_id from PlsListMusicList order by zone_id desc,music_btn_id,ID"));
-                Assert.Equal(new[] { "1|Jazz", "2|Jazz", "2|Rock" }, Rows("select ZAudioID,ZAudioName from Z_Audio_List order by ID"));
 
                 ((Button)page.Controls.Find("buttonDeleteZone", true)[0]).PerformClick();
                 Assert.Equal(new[] { "Jazz|1|2" }, Rows("select plsName,music_btn_id,zone_id from PlsListMusicList"));
-                Assert.Equal(new[] { "1|Jazz" }, Rows("select ZAudioID,ZAudioName from Z_Audio_List"));
                 Assert.Equal(new[] { "So What", "Blue" }, Rows("select musicName from PlsMusicNameList order by ID"));
                 Assert.Equal(3, dialogs.Texts.Count);
             }

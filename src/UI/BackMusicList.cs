@@ -62,7 +62,7 @@ namespace EditLorlarix.UI
         {
             listBoxPlaylists.Items.Clear();
             listBoxSongs.Items.Clear();
-            playlists = buttonId == null ? null : clsDataConnect.getData(string.Format("select ID,plsName from PlsListMusicList where music_btn_id={0} and zone_id={1} order by ID", buttonId, zoneId));
+            playlists = buttonId == null ? null : clsDataConnect.getData("select ID,plsName from PlsListMusicList where music_btn_id=? and zone_id=? order by ID", buttonId, zoneId);
             playlists = playlists ?? new object[0][];
             foreach (object[] row in playlists)
                 listBoxPlaylists.Items.Add(row[1].ToString());
@@ -74,7 +74,7 @@ namespace EditLorlarix.UI
         {
             listBoxSongs.Items.Clear();
             if (listBoxPlaylists.SelectedIndex < 0) return;
-            object[][] songs = clsDataConnect.getData(string.Format("select musicName from PlsMusicNameList where plsID={0} order by ID", playlists[listBoxPlaylists.SelectedIndex][0]));
+            object[][] songs = clsDataConnect.getData("select musicName from PlsMusicNameList where plsID=? order by ID", playlists[listBoxPlaylists.SelectedIndex][0]);
             if (songs != null)
                 foreach (object[] row in songs)
                     listBoxSongs.Items.Add(row[0].ToString());
