@@ -1806,7 +1806,7 @@ namespace EditLorlarix
                     }
                     break;
                 case "18":
-                    string drop_em = string.Format("create table emName{0}(id AutoIncrement not null primary key,emName string,snet int not null default 0,sdevid int not null default 0,emtype int not null default 1)", roomID);
+                    string drop_em = string.Format("create table emName{0}(id AutoIncrement not null primary key,emName string,snet int not null default 0,sdevid int not null default 0,emtype int not null default 1,Phase int not null default 1)", roomID);
                     clsDataConnect.ExceSql(drop_em);
                     string getEMString = getAppointedStringValue(containText, "#deviceEM*电表", "#Enddevice");
                     getEMString = getEMString.Trim();

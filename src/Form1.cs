@@ -100,6 +100,9 @@ namespace EditLorlarix
         {
             switch (cid)
             {
+                case 10: panelDevice.Controls.Add(new UI.MonitorUI(zoneId) { Dock = DockStyle.Fill }); break;
+                case 17: panelDevice.Controls.Add(new UI.Hot(zoneId.ToString()) { Dock = DockStyle.Fill }); break;
+                case 18: panelDevice.Controls.Add(new UI.AmMeter(zoneId.ToString()) { Dock = DockStyle.Fill }); break;
             }
         }
 

@@ -1630,7 +1630,7 @@ namespace EditLorlarix
                     break;
                 case "18":
                     //电表
-                    string emetTbString = string.Format("create table emName{0}(id AutoIncrement not null primary key,emName string,snet int not null default 0,sdevid int not null default 0,emtype int not null default 1)", roomID);
+                    string emetTbString = string.Format("create table emName{0}(id AutoIncrement not null primary key,emName string,snet int not null default 0,sdevid int not null default 0,emtype int not null default 1,Phase int not null default 1)", roomID);
                     clsDataConnect.ExceSql(emetTbString);
 
                     string emeterString = getAppointedStringValue(allString, "#deviceEM*电表", "#Enddevice");

@@ -19,6 +19,7 @@ namespace EditLorlarix.UI
 
         private void init()
         {
+            CurrentButton = null;
             button143.Text = null;
             button143.Tag = -1;
             button142.Text = null;

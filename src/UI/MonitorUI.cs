@@ -83,21 +83,19 @@ namespace EditLorlarix.UI
             string sql = string.Format("select * from camera{0}", ch_id);
 
             object[][] recordList = clsDataConnect.getData(sql);
-            // A null result leaves the previous list and CurrentMonitor unchanged; only a non-null
-            // result replaces them.
+            // CurrentMonitor is cleared because it may point at an entry of the list being thrown
+            // away. getData gives null for an empty table too, which then leaves the list empty.
+            CurrentMonitor = null;
+            mMonitorList.Clear();
             if (recordList != null)
             {
-                // CurrentMonitor is cleared because it may point at an entry of the list being
-                // thrown away.
-                CurrentMonitor = null;
-                mMonitorList.Clear();
                 for (int i = 0; i < recordList.Length; i++)
                 {
                     Monitor _Monitor = new Monitor();
 
-                    // Cells are read by fixed position: indexes 1 to 9, 11 and 12, while 0 and 10
-                    // are not read. A row with fewer than 13 cells throws
-                    // IndexOutOfRangeException.
+                    // Cells are read by fixed position: indexes 0 to 9, 11 and 12, while 10 is not
+                    // read. A row with fewer than 13 cells throws IndexOutOfRangeException.
+                    _Monitor.ID = (int)recordList[i][0];
                     _Monitor.Name = recordList[i][1].ToString();
                     _Monitor.Type = recordList[i][2].ToString();
                     _Monitor.IP = recordList[i][3].ToString();
@@ -120,7 +118,71 @@ namespace EditLorlarix.UI
 
         private void ResetInfo()
         {
+            CurrentMonitor = null;
+            IniWidget();
+            textBox29.Text = "";
+            textBox30.Text = "";
+            textBox40.Text = "";
+            textBox39.Text = "";
+            textBox31.Text = "";
+            textBox36.Text = "";
+            textBox74.Text = "";
+            radioButton77.Checked = true;
+            for (int i = 0; i < checkedListBox1.Items.Count; i++) checkedListBox1.SetItemChecked(i, false);
+        }
 
+        // The slots show the cameras in the order ReadMonitorData read them; the rest are blank.
+        private void ShowSlots()
+        {
+            Button[] slots = { button198, button199, button210, button211, button187, button188, button189, button190 };
+            for (int i = 0; i < slots.Length; i++)
+                slots[i].Text = i < mMonitorList.Count ? mMonitorList[i].Name : null;
+        }
+
+        // An empty slot leaves CurrentMonitor null, so Save then adds a camera.
+        private void ShowMonitorInfo(int slot)
+        {
+            this.ResetInfo();
+            if (slot >= mMonitorList.Count) return;
+            CurrentMonitor = mMonitorList[slot];
+            textBox2.Text = CurrentMonitor.Name;
+            comboBox33.SelectedIndex = int.Parse(CurrentMonitor.Type);
+            textBox29.Text = CurrentMonitor.IP;
+            textBox30.Text = CurrentMonitor.Port;
+            textBox40.Text = CurrentMonitor.UserName;
+            textBox39.Text = CurrentMonitor.Password;
+            textBox31.Text = CurrentMonitor.ChannelNo;
+            int checkedChannel = checkedListBox1.Items.IndexOf(CurrentMonitor.ChannelCount);
+            if (checkedChannel >= 0) checkedListBox1.SetItemChecked(checkedChannel, true);
+            textBox36.Text = CurrentMonitor.URL;
+            radioButton78.Checked = CurrentMonitor.IsRemote;
+            radioButton77.Checked = !CurrentMonitor.IsRemote;
+            textBox74.Text = CurrentMonitor.NumberOrGid;
+        }
+
+        // Columns in the order of the table: caName, caType, caIP, caIO, caAdmin, caPW, caURL,
+        // caTongDao, caTongDaoNum, remarks, remoteType, remoteCode.
+        private bool AddData(Monitor _Monitor)
+        {
+            Func<string, string> q = value => value.Replace("'", "''");
+            string sql = string.Format("insert into camera{0}(caName,caType,caIP,caIO,caAdmin,caPW,caURL,caTongDao,caTongDaoNum,remarks,remoteType,remoteCode) values('{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','',{10},'{11}')",
+                ch_id, q(_Monitor.Name), q(_Monitor.Type), q(_Monitor.IP), q(_Monitor.Port), q(_Monitor.UserName), q(_Monitor.Password), q(_Monitor.URL),
+                q(_Monitor.ChannelCount), q(_Monitor.ChannelNo), _Monitor.IsRemote ? 1 : 0, q(_Monitor.NumberOrGid));
+            return clsDataConnect.ExceSql(sql);
+        }
+
+        private bool SaveData(Monitor _Monitor)
+        {
+            Func<string, string> q = value => value.Replace("'", "''");
+            string sql = string.Format("update camera{0} set caName='{1}',caType='{2}',caIP='{3}',caIO='{4}',caAdmin='{5}',caPW='{6}',caURL='{7}',caTongDao='{8}',caTongDaoNum='{9}',remoteType={10},remoteCode='{11}' where id={12}",
+                ch_id, q(_Monitor.Name), q(_Monitor.Type), q(_Monitor.IP), q(_Monitor.Port), q(_Monitor.UserName), q(_Monitor.Password), q(_Monitor.URL),
+                q(_Monitor.ChannelCount), q(_Monitor.ChannelNo), _Monitor.IsRemote ? 1 : 0, q(_Monitor.NumberOrGid), _Monitor.ID);
+            return clsDataConnect.ExceSql(sql);
+        }
+
+        private bool DelData(int id)
+        {
+            return clsDataConnect.ExceSql(string.Format("delete * from camera{0} where id={1}", ch_id, id));
         }
 
         private void IniWidget()
@@ -138,39 +200,94 @@ namespace EditLorlarix.UI
        
         private void Monitor_Load(object sender, EventArgs e)
         {
-
+            setLanguge();
+            IniWidget();
+            ReadMonitorData();
+            ShowSlots();
         }
 
         private void button198_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(0);
         }
 
         private void button199_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(1);
         }
 
         private void button210_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(2);
         }
 
         private void button211_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(3);
         }
 
         private void button187_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(4);
         }
 
         private void button188_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(5);
         }
 
         private void button189_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(6);
         }
 
         private void button190_Click(object sender, EventArgs e)
         {
+            ShowMonitorInfo(7);
+        }
+
+        // Save: a name that is blank after trimming saves nothing; with no camera chosen it adds one,
+        // else it updates the chosen one.
+        private void button212_Click(object sender, EventArgs e)
+        {
+            if (textBox2.Text.Trim() == "") return;
+            Monitor _Monitor = new Monitor();
+            _Monitor.Name = textBox2.Text.Trim();
+            _Monitor.Type = comboBox33.SelectedIndex.ToString();
+            _Monitor.IP = textBox29.Text;
+            _Monitor.Port = textBox30.Text;
+            _Monitor.UserName = textBox40.Text;
+            _Monitor.Password = textBox39.Text;
+            _Monitor.ChannelNo = textBox31.Text;
+            _Monitor.ChannelCount = checkedListBox1.CheckedItems.Count > 0 ? checkedListBox1.CheckedItems[0].ToString() : "";
+            _Monitor.URL = textBox36.Text;
+            _Monitor.IsRemote = radioButton78.Checked;
+            _Monitor.NumberOrGid = textBox74.Text;
+            if (CurrentMonitor == null)
+            {
+                AddData(_Monitor);
+            }
+            else
+            {
+                _Monitor.ID = CurrentMonitor.ID;
+                SaveData(_Monitor);
+            }
+            this.ResetInfo();
+            this.ReadMonitorData();
+            this.ShowSlots();
+        }
+
+        // Delete: asks, then removes the chosen camera.
+        private void button213_Click(object sender, EventArgs e)
+        {
+            if (CurrentMonitor == null) return;
+            if (Form1.getMessageBoxYesOrNo(Languages.SureToDelete + CurrentMonitor.Name + "？", Languages.tips))
+            {
+                DelData(CurrentMonitor.ID);
+                this.ResetInfo();
+                this.ReadMonitorData();
+                this.ShowSlots();
+            }
         }
 
         #region Component Designer generated code
@@ -551,6 +668,7 @@ namespace EditLorlarix.UI
             this.button213.TabIndex = 207;
             this.button213.Text = "删除";
             this.button213.UseVisualStyleBackColor = true;
+            this.button213.Click += new System.EventHandler(this.button213_Click);
             // 
             // button212
             // 
@@ -561,6 +679,7 @@ namespace EditLorlarix.UI
             this.button212.TabIndex = 206;
             this.button212.Text = "保存";
             this.button212.UseVisualStyleBackColor = true;
+            this.button212.Click += new System.EventHandler(this.button212_Click);
             // 
             // button211
             // 
@@ -657,10 +776,12 @@ namespace EditLorlarix.UI
     }
 
     /// <summary>
-    /// One camera row. Every column is kept as text, including Port, ChannelNo and ChannelCount.
+    /// One camera row. Every column but the id is kept as text, including Port, ChannelNo and
+    /// ChannelCount.
     /// </summary>
     public class Monitor
     {
+        public int ID;
         public string Name;
         public string Type;
         public string NumberOrGid;
