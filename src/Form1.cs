@@ -103,6 +103,15 @@ namespace EditLorlarix
                 case 7:
                     panelDevice.Controls.Add(new UI.BackMusicList(zoneId));
                     break;
+                case 10:
+                    panelDevice.Controls.Add(new UI.MonitorUI(zoneId));
+                    break;
+                case 17:
+                    panelDevice.Controls.Add(new UI.Hot(zoneId.ToString()));
+                    break;
+                case 18:
+                    panelDevice.Controls.Add(new UI.AmMeter(zoneId.ToString()));
+                    break;
             }
         }
 
