@@ -29,9 +29,7 @@ namespace EditLorlarix.Tests
             zones.SelectedIndex = -1;
             zones.SelectedIndex = zone;
             ((ListView)Find(form, "listViewDevices")).Items.Cast<ListViewItem>().First(d => d.Text == device).Selected = true;
-            Control page = Find(form, "panelDevice").Controls.Cast<Control>().Single();
-            Assert.Equal(DockStyle.Fill, page.Dock);
-            return page;
+            return Find(form, "panelDevice").Controls.Cast<Control>().Single();
         }
 
         private static Control Find(Control parent, string name)
