@@ -21,6 +21,10 @@ namespace EditLorlarix
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downloadFromTabletToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downloadByFtpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uploadByFtpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.progressBarUpload = new System.Windows.Forms.ProgressBar();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mediaVoiceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,6 +56,9 @@ namespace EditLorlarix
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.openProjectToolStripMenuItem,
             this.importToolStripMenuItem,
+            this.downloadFromTabletToolStripMenuItem,
+            this.downloadByFtpToolStripMenuItem,
+            this.uploadByFtpToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "&File";
@@ -67,6 +74,30 @@ namespace EditLorlarix
             this.importToolStripMenuItem.Name = "importToolStripMenuItem";
             this.importToolStripMenuItem.Text = "&Import...";
             this.importToolStripMenuItem.Click += new System.EventHandler(this.importToolStripMenuItem_Click);
+            // 
+            // downloadFromTabletToolStripMenuItem
+            // 
+            this.downloadFromTabletToolStripMenuItem.Name = "downloadFromTabletToolStripMenuItem";
+            this.downloadFromTabletToolStripMenuItem.Text = "&Download from tablet...";
+            this.downloadFromTabletToolStripMenuItem.Click += new System.EventHandler(this.downloadFromTabletToolStripMenuItem_Click);
+            // 
+            // downloadByFtpToolStripMenuItem
+            // 
+            this.downloadByFtpToolStripMenuItem.Name = "downloadByFtpToolStripMenuItem";
+            this.downloadByFtpToolStripMenuItem.Text = "Download by &FTP...";
+            this.downloadByFtpToolStripMenuItem.Click += new System.EventHandler(this.downloadByFtpToolStripMenuItem_Click);
+            // 
+            // uploadByFtpToolStripMenuItem
+            // 
+            this.uploadByFtpToolStripMenuItem.Name = "uploadByFtpToolStripMenuItem";
+            this.uploadByFtpToolStripMenuItem.Text = "&Upload by FTP...";
+            this.uploadByFtpToolStripMenuItem.Click += new System.EventHandler(this.uploadByFtpToolStripMenuItem_Click);
+            // 
+            // progressBarUpload
+            // 
+            this.progressBarUpload.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.progressBarUpload.Name = "progressBarUpload";
+            this.progressBarUpload.Visible = false;
             // 
             // exitToolStripMenuItem
             // 
@@ -158,6 +189,7 @@ namespace EditLorlarix
             this.Controls.Add(this.listViewDevices);
             this.Controls.Add(this.listBoxZones);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.progressBarUpload);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "EditLorlarix";
@@ -173,6 +205,10 @@ namespace EditLorlarix
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openProjectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadFromTabletToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadByFtpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem uploadByFtpToolStripMenuItem;
+        private System.Windows.Forms.ProgressBar progressBarUpload;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zoneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mediaVoiceListToolStripMenuItem;

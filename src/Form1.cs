@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 
 namespace EditLorlarix
@@ -136,6 +141,180 @@ namespace EditLorlarix
                 openProjectDataBase(ImportDataHelp.beforeDownloadDataBasePath_Import);
             else
                 clsDataConnect.closeDataConnect();
+        }
+
+        //从平板下载工程 (HTTP)
+        private void downloadFromTabletToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string[] answer = prompt("Download from tablet", new[] { "Address" }, new[] { "http://" });
+            if (answer != null) downloadFromTablet(answer[0].Trim().TrimEnd('/'));
+        }
+
+        /// <summary>
+        /// Fetches zone.txt, each room's file and the optional files from the tablet's web server
+        /// into DownZone, converts them into a new project DataBase/DownLoad(time).mdb and opens it.
+        /// </summary>
+        internal void downloadFromTablet(string url)
+        {
+            if (!ControlTableObject.UrlIsExist(url))
+            {
+                MessageBox.Show("The tablet does not answer at " + url);
+                return;
+            }
+            DownLoadHelp.folderDeleteDownZone(DownLoadHelp.folderPath_DownZone);
+            DownLoadHelp.folderCreateDownZone(DownLoadHelp.folderPath_DownZone);
+            string errorInfo;
+            DownLoadHelp.getIPADserverFile(url, "zone.txt", out errorInfo);
+            if (!errorInfo.StartsWith("Error"))
+                foreach (string line in File.ReadAllLines(Path.Combine(DownLoadHelp.folderPath_DownZone, "zone.txt")))
+                    if (line.StartsWith("#Zone") && line.Split('*').Length > 2 && !errorInfo.StartsWith("Error"))
+                        DownLoadHelp.getIPADserverFile(url, line.Split('*')[2] + ".txt", out errorInfo);
+            if (errorInfo.StartsWith("Error"))
+            {
+                MessageBox.Show("The download from " + url + " failed: " + errorInfo);
+                return;
+            }
+            // Optional files: a missing one is left out.
+            foreach (string name in new[] { "VoiceControl.txt", "SecurityLockPWD.txt", "HDLAccess.txt" })
+                DownLoadHelp.getIPADserverFile(url, name, out errorInfo);
+            openDownloadedProject(DownLoadHelp.startProcessingDataChange());
+        }
+
+        //FTP下载工程
+        private void downloadByFtpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string[] answer = prompt("Download by FTP", new[] { "Address", "Port", "User", "Password" }, new[] { "", "21", "", "" });
+            int port;
+            if (answer != null && int.TryParse(answer[1], out port))
+                downloadByFtp(answer[0].Trim(), port, answer[2], answer[3]);
+        }
+
+        /// <summary>
+        /// Lists the FTP server's /db, fetches its files into DownZone, converts them into a new
+        /// project DataBase/FtpDownLoad(time).mdb and opens it.
+        /// </summary>
+        internal void downloadByFtp(string address, int port, string user, string password)
+        {
+            IPAddress ip;
+            if (!IPAddress.TryParse(address, out ip))
+            {
+                MessageBox.Show("Not an IP address: " + address);
+                return;
+            }
+            ftp ftpObj = new ftp(ip, port, user, password);
+            string resultStr;
+            DownLoadHelp.getFtpFileNameArrayList(ftpObj, out resultStr);
+            if (DownLoadHelp.ftpFileNameList.Count == 0)
+            {
+                MessageBox.Show("Nothing to download from " + address + "/db: " + resultStr);
+                return;
+            }
+            DownLoadHelp.folderDeleteDownZone(DownLoadHelp.folderPath_DownZone);
+            DownLoadHelp.folderCreateDownZone(DownLoadHelp.folderPath_DownZone);
+            foreach (string name in DownLoadHelp.ftpFileNameList)
+                ftpObj.Download("/db", name, out resultStr);
+            openDownloadedProject(DownLoadHelp.startProcessingDataChange("FtpDownLoad"));
+        }
+
+        /// <summary>
+        /// After a download's conversion: opens the new project, or on failure the one before.
+        /// </summary>
+        private void openDownloadedProject(bool converted)
+        {
+            if (converted)
+                openProjectDataBase(DownLoadHelp.newDataBasePath);
+            else
+            {
+                MessageBox.Show("The downloaded files hold no usable zone.txt.");
+                if (DownLoadHelp.beforeDownloadDataBasePath != null)
+                    openProjectDataBase(DownLoadHelp.beforeDownloadDataBasePath);
+                else
+                    clsDataConnect.closeDataConnect();
+            }
+        }
+
+        //FTP上传工程
+        private void uploadByFtpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (ControlAccessData.openProjectDataBasePath == null)
+            {
+                MessageBox.Show("Open a project first.");
+                return;
+            }
+            string[] answer = prompt("Upload by FTP", new[] { "Address" }, new[] { ControlTableObject.getUploadIPAddress() });
+            if (answer != null) uploadByFtp(answer[0].Trim());
+        }
+
+        /// <summary>
+        /// Uploads the open project's used pictures and the .txt files under Zone to the FTP server
+        /// at address, each into its folder relative to the program's (e.g. /Scene_images, /Zone).
+        /// </summary>
+        internal void uploadByFtp(string address)
+        {
+            IPAddress ip;
+            if (!IPAddress.TryParse(address, out ip))
+            {
+                MessageBox.Show("Not an IP address: " + address);
+                return;
+            }
+            // getUploadFilesCount throws without the Zone folder.
+            if (!Directory.Exists(Application.StartupPath + "\\Zone"))
+            {
+                MessageBox.Show("There is no Zone folder beside the program to upload.");
+                return;
+            }
+            ControlTableObject.setUploadIPAddress(address);
+            if (!ftp.ftpconnect())
+            {
+                MessageBox.Show("The upload server does not answer.");
+                return;
+            }
+            ControlTableObject.handleProjectPictureUsedRecord();
+            progressBarUpload.Maximum = ControlTableObject.getUploadFilesCount();
+            progressBarUpload.Value = 0;
+            progressBarUpload.Visible = true;
+            List<string> files = new List<string>();
+            object[][] pictures = clsDataConnect.getData("select picRelativePath from PictureProjectUsedList");
+            if (pictures != null)
+                files.AddRange(pictures.Select(p => p[0].ToString()));
+            foreach (string file in Directory.GetFiles(Application.StartupPath + "\\Zone", "*", SearchOption.AllDirectories))
+                if (Path.GetExtension(file).ToLower() == ".txt")
+                    files.Add(file.Substring(Application.StartupPath.Length));
+            ftp ftpObj = new ftp(ip, 21, ftp.UserName, ftp.PassWord);
+            ControlTableObject.upLoadExceptionHappen = false;
+            foreach (string file in files)
+            {
+                string relative = file.Replace('/', '\\'), errorInfo;
+                if (!ftpObj.Upload(Application.StartupPath + relative, relative.Substring(0, relative.LastIndexOf('\\')), out errorInfo))
+                    ControlTableObject.upLoadExceptionHappen = true;
+                progressBarUpload.Value++;
+                Application.DoEvents();
+            }
+            progressBarUpload.Visible = false;
+            MessageBox.Show(ControlTableObject.upLoadExceptionHappen ? "Some files did not upload." : files.Count + " files uploaded.");
+        }
+
+        /// <summary>
+        /// A small dialog with one text box per label, starting with values; the texts on OK, else null.
+        /// </summary>
+        private string[] prompt(string title, string[] labels, string[] values)
+        {
+            using (Form form = new Form { Text = title, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(320, labels.Length * 28 + 48) })
+            {
+                TextBox[] boxes = new TextBox[labels.Length];
+                for (int i = 0; i < labels.Length; i++)
+                {
+                    form.Controls.Add(new Label { Text = labels[i], Location = new Point(10, 13 + i * 28), AutoSize = true });
+                    boxes[i] = new TextBox { Text = values[i], Location = new Point(90, 10 + i * 28), Width = 220, UseSystemPasswordChar = labels[i] == "Password" };
+                    form.Controls.Add(boxes[i]);
+                }
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(150, labels.Length * 28 + 14) };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(235, labels.Length * 28 + 14) };
+                form.Controls.AddRange(new Control[] { ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog(this) == DialogResult.OK ? boxes.Select(b => b.Text).ToArray() : null;
+            }
         }
 
         //下载多媒体影片列表到区域的语音命令

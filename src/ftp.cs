@@ -18,8 +18,8 @@ namespace EditLorlarix
         private string userID;
         private string password;
 
-        public static string UserName;
-        public static string PassWord;
+        public static string UserName = "FTP_USERNAME";
+        public static string PassWord = "FTP_PASSWORD";
         private ArrayList ftpFileNameList = new ArrayList();
 
         public ftp(IPAddress serverIP, int port, string userID, string password)
@@ -43,13 +43,13 @@ namespace EditLorlarix
         /// </summary>
         public static bool ftpconnect()
         {
-            string UploadFTPUsername = "FTP_USERNAME";
-            string UploadFTPPassword = "FTP_PASSWORD";
+            string UploadFTPUsername = UserName;
+            string UploadFTPPassword = PassWord;
             try
             {
-                // Reachability is judged only by whether a directory listing on this fixed address
-                // succeeds; any exception yields false.
-                ftpWebRequest = (FtpWebRequest)WebRequest.Create(new System.Uri(@"ftp://203.0.113.24:21")); //服务器路径
+                // Reachability is judged only by whether a directory listing on the UploadFTPServer
+                // setting's address succeeds; any exception yields false.
+                ftpWebRequest = (FtpWebRequest)WebRequest.Create(new System.Uri(ControlTableObject.getAppConfig("UploadFTPServer", @"ftp://203.0.113.24:21"))); //服务器路径
                 ftpWebRequest.Method = WebRequestMethods.Ftp.ListDirectory;    //方法
                 ftpWebRequest.UseBinary = true;
                 ftpWebRequest.Credentials = new NetworkCredential(UploadFTPUsername, UploadFTPPassword);
