@@ -77,6 +77,7 @@ namespace EditLorlarix.Tests
                 Assert.Equal(new[] { "Lights", "Drapes", "Scenes", "Music", "Cinema" }, Devices(form));
                 Assert.Equal(3, clsDataConnect.getData("select * from RoomVoiceFailObject1").Length);
                 Assert.Equal(2, clsDataConnect.getData("select * from yuyinDevice where yuyinid=2").Length);
+                Assert.Equal(3, clsDataConnect.getData("select * from HomeYingYuan_ButtonObject1").Length);
                 Assert.Equal(new object[] { "Main meter", 1, 70 }, clsDataConnect.getData("select emName,snet,sdevid from emName2 order by id")[0]);
                 Assert.Equal(new object[] { "1234", "127.0.0.1" }, clsDataConnect.getData("select SecurityLockPWD,MediaServerIP from LocalSettingTable")[0]);
                 // HDLAccess.txt is the download's access file.
