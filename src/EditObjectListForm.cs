@@ -61,6 +61,9 @@ namespace EditLorlarix
                 // 加载数据列表RoomVoiceFailObject
                 queryRoomVoiceFailObjectListShow(operateRoomID);
             }
+            // Mono sizes the AllCells columns only at a later layout: without this the type column
+            // stays too narrow to read until a cell is clicked.
+            dataGridView18.AutoResizeColumn(4);
         }
 
         /// <summary>
@@ -386,6 +389,9 @@ namespace EditLorlarix
         /// </summary>
         private void setDataGridView18Rowstyle()
         {
+            // Mono keeps the focus on a control that is hidden, so a number typed in an editor would
+            // never be parsed (Windows parses it on losing the focus): hand the focus to the grid first.
+            if (this.dataGridView18.ContainsFocus) this.dataGridView18.Focus();
             this.numericUpDown14.Visible = false;
             this.numericUpDown13.Visible = false;
             this.comboBox40.Visible = false;
@@ -626,6 +632,11 @@ namespace EditLorlarix
                 {
                     // 获取当前操作的datagridview编号
                     cur_operate_datagridview_num = 180;
+                    // Mono's grid selects the row under a right click, Windows' does not: copy, paste and
+                    // delete act on the rows that were selected before, so these are selected again.
+                    DataGridViewRow[] selectedRows = new DataGridViewRow[dataGridView18.SelectedRows.Count];
+                    dataGridView18.SelectedRows.CopyTo(selectedRows, 0);
+                    BeginInvoke((MethodInvoker)delegate { dataGridView18.ClearSelection(); foreach (DataGridViewRow dgr in selectedRows) dgr.Selected = true; });
                     // Copy and delete are turned on first and switched back off only when no row
                     // is selected.
                     if (dataGridView18.Rows.Count > 0)

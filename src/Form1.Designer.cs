@@ -24,6 +24,7 @@ namespace EditLorlarix
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mediaVoiceListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.voiceFailTargetsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.listBoxZones = new System.Windows.Forms.ListBox();
@@ -77,7 +78,8 @@ namespace EditLorlarix
             // zoneToolStripMenuItem
             // 
             this.zoneToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mediaVoiceListToolStripMenuItem});
+            this.mediaVoiceListToolStripMenuItem,
+            this.voiceFailTargetsToolStripMenuItem});
             this.zoneToolStripMenuItem.Name = "zoneToolStripMenuItem";
             this.zoneToolStripMenuItem.Text = "&Zone";
             // 
@@ -86,6 +88,12 @@ namespace EditLorlarix
             this.mediaVoiceListToolStripMenuItem.Name = "mediaVoiceListToolStripMenuItem";
             this.mediaVoiceListToolStripMenuItem.Text = "&Media voice list...";
             this.mediaVoiceListToolStripMenuItem.Click += new System.EventHandler(this.mediaVoiceListToolStripMenuItem_Click);
+            // 
+            // voiceFailTargetsToolStripMenuItem
+            // 
+            this.voiceFailTargetsToolStripMenuItem.Name = "voiceFailTargetsToolStripMenuItem";
+            this.voiceFailTargetsToolStripMenuItem.Text = "&Voice fail targets...";
+            this.voiceFailTargetsToolStripMenuItem.Click += new System.EventHandler(this.voiceFailTargetsToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -176,6 +184,7 @@ namespace EditLorlarix
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zoneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mediaVoiceListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem voiceFailTargetsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
         private System.Windows.Forms.ListBox listBoxZones;

@@ -100,6 +100,9 @@ namespace EditLorlarix
         {
             switch (cid)
             {
+                case 24:
+                    showHomeTheaterButtons(zoneId);
+                    break;
             }
         }
 
@@ -156,6 +159,79 @@ namespace EditLorlarix
                 return null;
             }
             return new DownLoadMediaForm(selectedZoneId);
+        }
+
+        //区域语音失败目标
+        private void voiceFailTargetsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (EditObjectListForm form = voiceFailTargetsForm())
+                if (form != null) form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The voice fail targets (RoomVoiceFailObject&lt;zoneId&gt;) of the selected zone; null, after a
+        /// message, when no zone is selected.
+        /// </summary>
+        internal EditObjectListForm voiceFailTargetsForm()
+        {
+            if (selectedZoneId < 0)
+            {
+                MessageBox.Show("Open a project and select a zone first.");
+                return null;
+            }
+            return new EditObjectListForm("Voice fail targets - " + listBoxZones.SelectedItem, 1, selectedZoneId);
+        }
+
+        //家庭影院：区域的按钮列表，双击或按"Edit targets..."编辑所选按钮的目标
+        private ListBox listBoxHomeButtons;
+
+        private void showHomeTheaterButtons(int zoneId)
+        {
+            listBoxHomeButtons = new ListBox { Name = "listBoxHomeButtons", Dock = DockStyle.Fill };
+            Button edit = new Button { Name = "buttonHomeButtonTargets", Text = "Edit targets...", Dock = DockStyle.Bottom };
+            object[][] buttons = clsDataConnect.getData(string.Format("select ID,buttonName,belong_DeviceID from HomeYingYuan_Button{0} order by ID", zoneId));
+            if (buttons != null)
+                foreach (object[] button in buttons)
+                    listBoxHomeButtons.Items.Add(new HomeButtonItem(new Label { Text = button[1].ToString(), Tag = button[0] }, (int)button[2]));
+            listBoxHomeButtons.DoubleClick += homeButtonTargets_Click;
+            edit.Click += homeButtonTargets_Click;
+            panelDevice.Controls.Add(listBoxHomeButtons);
+            panelDevice.Controls.Add(edit);
+        }
+
+        private void homeButtonTargets_Click(object sender, EventArgs e)
+        {
+            using (HomeYingYuanButtonObjectForm form = homeButtonTargetsForm())
+                if (form != null) form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The targets of the home-theater button chosen in the device page; null, after a message,
+        /// when none is chosen.
+        /// </summary>
+        internal HomeYingYuanButtonObjectForm homeButtonTargetsForm()
+        {
+            HomeButtonItem item = listBoxHomeButtons == null ? null : (HomeButtonItem)listBoxHomeButtons.SelectedItem;
+            if (item == null)
+            {
+                MessageBox.Show("Select a home-theater button first.");
+                return null;
+            }
+            return new HomeYingYuanButtonObjectForm(item.Label, item.DeviceId, selectedZoneId);
+        }
+
+        private class HomeButtonItem
+        {
+            public readonly Label Label;// Text: buttonName, Tag: ID
+            public readonly int DeviceId;
+
+            public HomeButtonItem(Label label, int deviceId)
+            {
+                Label = label;
+                DeviceId = deviceId;
+            }
+
+            public override string ToString() { return Label.Text; }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -94,6 +94,9 @@ namespace EditLorlarix
         {
             setControlName();
             queryHomeButtonObjectListShow();        //目标清单
+            // Mono sizes the AllCells columns only at a later layout: without this the type column
+            // stays too narrow to read until a cell is clicked.
+            dataGridView18.AutoResizeColumn(4);
         }
         #region
         /// <summary>
@@ -418,6 +421,9 @@ namespace EditLorlarix
         /// </summary>
         private void setDataGridView18Rowstyle()
         {
+            // Mono keeps the focus on a control that is hidden, so a number typed in an editor would
+            // never be parsed (Windows parses it on losing the focus): hand the focus to the grid first.
+            if (dataGridView18.ContainsFocus) dataGridView18.Focus();
             numericUpDown14.Visible = false;
             numericUpDown13.Visible = false;
             comboBox40.Visible = false;
@@ -699,6 +705,11 @@ namespace EditLorlarix
                 if (e.Button == MouseButtons.Right)
                 {
                     cur_operate_datagridview_num = 180;
+                    // Mono's grid selects the row under a right click, Windows' does not: copy, paste and
+                    // delete act on the rows that were selected before, so these are selected again.
+                    DataGridViewRow[] selectedRows = new DataGridViewRow[dataGridView18.SelectedRows.Count];
+                    dataGridView18.SelectedRows.CopyTo(selectedRows, 0);
+                    BeginInvoke((MethodInvoker)delegate { dataGridView18.ClearSelection(); foreach (DataGridViewRow dgr1 in selectedRows) dgr1.Selected = true; });
                     if (dataGridView18.Rows.Count > 0)
                     {
                         #region  
@@ -1078,9 +1089,9 @@ namespace EditLorlarix
         #region
         /// <summary>
         /// Converts both ways between a localized type label and its stored code. scene→"0",
-        /// sequence→"1", switch→"2", curtain→"3", single loop→"4" and the remaining label→"5", and
-        /// the digits map back to the same labels. Any other input, including null-free but unknown
-        /// text, returns null.
+        /// sequence→"1", switch→"2", curtain→"3", single loop→"4", DiiVA→"5" and switch control→"6",
+        /// and the digits map back to the same labels. Any other input, including null-free but
+        /// unknown text, returns null.
         /// </summary>
         private string allSceneType(string str) //目标设备类型转换  (中文转数字)(数字转中文)
         {
@@ -1109,6 +1120,10 @@ namespace EditLorlarix
             {
                 allSceneType_Str = "5";
             }
+            if (str == Languages.aSwitchControl)
+            {
+                allSceneType_Str = "6";
+            }
 
             // Digits are tested after labels, so a string is converted toward the other form
             // whichever form it arrives in.
@@ -1135,6 +1150,10 @@ namespace EditLorlarix
             if (str == "5")
             {
                 allSceneType_Str = Languages.aDiivaControl;
+            }
+            if (str == "6")
+            {
+                allSceneType_Str = Languages.aSwitchControl;
             }
             return allSceneType_Str;
         }
@@ -1842,7 +1861,7 @@ namespace EditLorlarix
                 string subnet_str = dataGridView18.Rows[r].Cells[2].Value.ToString();
                 string device_str = dataGridView18.Rows[r].Cells[3].Value.ToString();
                 // The type column holds a display label, and this converts it back to its stored
-                // code "0".."5" with the same mapping used on load.
+                // code "0".."6" with the same mapping used on load.
                 string scene_type_str = allSceneType(dataGridView18.Rows[r].Cells[4].Value.ToString());
                 string parameter1_str = dataGridView18.Rows[r].Cells[5].Value.ToString();
                 string parameter2_string = dataGridView18.Rows[r].Cells[6].Value.ToString();
