@@ -192,7 +192,7 @@ namespace EditLorlarix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1220, 640);
+            this.ClientSize = new System.Drawing.Size(1160, 640);
             this.Controls.Add(this.panelDevice);
             this.Controls.Add(this.listViewDevices);
             this.Controls.Add(this.listBoxZones);
