@@ -152,8 +152,18 @@ namespace EditLorlarix
             // The import replaced the shared connection.
             if (ImportDataHelp.openDataBase_Import_or_Before == 1)
                 openProjectDataBase(ControlAccessData.openProjectDataBasePath_Temp);
-            else if (ImportDataHelp.beforeDownloadDataBasePath_Import != null)
-                openProjectDataBase(ImportDataHelp.beforeDownloadDataBasePath_Import);
+            else
+                reopenProject(ImportDataHelp.beforeDownloadDataBasePath_Import);
+        }
+
+        /// <summary>
+        /// After an import or a download replaced the shared connection: opens the project that was
+        /// open before, or with none closes the connection.
+        /// </summary>
+        private void reopenProject(string path)
+        {
+            if (path != null)
+                openProjectDataBase(path);
             else
                 clsDataConnect.closeDataConnect();
         }
@@ -241,10 +251,7 @@ namespace EditLorlarix
             else
             {
                 MessageBox.Show("The downloaded files hold no usable zone.txt.");
-                if (DownLoadHelp.beforeDownloadDataBasePath != null)
-                    openProjectDataBase(DownLoadHelp.beforeDownloadDataBasePath);
-                else
-                    clsDataConnect.closeDataConnect();
+                reopenProject(DownLoadHelp.beforeDownloadDataBasePath);
             }
         }
 
@@ -344,12 +351,7 @@ namespace EditLorlarix
         /// </summary>
         internal DownLoadMediaForm mediaVoiceListForm()
         {
-            if (selectedZoneId < 0)
-            {
-                MessageBox.Show("Open a project and select a zone first.");
-                return null;
-            }
-            return new DownLoadMediaForm(selectedZoneId);
+            return zoneChosen() ? new DownLoadMediaForm(selectedZoneId) : null;
         }
 
         //区域语音失败目标
@@ -365,12 +367,15 @@ namespace EditLorlarix
         /// </summary>
         internal EditObjectListForm voiceFailTargetsForm()
         {
+            return zoneChosen() ? new EditObjectListForm("Voice fail targets - " + listBoxZones.SelectedItem, 1, selectedZoneId) : null;
+        }
+
+        //未选区域时提示
+        private bool zoneChosen()
+        {
             if (selectedZoneId < 0)
-            {
                 MessageBox.Show("Open a project and select a zone first.");
-                return null;
-            }
-            return new EditObjectListForm("Voice fail targets - " + listBoxZones.SelectedItem, 1, selectedZoneId);
+            return selectedZoneId >= 0;
         }
 
         //家庭影院：区域的按钮列表，双击或按"Edit targets..."编辑所选按钮的目标
