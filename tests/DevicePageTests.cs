@@ -17,8 +17,7 @@ namespace EditLorlarix.Tests
             Form1 form = new Form1();
             form.Show();
             form.openProjectDataBase(TestProject.Create("before"));
-            using (new Dialogs(onForm: f => { if (f is ImportDoneForm) ((DataGridView)Find(f, "dataGridView26")).ContextMenuStrip.Items[0].PerformClick(); }))
-                form.importZoneFolder(folder);
+            ImportTests.ImportAndRun(form, folder);
             return form;
         }
 

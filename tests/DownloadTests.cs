@@ -51,11 +51,6 @@ namespace EditLorlarix.Tests
             Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -u tablet -P secret -d " + root, 2121);
         }
 
-        static string[] Zones(Form1 form)
-        {
-            return ((ListBox)form.Controls.Find("listBoxZones", true)[0]).Items.Cast<object>().Select(z => z.ToString()).ToArray();
-        }
-
         static string[] Devices(Form1 form)
         {
             return ((ListView)form.Controls.Find("listViewDevices", true)[0]).Items.Cast<ListViewItem>().Select(d => d.Text).ToArray();
@@ -73,7 +68,7 @@ namespace EditLorlarix.Tests
 
                 Assert.Equal(DownLoadHelp.newDataBasePath, ControlAccessData.openProjectDataBasePath);
                 Assert.StartsWith("DownLoad(", Path.GetFileName(DownLoadHelp.newDataBasePath));
-                Assert.Equal(new[] { "Hall", "Bedroom" }, Zones(form));
+                Assert.Equal(new[] { "Hall", "Bedroom" }, ImportTests.Zones(form));
                 Assert.Equal(new[] { "Lights", "Drapes", "Scenes", "Music", "Cinema" }, Devices(form));
                 Assert.Equal(3, clsDataConnect.getData("select * from RoomVoiceFailObject1").Length);
                 Assert.Equal(2, clsDataConnect.getData("select * from yuyinDevice where yuyinid=2").Length);
@@ -113,7 +108,7 @@ namespace EditLorlarix.Tests
 
                 Assert.Contains("RemoteSwitch.ini", DownLoadHelp.ftpFileNameList.Cast<string>());
                 Assert.StartsWith("FtpDownLoad(", Path.GetFileName(ControlAccessData.openProjectDataBasePath));
-                Assert.Equal(new[] { "Hall", "Bedroom" }, Zones(form));
+                Assert.Equal(new[] { "Hall", "Bedroom" }, ImportTests.Zones(form));
                 Assert.Equal(new object[] { "AA-BB-CC-DD-EE-FF", "123456", "Hall phone" }, clsDataConnect.getData("select MAC,Pwd,Remark from WechatMAC")[0]);
                 Assert.Equal(new object[] { "Hall", "Bedroom" }, clsDataConnect.getData("select RoomName from WechatRoomMAC where MAC='AA-BB-CC-DD-EE-FF' order by ID").Select(r => r[0]));
                 // The pictures came too.

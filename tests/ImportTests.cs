@@ -13,7 +13,7 @@ namespace EditLorlarix.Tests
     {
         public static readonly string SampleFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "files");
 
-        private static string[] Zones(Form1 form)
+        internal static string[] Zones(Form1 form)
         {
             return ((ListBox)form.Controls.Find("listBoxZones", true)[0]).Items.Cast<object>().Select(z => z.ToString()).ToArray();
         }
@@ -23,6 +23,12 @@ namespace EditLorlarix.Tests
         {
             using (new Dialogs(onForm: f => { if (f is ImportDoneForm) onDone((ImportDoneForm)f); }))
                 form.importZoneFolder(folder);
+        }
+
+        /// <summary>Runs the import from the main window and opens the new project with Run Project.</summary>
+        internal static void ImportAndRun(Form1 form, string folder)
+        {
+            Import(form, folder, done => ProjectGrid(done).ContextMenuStrip.Items[0].PerformClick());
         }
 
         /// <summary>Removes a project that an import made beside the program.</summary>
@@ -46,7 +52,7 @@ namespace EditLorlarix.Tests
                 form.Show();
                 form.openProjectDataBase(before);
                 // Run Project: with a project open, the form keeps the new path and closes.
-                Import(form, SampleFolder, done => ProjectGrid(done).ContextMenuStrip.Items[0].PerformClick());
+                ImportAndRun(form, SampleFolder);
 
                 Assert.Equal(ImportDataHelp.countImportData_Number, ImportDataHelp.curImportProgress_number);
                 Assert.Equal(ImportDataHelp.newDataBasePath_Import, ControlAccessData.openProjectDataBasePath);

@@ -79,8 +79,7 @@ namespace EditLorlarix.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                using (new Dialogs(onForm: f => { if (f is ImportDoneForm) ((DataGridView)f.Controls.Find("dataGridView26", true)[0]).ContextMenuStrip.Items[0].PerformClick(); }))
-                    form.importZoneFolder(ImportTests.SampleFolder);
+                ImportTests.ImportAndRun(form, ImportTests.SampleFolder);
                 UI.BackMusicList page = Page(form, 0);
                 Assert.Equal(new[] { "Hall music" }, Items(page, "listBoxButtons"));
 

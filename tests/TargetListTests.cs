@@ -36,8 +36,7 @@ namespace EditLorlarix.Tests
             main.Show();
             // Run Project closes the import's last form only while a project is open.
             main.openProjectDataBase(TestProject.Create("before"));
-            using (new Dialogs(onForm: f => { if (f is ImportDoneForm) ((DataGridView)f.Controls.Find("dataGridView26", true)[0]).ContextMenuStrip.Items[0].PerformClick(); }))
-                main.importZoneFolder(ImportTests.SampleFolder);
+            ImportTests.ImportAndRun(main, ImportTests.SampleFolder);
             Assert.Equal(1, main.selectedZoneId);
             return main;
         }
