@@ -39,18 +39,12 @@ namespace EditLorlarix
         internal bool openProjectDataBase(string path)
         {
             clsDataConnect.closeDataConnect();
-            if (!clsDataConnect.initDataBase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path, 0))
-            {
-                ControlAccessData.openProjectDataBasePath = null;
-                this.Text = "EditLorlarix";
-                showZones();
-                return false;
-            }
-            ControlTableObject.createEmptyTable();
-            ControlAccessData.openProjectDataBasePath = path;
-            this.Text = "EditLorlarix - " + path;
+            bool opened = clsDataConnect.initDataBase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path, 0);
+            if (opened) ControlTableObject.createEmptyTable();
+            ControlAccessData.openProjectDataBasePath = opened ? path : null;
+            this.Text = opened ? "EditLorlarix - " + path : "EditLorlarix";
             showZones();
-            return true;
+            return opened;
         }
 
         //区域列表
