@@ -34,8 +34,6 @@ namespace EditLorlarix.Tests
         {
             Form1 main = new Form1();
             main.Show();
-            // Run Project closes the import's last form only while a project is open.
-            main.openProjectDataBase(TestProject.Create("before"));
             ImportTests.ImportAndRun(main, ImportTests.SampleFolder);
             Assert.Equal(1, main.selectedZoneId);
             return main;
@@ -253,6 +251,36 @@ namespace EditLorlarix.Tests
                     Assert.Equal(typed == "300" ? "0" : "255", Rows(form)[0].Split('|')[0]);
                 }
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void AOneCharacterNumberTypedOverTheShownValueIsKept()
+        {
+            Sample(main =>
+            {
+                using (EditObjectListForm form = main.voiceFailTargetsForm())
+                {
+                    form.Show();
+                    // Typed the way a keystroke reaches the box: one change of its text.
+                    Action<string, string> type = (box, text) =>
+                    {
+                        NumericUpDown number = Get<NumericUpDown>(form, box);
+                        number.Focus();
+                        number.Controls.OfType<TextBox>().Single().Text = text;
+                    };
+                    // The second count is typed after the form has read the first.
+                    type("numericUpDown65", "1");
+                    Get<Button>(form, "button64").PerformClick();
+                    type("numericUpDown65", "2");
+                    Get<Button>(form, "button64").PerformClick();
+                    Assert.Equal(6, Rows(form).Length);
+                    // A new row's subnet editor opens at the 0 that it already shows.
+                    Click(form, 2, 5);
+                    type("numericUpDown14", "7");
+                    Select(form, 1);
+                    Assert.Equal("7", Rows(form)[5].Split('|')[0]);
+                }
             });
         }
 

@@ -38,8 +38,8 @@ namespace EditLorlarix.UI
             this.button143 = new System.Windows.Forms.Button();
             this.button144 = new System.Windows.Forms.Button();
             this.label154 = new System.Windows.Forms.Label();
-            this.numericUpDown20 = new System.Windows.Forms.NumericUpDown();
-            this.numericUpDown34 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown20 = new TypedNumericUpDown();
+            this.numericUpDown34 = new TypedNumericUpDown();
             this.label155 = new System.Windows.Forms.Label();
             this.label173 = new System.Windows.Forms.Label();
             this.textBox23 = new System.Windows.Forms.TextBox();

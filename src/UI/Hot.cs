@@ -556,7 +556,7 @@ namespace EditLorlarix.UI
             this.button184 = new Button();
             this.button183 = new Button();
             this.button182 = new Button();
-            this.numericUpDown102 = new NumericUpDown();
+            this.numericUpDown102 = new TypedNumericUpDown();
             this.label358 = new Label();
             this.button202 = new Button();
             this.button203 = new Button();
@@ -564,8 +564,8 @@ namespace EditLorlarix.UI
             this.button216 = new Button();
             this.button217 = new Button();
             this.label197 = new Label();
-            this.numericUpDown89 = new NumericUpDown();
-            this.numericUpDown90 = new NumericUpDown();
+            this.numericUpDown89 = new TypedNumericUpDown();
+            this.numericUpDown90 = new TypedNumericUpDown();
             this.label198 = new Label();
             this.label208 = new Label();
             this.textBox45 = new TextBox();
