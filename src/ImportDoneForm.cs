@@ -110,8 +110,8 @@ namespace EditLorlarix
             if (dataGridView26.SelectedRows.Count == 1)
             {
                 // When no project is open, this one becomes the open project and Form1 is flagged
-                // to launch if it is not already showing. Otherwise only the _Temp path is set and
-                // the dialog closes.
+                // to launch if it is not already showing. Otherwise only the _Temp path is set.
+                // Either way the dialog closes.
                 if (ControlAccessData.openProjectDataBasePath == null)
                 {
                     ControlAccessData.openProjectDataBasePath = dataGridView26.CurrentRow.Cells[0].Value.ToString();
@@ -120,6 +120,7 @@ namespace EditLorlarix
                     {
                         Languages.runForm1 = true;
                     }
+                    Close();
                 }
                 else
                 {
@@ -215,6 +216,7 @@ namespace EditLorlarix
                     {
                         Languages.runForm1 = true;
                     }
+                    Close();
                 }
                 else
                 {
@@ -279,6 +281,7 @@ namespace EditLorlarix
                     {
                         Languages.runForm1 = true;
                     }
+                    Close();
                 }
                 else
                 {

@@ -16,7 +16,6 @@ namespace EditLorlarix.Tests
         {
             Form1 form = new Form1();
             form.Show();
-            form.openProjectDataBase(TestProject.Create("before"));
             ImportTests.ImportAndRun(form, folder);
             return form;
         }

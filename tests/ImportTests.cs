@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -100,6 +101,36 @@ namespace EditLorlarix.Tests
                 Assert.Equal(new[] { "Hall", "Bedroom" }, Zones(form));
                 Forget(renamed);
             }
+        }
+
+        [Fact]
+        public void WithNoProjectOpenOneDoubleClickOrRunProjectOpensTheNewProject()
+        {
+            foreach (bool doubleClick in new[] { true, false })
+                using (Form1 form = new Form1())
+                {
+                    // As at the program's start.
+                    clsDataConnect.closeDataConnect();
+                    ControlAccessData.openProjectDataBasePath = null;
+                    form.Show();
+                    bool closing = false, closed = false;
+                    Import(form, SampleFolder, done =>
+                    {
+                        done.FormClosing += (sender, e) => closing = true;
+                        DataGridView grid = ProjectGrid(done);
+                        if (doubleClick)
+                            typeof(ImportDoneForm).GetMethod("dataGridView26_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(done, new object[] { grid, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)) });
+                        else
+                            grid.ContextMenuStrip.Items[0].PerformClick();
+                        closed = closing;
+                        if (!closed) done.Close();
+                    });
+                    Assert.True(closed);
+                    Assert.Equal(ImportDataHelp.newDataBasePath_Import, ControlAccessData.openProjectDataBasePath);
+                    Assert.Equal(new[] { "Hall", "Bedroom" }, Zones(form));
+                    Forget(ControlAccessData.openProjectDataBasePath);
+                }
         }
 
         [Fact]
