@@ -73,6 +73,14 @@ namespace EditLorlarix.Tests
             Call(form, item + "_Click", null, EventArgs.Empty);
         }
 
+        /// <summary>Text typed into a number box the way a keystroke reaches it: one change of its text.</summary>
+        static void Type(Form form, string box, string text)
+        {
+            NumericUpDown number = Get<NumericUpDown>(form, box);
+            number.Focus();
+            number.Controls.OfType<TextBox>().Single().Text = text;
+        }
+
         static void Select(Form form, params int[] rows)
         {
             DataGridView grid = Get<DataGridView>(form, "dataGridView18");
@@ -243,10 +251,8 @@ namespace EditLorlarix.Tests
                 {
                     Select(form, 0);
                     Click(form, 2, 0);
-                    device = Get<NumericUpDown>(form, "numericUpDown14");
-                    device.Focus();
                     for (int keys = 1; keys <= typed.Length; keys++)
-                        device.Controls.OfType<TextBox>().Single().Text = typed.Substring(0, keys);
+                        Type(form, "numericUpDown14", typed.Substring(0, keys));
                     Select(form, 1);
                     Assert.Equal(typed == "300" ? "0" : "255", Rows(form)[0].Split('|')[0]);
                 }
@@ -262,22 +268,15 @@ namespace EditLorlarix.Tests
                 using (EditObjectListForm form = main.voiceFailTargetsForm())
                 {
                     form.Show();
-                    // Typed the way a keystroke reaches the box: one change of its text.
-                    Action<string, string> type = (box, text) =>
-                    {
-                        NumericUpDown number = Get<NumericUpDown>(form, box);
-                        number.Focus();
-                        number.Controls.OfType<TextBox>().Single().Text = text;
-                    };
                     // The second count is typed after the form has read the first.
-                    type("numericUpDown65", "1");
+                    Type(form, "numericUpDown65", "1");
                     Get<Button>(form, "button64").PerformClick();
-                    type("numericUpDown65", "2");
+                    Type(form, "numericUpDown65", "2");
                     Get<Button>(form, "button64").PerformClick();
                     Assert.Equal(6, Rows(form).Length);
                     // A new row's subnet editor opens at the 0 that it already shows.
                     Click(form, 2, 5);
-                    type("numericUpDown14", "7");
+                    Type(form, "numericUpDown14", "7");
                     Select(form, 1);
                     Assert.Equal("7", Rows(form)[5].Split('|')[0]);
                 }
