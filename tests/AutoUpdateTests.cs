@@ -24,6 +24,7 @@ namespace EditLorlarix.Tests
         public AutoUpdateTests()
         {
             Directory.CreateDirectory(served);
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             AutoUpdateProject.xmlSaveFolderPath = TestProject.NewFolder();
             AutoUpdateProject.xmlSaveFilePath = Path.Combine(AutoUpdateProject.xmlSaveFolderPath, "welneZaConfig.xml");
             server = Process.Start(new ProcessStartInfo("python3", "-m http.server 8081 --bind 127.0.0.1 --directory " + Path.GetDirectoryName(served)) { UseShellExecute = false });
@@ -35,6 +36,7 @@ namespace EditLorlarix.Tests
         {
             server.Kill();
             server.WaitForExit();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         // Serves content as the file name in the program's folderPath, listed with its MD5.
@@ -52,10 +54,23 @@ namespace EditLorlarix.Tests
                 + "\"><UpdateMessageCN>9.9.9</UpdateMessageCN><UpdateMessageEN>Version 9.9.9 notes</UpdateMessageEN></VersionMessage>" + fileInfos + "</welneZaEditor>");
         }
 
+        // Posts to the thread that runs the test, as they come back to the program's UI thread. Mono's
+        // WindowsFormsSynchronizationContext posts to the thread that first made one, and the tests
+        // run on pool threads, so a download's completion could wait on another thread for ever;
+        // while these tests run, Mono's controls do not put that context in place of this one.
+        sealed class ThisThread : SynchronizationContext
+        {
+            readonly Control control = new Control();
+
+            public ThisThread() { control.CreateControl(); }
+
+            public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, new[] { state }); }
+        }
+
         // The check as the main window starts it; the completion handler comes back on the UI thread.
         static string[] Check()
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new ThisThread());
             AutoUpdateProject.isDoneLoadXMLconfig = AutoUpdateProject.isOpenAutoUpdateForm = false;
             using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
             {
@@ -131,6 +146,7 @@ namespace EditLorlarix.Tests
             Publish("9.9.9");
             try
             {
+                SynchronizationContext.SetSynchronizationContext(new ThisThread());
                 using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
                 using (Form1 form = new Form1())
                 {
