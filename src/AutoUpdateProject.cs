@@ -216,12 +216,14 @@ namespace EditLorlarix
         {
             try
             {
-                FileStream file = new FileStream(fileFullPath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-                byte[] hash = md5.ComputeHash(file);
-                string str = BitConverter.ToString(hash);//16进制转换
-                str = str.Replace("-", "");
-                return str.ToLower();
+                using (FileStream file = new FileStream(fileFullPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+                {
+                    byte[] hash = md5.ComputeHash(file);
+                    string str = BitConverter.ToString(hash);//16进制转换
+                    str = str.Replace("-", "");
+                    return str.ToLower();
+                }
             }
             catch
             {

@@ -166,5 +166,24 @@ namespace EditLorlarix.Tests
                 File.Delete(bat);
             }
         }
+
+        [Fact]
+        public void TheCheckLeavesTheListedFilesFreeToWrite()
+        {
+            string local = Path.Combine(Application.StartupPath, "updatecheck.txt");
+            File.WriteAllText(local, "old");
+            try
+            {
+                Serve("", "updatecheck.txt", Encoding.ASCII.GetBytes("new"));
+                Publish("9.9.9");
+                Assert.Equal(new[] { Newer }, Check());
+                // The check hashed the file; the program can write it again.
+                File.WriteAllText(local, "edited");
+            }
+            finally
+            {
+                File.Delete(local);
+            }
+        }
     }
 }
