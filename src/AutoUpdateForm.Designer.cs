@@ -24,6 +24,7 @@ namespace EditLorlarix
         private string hintString4 = "";
         private string hintString5 = "";
         private string hintString6 = "";
+        private string hintString7 = "";
 
         private ArrayList serverFilePathList = new ArrayList();
         private ArrayList localFilePathList = new ArrayList();
@@ -57,6 +58,7 @@ namespace EditLorlarix
                 hintString5 = "自动更新完毕！";
                 label6.Text = "下载速度";
                 hintString6 = "秒";
+                hintString7 = "下载文件失败，已停止更新：";
 
             }
             else
@@ -73,6 +75,7 @@ namespace EditLorlarix
                 hintString5 = "Done,upgrade successfully!";
                 label6.Text = "Download speed :";
                 hintString6 = "S";
+                hintString7 = "Download failed, the upgrade is stopped: ";
             }
             //禁用关闭窗体X按钮
             CloseButtonEnable(false);
@@ -208,6 +211,13 @@ namespace EditLorlarix
             WebClient client = (WebClient)sender;
             string localPath = client.BaseAddress;
             localPath = localPath.Replace("file:///", "");
+            client.Dispose();
+            if (e.Error != null)//下载失败：不计为已更新，不生成批处理
+            {
+                System.Windows.Forms.MessageBox.Show(hintString7 + Path.GetFileName(localPath) + "\r\n" + e.Error.Message, hintString2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();//关闭窗口
+                return;
+            }
 
             handleFileNumber++;
             progressBar1.Value = handleFileNumber;

@@ -168,6 +168,35 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
+        public void AFileThatFailsToDownloadStopsTheUpdateBeforeTheBatch()
+        {
+            string updatetemp = Application.StartupPath + "\\updatetemp";
+            string bat = Path.Combine(Application.StartupPath, "updateProject.bat");
+            Serve("", "welneZa Editor.exe", Encoding.ASCII.GetBytes("new program"));
+            // Listed but not on the server: its download ends in 404 Not Found.
+            fileInfos.AppendFormat("<FileInfo FolderPath=\"\"><FileName>extra.txt</FileName><FileServerPath>{0}missing.bin</FileServerPath><MD5>0</MD5></FileInfo>", Url);
+            Publish("9.9.9");
+            try
+            {
+                SynchronizationContext.SetSynchronizationContext(new ThisThread());
+                using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+                using (Form1 form = new Form1())
+                {
+                    form.Show();
+                    form.checkForUpdates();
+                    Assert.Equal(2, dialogs.Texts.Count);
+                    Assert.StartsWith("Download failed, the upgrade is stopped: extra.txt", dialogs.Texts[1]);
+                }
+                Assert.False(File.Exists(bat));
+            }
+            finally
+            {
+                if (Directory.Exists(updatetemp)) Directory.Delete(updatetemp, true);
+                File.Delete(bat);
+            }
+        }
+
+        [Fact]
         public void TheCheckLeavesTheListedFilesFreeToWrite()
         {
             string local = Path.Combine(Application.StartupPath, "updatecheck.txt");
