@@ -18,20 +18,25 @@ namespace EditLorlarix
             IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
             //定义一个套接字用于通信
             clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            clientSocket.Connect(serverIP);//连接到服务器
+            try
+            {
+                clientSocket.Connect(serverIP);//连接到服务器
 
-            string userMessage;
-            byte[] Message = new byte[512];
-            byte[] ReturnMessage = new byte[512];
+                string userMessage;
+                byte[] Message = new byte[512];
+                byte[] ReturnMessage = new byte[512];
 
-            userMessage = data;//读取格式化用户信息
-            Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+                userMessage = data;//读取格式化用户信息
+                Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
 
-            //向服务器发送信息
-            clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
-
-            //关闭对象
-            clientSocket.Close();//关闭客户端连接
+                //向服务器发送信息
+                clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
+            }
+            finally
+            {
+                //关闭对象
+                clientSocket.Close();//关闭客户端连接
+            }
         }        
 
         public byte[] Start1(string data,string ServerIP)
@@ -40,24 +45,34 @@ namespace EditLorlarix
             IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
             //定义一个套接字用于通信
             clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            clientSocket.Connect(serverIP);//连接到服务器
+            System.IO.MemoryStream reply = new System.IO.MemoryStream();
+            try
+            {
+                clientSocket.Connect(serverIP);//连接到服务器
 
-            string userMessage;
-            byte[] Message = new byte[512];
-            byte[] ReturnMessage = new byte[512];
+                string userMessage;
+                byte[] Message = new byte[512];
+                byte[] ReturnMessage = new byte[512];
 
-            userMessage = data;//读取格式化用户信息
-            Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+                userMessage = data;//读取格式化用户信息
+                Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
 
-            //向服务器发送信息
-            clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
-            //服务器处理数据
-            clientSocket.Receive(ReturnMessage, ReturnMessage.Length, SocketFlags.None);//服务器向客户端发送缓存信息
+                //向服务器发送信息
+                clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
+                //服务器处理数据：读到服务器关闭连接为止，只取实际收到的字节
+                int count;
+                while ((count = clientSocket.Receive(ReturnMessage, ReturnMessage.Length, SocketFlags.None)) > 0)//服务器向客户端发送缓存信息
+                {
+                    reply.Write(ReturnMessage, 0, count);
+                }
+            }
+            finally
+            {
+                //关闭对象
+                clientSocket.Close();//关闭客户端连接
+            }
 
-            //关闭对象
-            clientSocket.Close();//关闭客户端连接
-
-            return ReturnMessage;
+            return reply.ToArray();
         }
 
     }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 using S2 = EditLorlarix.ScenePanlContorlObject2Convert;
@@ -109,22 +110,24 @@ namespace EditLorlarix.Tests
                     Assert.Equal("scene;3;灯", Encoding.UTF8.GetString(got.ToArray()));
                 }
 
-                // Start1 sends the command and gives back the server's reply in its 512-byte buffer.
+                // Start1 sends the command and gives back the server's whole reply, up to the server
+                // closing the connection: here longer than 512 bytes and in two pieces.
                 Task<string> server = Task.Run(() =>
                 {
                     using (TcpClient device = listener.AcceptTcpClient())
                     {
                         byte[] buf = new byte[512];
                         int n = device.GetStream().Read(buf, 0, buf.Length);
-                        byte[] reply = Encoding.UTF8.GetBytes("ok;" + Encoding.UTF8.GetString(buf, 0, n));
-                        device.GetStream().Write(reply, 0, reply.Length);
+                        byte[] reply = Encoding.UTF8.GetBytes("ok;" + Encoding.UTF8.GetString(buf, 0, n) + ";" + new string('1', 600));
+                        device.GetStream().Write(reply, 0, 100);
+                        Thread.Sleep(200);
+                        device.GetStream().Write(reply, 100, reply.Length - 100);
                         return Encoding.UTF8.GetString(buf, 0, n);
                     }
                 });
                 byte[] answer = new ClientSocket().Start1("status;7", "127.0.0.1");
                 Assert.Equal("status;7", await server);
-                Assert.Equal(512, answer.Length);
-                Assert.Equal("ok;status;7", Encoding.UTF8.GetString(answer).TrimEnd('\0'));
+                Assert.Equal("ok;status;7;" + new string('1', 600), Encoding.UTF8.GetString(answer));
             }
             finally
             {
