@@ -54,6 +54,7 @@ namespace EditLorlarix
                 ftpWebRequest.UseBinary = true;
                 ftpWebRequest.Credentials = new NetworkCredential(UploadFTPUsername, UploadFTPPassword);
                 FtpWebResponse response = (FtpWebResponse)ftpWebRequest.GetResponse();
+                response.Close();
                 return true;
             }
             catch 
@@ -93,12 +94,13 @@ namespace EditLorlarix
             connect(path + "/" + fileInf.Name);
             ftpWebRequest.KeepAlive = false;
             ftpWebRequest.Method = WebRequestMethods.Ftp.UploadFile;
-            // Sets the upload size from the local file length before the request stream is opened.
-            ftpWebRequest.ContentLength = fileInf.Length;
             FileStream fileStream=null;
             Stream stream=null;
             try
             {
+                // Sets the upload size from the local file length before the request stream is
+                // opened; a missing local file lands in the catch and reports false.
+                ftpWebRequest.ContentLength = fileInf.Length;
                 fileStream = fileInf.OpenRead();
                 // Opening the request stream is what contacts the server; failures here land in
                 // the catch and report false.
@@ -110,6 +112,9 @@ namespace EditLorlarix
                     stream.Write(buff, 0, readc);
                     readc = fileStream.Read(buff, 0, buff.Length);
                 }
+                // Closing the request stream completes the upload on the server side; a rejection
+                // by the server throws here and reports false.
+                stream.Close();
                 // Size is integer division plus one, so it always rounds up and never reports
                 // zero: 2048 bytes gives 3, 500 bytes gives 1.
                 long bufflength = fileInf.Length / 1024 + 1;
@@ -123,8 +128,8 @@ namespace EditLorlarix
             }
             finally
             {
-                // The request stream is closed before the file stream; closing it completes the
-                // upload on the server side.
+                // The request stream is closed before the file stream (a second close after the
+                // one above does nothing).
                 if (null != stream)
                 {
                     stream.Close();
@@ -234,14 +239,12 @@ namespace EditLorlarix
                     result.Append("\n");
                     firstline = reader.ReadLine();
                 }
-                // Drops the trailing newline so Split gives no empty last entry; on an empty
-                // listing LastIndexOf returns -1 and Remove throws, which the catch turns into an
-                // empty list.
-                result.Remove(result.ToString().LastIndexOf('\n'), 1);
+                // Drops the trailing newline; an empty listing has none and gives an empty list.
+                if (result.Length > 0) result.Remove(result.ToString().LastIndexOf('\n'), 1);
                 reader.Close();
                 response.Close();
                 string fileListString = result.ToString();
-                string[] strfileArray = fileListString.Split('\n');
+                string[] strfileArray = fileListString.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < strfileArray.Length; i++)
                 {
                     ftpFileNameList.Add(strfileArray[i].ToString());

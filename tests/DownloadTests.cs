@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
@@ -139,6 +140,25 @@ namespace EditLorlarix.Tests
                 Assert.True(File.Exists(Path.Combine(served, "Scene_images", "welcome.png")));
                 Assert.Equal("127.0.0.1", ControlTableObject.getUploadIPAddress());
             }
+        }
+
+        [Fact]
+        public void TheUploadLeavesNoConnectionToTheServerOpen()
+        {
+            string served = TestProject.NewFolder();
+            Directory.CreateDirectory(Path.Combine(served, "Zone"));
+            Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -u " + ftp.UserName + " -P " + ftp.PassWord + " -w -d " + served, 21);
+            Directory.CreateDirectory(Application.StartupPath + "\\Zone");
+            File.WriteAllText(Application.StartupPath + "\\Zone\\zone.txt", "#Zone*1*Hall\n");
+            using (Dialogs dialogs = new Dialogs())
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                form.openProjectDataBase(TestProject.Create());
+                form.uploadByFtp("127.0.0.1");
+                Assert.Equal(new[] { "1 files uploaded.|" }, dialogs.Texts);
+            }
+            Assert.DoesNotContain(IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections(), c => c.RemoteEndPoint.Port == 21 && c.State == TcpState.Established);
         }
 
         [Fact]
