@@ -1343,6 +1343,7 @@ namespace EditLorlarix
                     // false.
                     tempexist = (e.Status == System.Net.WebExceptionStatus.Success);
                 }
+                if (e.Response != null) e.Response.Close();
             }
             finally
             {
