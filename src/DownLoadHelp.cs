@@ -192,14 +192,14 @@ namespace EditLorlarix
                     string remark = ini.ReadString("MAC" + i, "Remark", "");
                     string thisMAC = ini.ReadString("MAC" + i, "MAC", "");
                     string thisPwd = ini.ReadString("MAC" + i, "Password", "");
-                    string sql_wechatMac = string.Format("insert into WechatMAC(MAC,Pwd,Remark) values('{0}','{1}','{2}')", thisMAC, thisPwd, remark);
-                    clsDataConnect.ExceSql(sql_wechatMac);
+                    string sql_wechatMac = "insert into WechatMAC(MAC,Pwd,Remark) values(?,?,?)";
+                    clsDataConnect.ExceSql(sql_wechatMac, thisMAC, thisPwd, remark);
                     int thisRoomCount = int.Parse(ini.ReadString("MAC" + i, "RoomCount", ""));
                     for (int j = 1; j <= thisRoomCount; j++)
                     {
                         string roomNames = ini.ReadString("MAC" + i, "RoomName" + j, "");
-                        string sql_wechatRoomMac = string.Format("insert into WechatRoomMAC(RoomName,MAC) values('{0}','{1}')", roomNames, thisMAC);
-                        clsDataConnect.ExceSql(sql_wechatRoomMac);
+                        string sql_wechatRoomMac = "insert into WechatRoomMAC(RoomName,MAC) values(?,?)";
+                        clsDataConnect.ExceSql(sql_wechatRoomMac, roomNames, thisMAC);
                     }
                 }
             }
@@ -232,8 +232,8 @@ namespace EditLorlarix
                 {
                     //保存到zone数据库，添加区域名；
                     int room_id = 0;
-                    string sqlRoom = string.Format("insert into sZone(zoneName,backimage) values('{0}','{1}')", roomObj.Room_name, roomObj.Room_icon_value);
-                    room_id = clsDataConnect.getIdentity(sqlRoom, "sZone");//保存该条添加的区域名，success
+                    string sqlRoom = "insert into sZone(zoneName,backimage) values(?,?)";
+                    room_id = clsDataConnect.getIdentity(sqlRoom, "sZone", roomObj.Room_name, roomObj.Room_icon_value);//保存该条添加的区域名，success
 
                     ///获取roomObj.Room_devices_string如"Room_devices_string": "Light*灯光*0*1*0*0*0*1*灯光*0*27*0*0/1*50\n*Curtain*窗帘*0*1*0*0*0*1*窗帘*0*29*0*0/1*0\n*Scene*zzzzzzzzz*0*1*0*0/1*0*21\n*Audio*Audio*0*1*0*0/1*0*14\n*Audio*Audio*0*1*0*0/2*1*14\n",
                     //保存区域设备到区域数据库
@@ -252,9 +252,8 @@ namespace EditLorlarix
                                 string[] eTemperatureA = eTemperatureAttribute.Split('/');
                                 if (eTemperatureA != null && eTemperatureA.Length > 0) elementString = eTemperatureA[0];
                                 if (eTemperatureA != null && eTemperatureA.Length > 1) elementType = eTemperatureA[1];
-                                string sql = "insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values('{0}',{1},{2},{3})";
-                                string str = string.Format(sql, elementString, elementType, e + 1, room_id);//将设备类型保存到cDevice表，
-                                clsDataConnect.ExceSql(str);
+                                string sql = "insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values(?,?,?,?)";
+                                clsDataConnect.ExceSql(sql, elementString, elementType, e + 1, room_id);//将设备类型保存到cDevice表，
                                 isSucess = dataDeviceInfo(roomObj.Room_name, room_id.ToString(), elementString, elementType);
                             }
                         }
@@ -264,8 +263,8 @@ namespace EditLorlarix
                     {
                         string dropTab = string.Format("create table zoneHotelMessage{0}(ID AutoIncrement not null primary key,IPvalue string, Portvalue string,MACvalue string,PASSvalue string)", room_id);
                         clsDataConnect.ExceSql(dropTab);
-                        string hotelMessage = string.Format("insert into zoneHotelMessage{0}(IPvalue,Portvalue,MACvalue,PASSvalue) values('{1}','{2}','{3}','{4}')", room_id, roomObj.Room_hotel_ip, roomObj.Room_hotel_port, roomObj.Room_hotel_mac, roomObj.Room_hotel_password);
-                        clsDataConnect.ExceSql(hotelMessage);
+                        string hotelMessage = string.Format("insert into zoneHotelMessage{0}(IPvalue,Portvalue,MACvalue,PASSvalue) values(?,?,?,?)", room_id);
+                        clsDataConnect.ExceSql(hotelMessage, roomObj.Room_hotel_ip, roomObj.Room_hotel_port, roomObj.Room_hotel_mac, roomObj.Room_hotel_password);
                     }
                     //语音截取教函
                     #region 语音控制
@@ -290,8 +289,8 @@ namespace EditLorlarix
                                 int yuyinID = 0;
                                 if (voiceName != "")
                                 {
-                                    string sqlyuyin = string.Format("insert into yuyinName(yuyinName,sZoneID) values('{0}',{1})", voiceName, room_id);
-                                    yuyinID = clsDataConnect.getIdentity(sqlyuyin, "yuyinName");
+                                    string sqlyuyin = "insert into yuyinName(yuyinName,sZoneID) values(?,?)";
+                                    yuyinID = clsDataConnect.getIdentity(sqlyuyin, "yuyinName", voiceName, room_id);
                                     if (voiceAll != "0,0,0,0,0")
                                     {
                                         string[] voice_array = voiceAll.Split('*');
@@ -315,9 +314,8 @@ namespace EditLorlarix
                                             if (voice_rowStrArr != null && voice_rowStrArr.Length > 6) obj4_yuyin = voice_rowStrArr[6].Replace("\r", "");
 
 
-                                            string sqlIOs_Data = "insert into yuyinDevice(SubNet,Devid,dtype,object1,object2,yuyinid,sZoneID) values({0},{1},{2},{3},{4},{5},{6})";
-                                            string strYuyinDevice = string.Format(sqlIOs_Data, SubNet_yuyin, Devid_yuyin, type_yuyin, obj1_yuyin, obj2_yuyin, yuyinID, room_id);
-                                            clsDataConnect.ExceSql(strYuyinDevice);
+                                            string sqlIOs_Data = "insert into yuyinDevice(SubNet,Devid,dtype,object1,object2,yuyinid,sZoneID) values(?,?,?,?,?,?,?)";
+                                            clsDataConnect.ExceSql(sqlIOs_Data, SubNet_yuyin, Devid_yuyin, type_yuyin, obj1_yuyin, obj2_yuyin, yuyinID, room_id);
                                         }
                                     }
                                 }
@@ -353,9 +351,9 @@ namespace EditLorlarix
                                 if (voiceArr != null && voiceArr.Length > 5) obj3_yuyin = voiceArr[5].Replace("\r", "");
                                 if (voiceArr != null && voiceArr.Length > 6) obj4_yuyin = voiceArr[6].Replace("\r", "");
 
-                                string sqlIOs_Data = "insert into RoomVoiceFailObject{0}(SubNet,Devid,dtype,object1,object2) values({1},{2},{3},{4},{5})";
-                                string strYuyinDevice = string.Format(sqlIOs_Data, room_id, SubNet_yuyin, Devid_yuyin, type_yuyin, obj1_yuyin, obj2_yuyin);
-                                clsDataConnect.ExceSql(strYuyinDevice);
+                                string sqlIOs_Data = "insert into RoomVoiceFailObject{0}(SubNet,Devid,dtype,object1,object2) values(?,?,?,?,?)";
+                                string strYuyinDevice = string.Format(sqlIOs_Data, room_id);
+                                clsDataConnect.ExceSql(strYuyinDevice, SubNet_yuyin, Devid_yuyin, type_yuyin, obj1_yuyin, obj2_yuyin);
                             }
                         }
                         #endregion
@@ -438,8 +436,8 @@ namespace EditLorlarix
                     if (l == 0) content1 = text.Trim();
                     if (l == 1) content2 = text.Trim();
                 }
-                string sqlSecurLockPWD = string.Format("insert into LocalSettingTable(SecurityLockPWD,MediaServerIP) values('{0}','{1}')", content1, content2);
-                clsDataConnect.ExceSql(sqlSecurLockPWD);
+                string sqlSecurLockPWD = "insert into LocalSettingTable(SecurityLockPWD,MediaServerIP) values(?,?)";
+                clsDataConnect.ExceSql(sqlSecurLockPWD, content1, content2);
             }
             #endregion
             #region DataBase HDLAccess Data
@@ -463,8 +461,8 @@ namespace EditLorlarix
                         int menjinsceneID = 0;
                         if (menjinArr != null && menjinArr.Length > 0) scenceID = menjinArr[0].Replace("\r", "");
                         if (menjinArr != null && menjinArr.Length > 1) menjinName = menjinArr[1].Replace("\r", "");
-                        string sqlmenjinName = string.Format("insert into menjinName(listName) values('{0}')", menjinName);
-                        menjinsceneID = clsDataConnect.getIdentity(sqlmenjinName, "menjinName");
+                        string sqlmenjinName = "insert into menjinName(listName) values(?)";
+                        menjinsceneID = clsDataConnect.getIdentity(sqlmenjinName, "menjinName", menjinName);
                         string mBulkString = getAppointedStringValue(hdl_String, "#deviceObject*" + scenceID, "#Enddevice");
                         mBulkString = mBulkString.Trim();
                         if (mBulkString != null && mBulkString != "\n" && mBulkString != "")
@@ -483,9 +481,8 @@ namespace EditLorlarix
                                 if (mArray != null && mArray.Length > 2) deviceType = mArray[2].Replace("\r", "");
                                 if (mArray != null && mArray.Length > 3) object1 = mArray[3].Replace("\r", "");
                                 if (mArray != null && mArray.Length > 4) object2 = mArray[4].Replace("\r", "");
-                                string sqlMenjin = "insert into menjinDevice(SubNet,Devid,dtype,object1,object2,menjinid) values({0},{1},{2},{3},{4},{5})";
-                                string strMenjin = string.Format(sqlMenjin, SubNetID, DeviceID, deviceType, object1, object2, menjinsceneID);
-                                clsDataConnect.ExceSql(strMenjin);
+                                string sqlMenjin = "insert into menjinDevice(SubNet,Devid,dtype,object1,object2,menjinid) values(?,?,?,?,?,?)";
+                                clsDataConnect.ExceSql(sqlMenjin, SubNetID, DeviceID, deviceType, object1, object2, menjinsceneID);
                             }
                         }
                     }
@@ -536,9 +533,8 @@ namespace EditLorlarix
                                 if (v_array.Length > 8) v_switchValue = v_array[8].Replace("\r", "");
                                 if (v_array.Length > 9) v_remoteValue = v_array[9].Replace("\r", "");
                             }
-                            string sqlMencam = "insert into menjinCamera1(caType,caUrl,caIP,caPort,caAdmin,caPW,caChanel,remarks,switchHao,switchValue,remoteValue) values({0},'{1}','{2}','{3}','{4}','{5}','{6}','{7}',{8},{9},'{10}')";
-                            string sqlm = string.Format(sqlMencam, v_type, v_url, v_IP, v_port, v_admin, v_pw, v_chanel, v_remarks, v_switchHao, v_switchValue, v_remoteValue);
-                            clsDataConnect.ExceSql(sqlm);
+                            string sqlMencam = "insert into menjinCamera1(caType,caUrl,caIP,caPort,caAdmin,caPW,caChanel,remarks,switchHao,switchValue,remoteValue) values(?,?,?,?,?,?,?,?,?,?,?)";
+                            clsDataConnect.ExceSql(sqlMencam, v_type, v_url, v_IP, v_port, v_admin, v_pw, v_chanel, v_remarks, v_switchHao, v_switchValue, v_remoteValue);
                         }
                     }
                 }
@@ -583,9 +579,9 @@ namespace EditLorlarix
                             if (tv_rowStrA != null && tv_rowStrA.Length > 5) tv_object2 = tv_rowStrA[5].Replace("\r", "");
                             tv_name = getTv_cotrltype(tv_name);
                             string remarks = getTv_remarks(tv_name);
-                            string sqlIOs_Data = "insert into tv{0}(snet,sdevid,stype,object1,object2,cotrltype,remarks) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                            string str_Data_tv = string.Format(sqlIOs_Data, roomID, tv_snet, tv_sdevid, tv_stype, tv_object1, tv_object2, tv_name, remarks);
-                            clsDataConnect.ExceSql(str_Data_tv);
+                            string sqlIOs_Data = "insert into tv{0}(snet,sdevid,stype,object1,object2,cotrltype,remarks) values(?,?,?,?,?,?,?)";
+                            string str_Data_tv = string.Format(sqlIOs_Data, roomID);
+                            clsDataConnect.ExceSql(str_Data_tv, tv_snet, tv_sdevid, tv_stype, tv_object1, tv_object2, tv_name, remarks);
                         }
                     }
                     //电视节目
@@ -617,9 +613,9 @@ namespace EditLorlarix
                             pictureCopy_TvPrograms(showPic, out showPicID);
                             if (showPic.EndsWith("\r")) showPic = showPic.Replace("\r", "");
                             int showID = 0;
-                            string sqlTvShowName = "insert into tvshowName{0}(listName,zid,pic,remark) values('{1}',{2},{3},'{4}')";
-                            string strTvShowName = string.Format(sqlTvShowName, roomID, showName, showZid, showPicID, showPic);
-                            showID = clsDataConnect.getIdentity(strTvShowName, "tvshowName" + roomID);
+                            string sqlTvShowName = "insert into tvshowName{0}(listName,zid,pic,remark) values(?,?,?,?)";
+                            string strTvShowName = string.Format(sqlTvShowName, roomID);
+                            showID = clsDataConnect.getIdentity(strTvShowName, "tvshowName" + roomID, showName, showZid, showPicID, showPic);
                             string getTvShowObject = getAppointedStringValue(containText, "#deviceTVshowObject*" + showKey, "#Enddevice");
                             getTvShowObject = getTvShowObject.Trim();
                             if (getTvShowObject != null && getTvShowObject != "\n" && getTvShowObject != "")
@@ -641,9 +637,9 @@ namespace EditLorlarix
                                     if (showObjArr != null && showObjArr.Length > 4) showObject2 = showObjArr[4].Replace("\r", "");
                                     if (showObjArr != null && showObjArr.Length > 5) showDelay = showObjArr[5].Replace("\r", "");
                                     if (showObjArr != null && showObjArr.Length > 7) showDelay = showObjArr[7].Replace("\r", "");
-                                    string sqlTvShowData = "insert into tvshowdata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values({1},{2},{3},{4},{5},{6},'{7}',{8})";
-                                    string strTvShowData = string.Format(sqlTvShowData, roomID, showSubNet, showDevid, showdType, showObject1, showObject2, showID, "", showDelay);
-                                    clsDataConnect.ExceSql(strTvShowData);
+                                    string sqlTvShowData = "insert into tvshowdata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values(?,?,?,?,?,?,?,?)";
+                                    string strTvShowData = string.Format(sqlTvShowData, roomID);
+                                    clsDataConnect.ExceSql(strTvShowData, showSubNet, showDevid, showdType, showObject1, showObject2, showID, "", showDelay);
                                 }
                             }
                         }
@@ -662,8 +658,8 @@ namespace EditLorlarix
                             string channleKey = "0";
                             if (channleRowArr != null && channleRowArr.Length > 1) channleName = channleRowArr[1].Replace("\r", "");
                             if (channleRowArr != null && channleRowArr.Length > 2) channleKey = channleRowArr[2].Replace("\r", "");
-                            string sqlChannle = string.Format("insert into TVshowChannle{0}(tvChannleName,tvChnanleSeq) values('{1}',{2})", roomID, channleName, c + 1);
-                            channleID = clsDataConnect.getIdentity(sqlChannle, "TVshowChannle" + roomID);
+                            string sqlChannle = string.Format("insert into TVshowChannle{0}(tvChannleName,tvChnanleSeq) values(?,?)", roomID);
+                            channleID = clsDataConnect.getIdentity(sqlChannle, "TVshowChannle" + roomID, channleName, c + 1);
                             string getChannleProAss = getAppointedStringValue(containText, "#deviceTVshowChannleProAss*" + channleKey, "#Enddevice");
                             getChannleProAss = getChannleProAss.Trim();
                             if (getChannleProAss != null && getChannleProAss != "\n" && getChannleProAss != "")
@@ -704,9 +700,9 @@ namespace EditLorlarix
                             if (satelliteRowArr != null && satelliteRowArr.Length > 1) satName = satelliteRowArr[1].Replace("\r", "");
                             if (satelliteRowArr != null && satelliteRowArr.Length > 2) satChoose = satelliteRowArr[2].Replace("\r", "");
                             satName = getTvSatellite_tvName(satName);
-                            string sqlSatellite = "insert into tvSatellite{0}(tvName,choose,remarks) values('{1}',{2},'{3}')";
-                            string strSatellite = string.Format(sqlSatellite, roomID, satName, satChoose, "");
-                            satID = clsDataConnect.getIdentity(strSatellite, "tvSatellite" + roomID);
+                            string sqlSatellite = "insert into tvSatellite{0}(tvName,choose,remarks) values(?,?,?)";
+                            string strSatellite = string.Format(sqlSatellite, roomID);
+                            satID = clsDataConnect.getIdentity(strSatellite, "tvSatellite" + roomID, satName, satChoose, "");
                             string getSatelliteObject = getAppointedStringValue(containText, "#deviceWeiXingTVObject*" + satKey, "#Enddevice");
                             getSatelliteObject = getSatelliteObject.Trim();
                             if (getSatelliteObject != null && getSatelliteObject != "\n" && getSatelliteObject != "")
@@ -728,9 +724,9 @@ namespace EditLorlarix
                                     if (satObjArr != null && satObjArr.Length > 4) satObject2 = satObjArr[4].Replace("\r", "");
                                     if (satObjArr != null && satObjArr.Length > 5) satDelay = satObjArr[5].Replace("\r", "");
                                     if (satObjArr != null && satObjArr.Length > 7) satDelay = satObjArr[7].Replace("\r", "");
-                                    string sqlSatelliteData = "insert into tvSatellitedata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values({1},{2},{3},{4},{5},{6},'{7}',{8})";
-                                    string strSatelliteData = string.Format(sqlSatelliteData, roomID, satSubNet, satDevid, satdType, satObject1, satObject2, satID, "", satDelay);
-                                    clsDataConnect.ExceSql(strSatelliteData);
+                                    string sqlSatelliteData = "insert into tvSatellitedata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values(?,?,?,?,?,?,?,?)";
+                                    string strSatelliteData = string.Format(sqlSatelliteData, roomID);
+                                    clsDataConnect.ExceSql(strSatelliteData, satSubNet, satDevid, satdType, satObject1, satObject2, satID, "", satDelay);
                                 }
                             }
                         }
@@ -769,9 +765,9 @@ namespace EditLorlarix
                             if (arr != null && arr.Length > 6) endtime = arr[6].Replace("\r", "");
                             if (arr != null && arr.Length > 7) types = arr[7].Replace("\r", "");
                             if (arr != null && arr.Length > 8) lightName = arr[8].Replace("\r", "");
-                            string strlightM = "insert into light{0}(SubNet,Devid,channelNo,lightness,lightNow,starttime,endtime,types,lightName) values({1},{2},{3},{4},{5},{6},{7},{8},'{9}')";
-                            string sql = string.Format(strlightM, roomID, lightSubNet, lightDevid, lightChanelNo, lightness, lightNow, starttime, endtime, types, lightName);
-                            clsDataConnect.ExceSql(sql);
+                            string strlightM = "insert into light{0}(SubNet,Devid,channelNo,lightness,lightNow,starttime,endtime,types,lightName) values(?,?,?,?,?,?,?,?,?)";
+                            string sql = string.Format(strlightM, roomID);
+                            clsDataConnect.ExceSql(sql, lightSubNet, lightDevid, lightChanelNo, lightness, lightNow, starttime, endtime, types, lightName);
                         }
                     }
                     string getLightScreen = getAppointedStringValue(containText, "#deviceLightScreen*灯光模式", "#Enddevice");
@@ -789,8 +785,8 @@ namespace EditLorlarix
                             if (screenArr != null && screenArr.Length > 0) sceneID = screenArr[0].Replace("\r", "");
                             if (screenArr != null && screenArr.Length > 1) sceneName = screenArr[1].Replace("\r", "");
                             if (screenArr != null && screenArr.Length > 2) pic = screenArr[2].Replace("\r", "");
-                            string sqlsceneName = string.Format("insert into lightName{0}(listName,pic) values('{1}',{2})", roomID, sceneName, pic);
-                            sceneID_1 = clsDataConnect.getIdentity(sqlsceneName, "lightName" + roomID);
+                            string sqlsceneName = string.Format("insert into lightName{0}(listName,pic) values(?,?)", roomID);
+                            sceneID_1 = clsDataConnect.getIdentity(sqlsceneName, "lightName" + roomID, sceneName, pic);
                             string getLightObject = getAppointedStringValue(containText, "#deviceLightObject*" + sceneID, "#Enddevice");
                             getLightObject = getLightObject.Trim();
                             if (getLightObject != null && getLightObject != "\n" && getLightObject != "")
@@ -809,9 +805,9 @@ namespace EditLorlarix
                                     if (textArray != null && textArray.Length > 2) objdType = textArray[2].Replace("\r", "");
                                     if (textArray != null && textArray.Length > 3) objObject1 = textArray[3].Replace("\r", "");
                                     if (textArray != null && textArray.Length > 4) objObject2 = textArray[4].Replace("\r", "");
-                                    string sqlLigthScreenObj = "insert into lightData{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},{3},{4},{5},{6})";
-                                    string getLigthScreenObj = string.Format(sqlLigthScreenObj, roomID, objSubNet, objDevid, objdType, objObject1, objObject2, sceneID_1);
-                                    clsDataConnect.ExceSql(getLigthScreenObj);
+                                    string sqlLigthScreenObj = "insert into lightData{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
+                                    string getLigthScreenObj = string.Format(sqlLigthScreenObj, roomID);
+                                    clsDataConnect.ExceSql(getLigthScreenObj, objSubNet, objDevid, objdType, objObject1, objObject2, sceneID_1);
                                 }
                             }
                         }
@@ -856,17 +852,17 @@ namespace EditLorlarix
                                         string tempBit = "0";
                                         if (arrAc != null && arrAc.Length > 1) tFlagStr = arrAc[1].Replace("\r", "");
                                         if (arrAc != null && arrAc.Length > 2) tempBit = arrAc[2].Replace("\r", "");
-                                        string airNameAss = "insert into airName{0}(airName,snet,sdevid,airtype) values('{1}',{2},{3},{4})";
-                                        string airNameA = string.Format(airNameAss, roomID, tempTName, tFlagStr, tempBit, typeAC);
-                                        clsDataConnect.ExceSql(airNameA);
+                                        string airNameAss = "insert into airName{0}(airName,snet,sdevid,airtype) values(?,?,?,?)";
+                                        string airNameA = string.Format(airNameAss, roomID);
+                                        clsDataConnect.ExceSql(airNameA, tempTName, tFlagStr, tempBit, typeAC);
                                     }
                                 }
                             }
                             if (typeAC == "2" || typeAC == "3")
                             {
-                                string airNameAss = "insert into airName{0}(airName,snet,sdevid,airtype) values('{1}',{2},{3},{4})";
-                                string airNameA = string.Format(airNameAss, roomID, tempTName, 0, 0, typeAC);
-                                lastDBID = clsDataConnect.getIdentity(airNameA, "airName" + roomID);
+                                string airNameAss = "insert into airName{0}(airName,snet,sdevid,airtype) values(?,?,?,?)";
+                                string airNameA = string.Format(airNameAss, roomID);
+                                lastDBID = clsDataConnect.getIdentity(airNameA, "airName" + roomID, tempTName, 0, 0, typeAC);
                                 string getObjAc = getAppointedStringValue(containText, "#deviceObjectAir*" + airName, "#Enddevice");
                                 getObjAc = getObjAc.Trim();
                                 if (getObjAc != null && getObjAc != "\n" && getObjAc != "")
@@ -889,9 +885,9 @@ namespace EditLorlarix
                                         if (arrAc != null && arrAc.Length > 4) highTem = arrAc[4].Replace("\r", "");
                                         if (arrAc != null && arrAc.Length > 5) tempType = arrAc[5].Replace("\r", "");
                                         if (highTem == "0") highTem = "30";
-                                        string airAss = "insert into air{0}(ctrlName,ctrlShow,airid,lowTemp,hightTemp,tempType) values('{1}',{2},{3},{4},{5},{6})";
-                                        string airStr = string.Format(airAss, roomID, ctrlShow, showControlState, lastDBID, lowTem, highTem, tempType);
-                                        ctrlID = clsDataConnect.getIdentity(airStr, "air" + roomID);
+                                        string airAss = "insert into air{0}(ctrlName,ctrlShow,airid,lowTemp,hightTemp,tempType) values(?,?,?,?,?,?)";
+                                        string airStr = string.Format(airAss, roomID);
+                                        ctrlID = clsDataConnect.getIdentity(airStr, "air" + roomID, ctrlShow, showControlState, lastDBID, lowTem, highTem, tempType);
                                         string getObjAirDvice = getAppointedStringValue(containText, "#deviceObjectAirDvice*" + airName + "-" + nameC, "#Enddevice");
                                         getObjAirDvice = getObjAirDvice.Trim();
                                         if (getObjAirDvice != null && getObjAirDvice != "\n" && getObjAirDvice != "")
@@ -925,14 +921,14 @@ namespace EditLorlarix
                                                     string remarks0 = getAirWindString(remark00);
                                                     if (useWind == "1")
                                                     {
-                                                        string sqlModeAir = "insert into airmode{0}(modeName,airmodeid,airid) values('{1}',{2},{3})";
-                                                        string strModeAir = string.Format(sqlModeAir, roomID, remarks0, ctrlID, lastDBID);
-                                                        clsDataConnect.ExceSql(strModeAir);
+                                                        string sqlModeAir = "insert into airmode{0}(modeName,airmodeid,airid) values(?,?,?)";
+                                                        string strModeAir = string.Format(sqlModeAir, roomID);
+                                                        clsDataConnect.ExceSql(strModeAir, remarks0, ctrlID, lastDBID);
                                                     }
                                                 }
-                                                string airObjAss = "insert into airobj{0}(name,snet,devid,stype,obj1,obj2,remarks,ctrlID,airID,useWind) values('{1}',{2},{3},{4},{5},{6},'{7}',{8},{9},{10})";
-                                                string airObjStr = string.Format(airObjAss, roomID, deviceName_00, ss00, dd00, tt00, ob1_00, ob2_00, remark00, ctrlID, lastDBID, useWind);
-                                                clsDataConnect.ExceSql(airObjStr);
+                                                string airObjAss = "insert into airobj{0}(name,snet,devid,stype,obj1,obj2,remarks,ctrlID,airID,useWind) values(?,?,?,?,?,?,?,?,?,?)";
+                                                string airObjStr = string.Format(airObjAss, roomID);
+                                                clsDataConnect.ExceSql(airObjStr, deviceName_00, ss00, dd00, tt00, ob1_00, ob2_00, remark00, ctrlID, lastDBID, useWind);
                                             }
                                         }
                                         string getObjAirWindMode = getAppointedStringValue(containText, "#deviceAirWindMode*" + airName + "-" + nameC, "#Enddevice");
@@ -950,9 +946,9 @@ namespace EditLorlarix
                                                 string remarks = getAirWindString(nameWind);
                                                 if (windFlag == "1")
                                                 {
-                                                    string sqlModeAir = "insert into airmode{0}(modeName,airmodeid,airid) values('{1}',{2},{3})";
-                                                    string strModeAir = string.Format(sqlModeAir, roomID, remarks, ctrlID, lastDBID);
-                                                    clsDataConnect.ExceSql(strModeAir);
+                                                    string sqlModeAir = "insert into airmode{0}(modeName,airmodeid,airid) values(?,?,?)";
+                                                    string strModeAir = string.Format(sqlModeAir, roomID);
+                                                    clsDataConnect.ExceSql(strModeAir, remarks, ctrlID, lastDBID);
                                                 }
                                             }
                                         }
@@ -999,13 +995,13 @@ namespace EditLorlarix
                             int DpicID = 0;
                             pictureCopy_Scene(pic, out DpicID);
                             string DpicPath = pic + ".png";
-                            string sqlZSence = "insert into zonescene{0}(listName,zid,pic,remark,linkType,wechatID) values('{1}',{2},'{3}','{4}',{5},'{6}')";
-                            string sceZ = string.Format(sqlZSence, roomID, scenename, Numbers_A, pic, DpicPath, Numbers_B, weichat_D);
-                            createtype = clsDataConnect.getIdentity(sceZ, "zonescene" + roomID);
+                            string sqlZSence = "insert into zonescene{0}(listName,zid,pic,remark,linkType,wechatID) values(?,?,?,?,?,?)";
+                            string sceZ = string.Format(sqlZSence, roomID);
+                            createtype = clsDataConnect.getIdentity(sceZ, "zonescene" + roomID, scenename, Numbers_A, pic, DpicPath, Numbers_B, weichat_D);
                             if (weichat_D != "0")
                             {
-                                string sqlWeiChat = string.Format("insert into Wechat{0}(sceneName,wechatID) values('{1}','{2}')", roomID, scenename, weichat_D);
-                                clsDataConnect.ExceSql(sqlWeiChat);
+                                string sqlWeiChat = string.Format("insert into Wechat{0}(sceneName,wechatID) values(?,?)", roomID);
+                                clsDataConnect.ExceSql(sqlWeiChat, scenename, weichat_D);
                             }
                             string getOBJ = getAppointedStringValue(containText, "#deviceObject*" + sceneID, "#Enddevice");
                             getOBJ = getOBJ.Trim();
@@ -1030,9 +1026,9 @@ namespace EditLorlarix
                                     if (objArr != null && objArr.Length > 5) objObject3 = objArr[5].Replace("\r", "");
                                     if (objArr != null && objArr.Length > 6) objObject4 = objArr[6].Replace("\r", "");
 
-                                    string sqlIOs_Data = "insert into zscene{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})";
-                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
-                                    clsDataConnect.ExceSql(strIOs_Data);
+                                    string sqlIOs_Data = "insert into zscene{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
+                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
                                 }
                             }
                             string getOBJOFF = getAppointedStringValue(containText, "#deviceObjectOFF*" + sceneID, "#Enddevice");
@@ -1058,9 +1054,9 @@ namespace EditLorlarix
                                     if (objArr != null && objArr.Length > 5) objObject3 = objArr[5].Replace("\r", "");
                                     if (objArr != null && objArr.Length > 6) objObject4 = objArr[6].Replace("\r", "");
 
-                                    string sqlIOs_Data = "insert into zsceneOFF{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})";
-                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
-                                    clsDataConnect.ExceSql(strIOs_Data);
+                                    string sqlIOs_Data = "insert into zsceneOFF{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
+                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
                                 }
                             }
                             string getOBJUP = getAppointedStringValue(containText, "#deviceObjectUP*" + sceneID, "#Enddevice");
@@ -1086,9 +1082,9 @@ namespace EditLorlarix
                                     if (objArr != null && objArr.Length > 5) objObject3 = objArr[5].Replace("\r", "");
                                     if (objArr != null && objArr.Length > 6) objObject4 = objArr[6].Replace("\r", "");
 
-                                    string sqlIOs_Data = "insert into zsceneUP{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})";
-                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
-                                    clsDataConnect.ExceSql(strIOs_Data);
+                                    string sqlIOs_Data = "insert into zsceneUP{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
+                                    string strIOs_Data = string.Format(sqlIOs_Data, roomID);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
                                 }
                             }
                         }
@@ -1122,9 +1118,9 @@ namespace EditLorlarix
                             dvd_remark = getDVD_remark(dvd_name);
                             if (dvd_name != "test1" && dvd_name != "test2" && dvd_name != "test3")
                             {
-                                string sqlIOs_Data = "insert into dvd{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                                string strdvd_Data = string.Format(sqlIOs_Data, roomID, dvd_snet, dvd_sdevid, dvd_stype, dvd_object1, dvd_object2, dvd_name, dvd_remark);
-                                clsDataConnect.ExceSql(strdvd_Data);
+                                string sqlIOs_Data = "insert into dvd{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                                string strdvd_Data = string.Format(sqlIOs_Data, roomID);
+                                clsDataConnect.ExceSql(strdvd_Data, dvd_snet, dvd_sdevid, dvd_stype, dvd_object1, dvd_object2, dvd_name, dvd_remark);
                             }
                         }
                     }
@@ -1151,8 +1147,8 @@ namespace EditLorlarix
                             if (arr != null && arr.Length > 0) curName = arr[0].Replace("\r", "");
                             if (arr != null && arr.Length > 1) allName = arr[1].Replace("\r", "");
                             if (arr != null && arr.Length > 3) stype2 = arr[3].Replace("\r", "");
-                            string cur_0Ass = string.Format("insert into curName{0}(allName,aid) values('{1}',{2})", roomID, allName, stype2);
-                            lastDBCID = clsDataConnect.getIdentity(cur_0Ass, "curName" + roomID);
+                            string cur_0Ass = string.Format("insert into curName{0}(allName,aid) values(?,?)", roomID);
+                            lastDBCID = clsDataConnect.getIdentity(cur_0Ass, "curName" + roomID, allName, stype2);
                             string getCurObject = getAppointedStringValue(containText, "#deviceCurtainObject*" + curName, "#Enddevice");
                             getCurObject = getCurObject.Trim();
                             if (getCurObject != null && getCurObject != "\n" && getCurObject != "")
@@ -1178,9 +1174,9 @@ namespace EditLorlarix
                                         if (i == 0) ctrlobject = 1;
                                         if (i == 1) ctrlobject = 2;
                                         if (i == 2) ctrlobject = 0;
-                                        string sqlCuro = "insert into cur{0}(snet,sdevid,stype,object1,object2,curid,ctrlobject) values({1},{2},{3},{4},{5},{6},{7})";
-                                        string cuurCC = string.Format(sqlCuro, roomID, getSNET, getSDEVID, stype, ojb1, ctrlobject, lastDBCID, ctrlobject);
-                                        clsDataConnect.ExceSql(cuurCC);
+                                        string sqlCuro = "insert into cur{0}(snet,sdevid,stype,object1,object2,curid,ctrlobject) values(?,?,?,?,?,?,?)";
+                                        string cuurCC = string.Format(sqlCuro, roomID);
+                                        clsDataConnect.ExceSql(cuurCC, getSNET, getSDEVID, stype, ojb1, ctrlobject, lastDBCID, ctrlobject);
                                     }
                                 }
                                 if (objCurArr.Length == 1)
@@ -1252,9 +1248,9 @@ namespace EditLorlarix
                             if (arr != null && arr.Length > 7) is_Audio = arr[7].Replace("\r", "");
                             if (arr != null && arr.Length > 8) is_NAS = arr[8].Replace("\r", "");
                             if (arr != null && arr.Length > 9) is_z_audio = arr[9].Replace("\r", "");
-                            string sqlIOs_music = "insert into musicName{0}(musicName,snet,sdevid,zoneid,musictype,sdcard,radio,audio,nas,z_audio) values('{1}',{2},{3},{4},{5},{6},{7},{8},{9},{10})";
-                            string str_Data_music = string.Format(sqlIOs_music, roomID, musicName_music, subNet_music, deviceID_music, zoneNO_music, is_z_audio, musicType_music, is_SD, is_Radio, is_Audio, is_NAS);
-                            clsDataConnect.ExceSql(str_Data_music);
+                            string sqlIOs_music = "insert into musicName{0}(musicName,snet,sdevid,zoneid,musictype,sdcard,radio,audio,nas,z_audio) values(?,?,?,?,?,?,?,?,?,?)";
+                            string str_Data_music = string.Format(sqlIOs_music, roomID);
+                            clsDataConnect.ExceSql(str_Data_music, musicName_music, subNet_music, deviceID_music, zoneNO_music, is_z_audio, musicType_music, is_SD, is_Radio, is_Audio, is_NAS);
                         }
 
                     }
@@ -1286,8 +1282,8 @@ namespace EditLorlarix
                             string multiName = getMedia_multiName(multiText);
                             if (multiName != null)
                             {
-                                string sqlm_multiName = string.Format("insert into multiName{0}(multiName) values('{1}')", roomID, multiName);
-                                lastMulID = clsDataConnect.getIdentity(sqlm_multiName, "multiName" + roomID);
+                                string sqlm_multiName = string.Format("insert into multiName{0}(multiName) values(?)", roomID);
+                                lastMulID = clsDataConnect.getIdentity(sqlm_multiName, "multiName" + roomID, multiName);
                                 string getMediaObject = getAppointedStringValue(containText, "#deviceMediaObject*" + multiID, "#Enddevice");
                                 getMediaObject = getMediaObject.Trim();
                                 if (getMediaObject != null && getMediaObject != "\n" && getMediaObject != "")
@@ -1307,9 +1303,9 @@ namespace EditLorlarix
                                         if (multiObjA != null && multiObjA.Length > 3) multiObO1 = multiObjA[3].Replace("\r", "");
                                         if (multiObjA != null && multiObjA.Length > 4) multiObO2 = multiObjA[4].Replace("\r", "");
 
-                                        string sqlIOs_mulData = "insert into multiData{0}(SubNet,Devid,dtype,object1,object2,mulid,remarks) values({1},{2},{3},{4},{5},{6},'{7}')";
-                                        string str_Data_multi = string.Format(sqlIOs_mulData, roomID, subNetO, deviceIDO, multiTypeO, multiObO1, multiObO2, lastMulID, multiName);
-                                        clsDataConnect.ExceSql(str_Data_multi);
+                                        string sqlIOs_mulData = "insert into multiData{0}(SubNet,Devid,dtype,object1,object2,mulid,remarks) values(?,?,?,?,?,?,?)";
+                                        string str_Data_multi = string.Format(sqlIOs_mulData, roomID);
+                                        clsDataConnect.ExceSql(str_Data_multi, subNetO, deviceIDO, multiTypeO, multiObO1, multiObO2, lastMulID, multiName);
 
                                     }
                                 }
@@ -1343,9 +1339,9 @@ namespace EditLorlarix
                             if (pa_rowStrA != null && pa_rowStrA.Length > 5) pa_object2 = pa_rowStrA[5].Replace("\r", "");
                             pa_name = getPA_cotrltype(pa_name);
                             pa_remark = getPA_remark(pa_name);
-                            string sqlIOs_Data = "insert into amplifier{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                            string strdvd_Data = string.Format(sqlIOs_Data, roomID, pa_snet, pa_sdevid, pa_stype, pa_object1, pa_object2, pa_name, pa_remark);
-                            clsDataConnect.ExceSql(strdvd_Data);
+                            string sqlIOs_Data = "insert into amplifier{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                            string strdvd_Data = string.Format(sqlIOs_Data, roomID);
+                            clsDataConnect.ExceSql(strdvd_Data, pa_snet, pa_sdevid, pa_stype, pa_object1, pa_object2, pa_name, pa_remark);
                         }
                     }
                     break;
@@ -1394,9 +1390,9 @@ namespace EditLorlarix
                                 if (a_array != null && a_array.Length > 8) a_remoteType = a_array[8].Replace("\r", "");
                                 if (a_array != null && a_array.Length > 9) a_remoteCode = a_array[9].Replace("\r", "");
                             }
-                            string sqlCamera = "insert into camera{0}(caName,caType,caIP,caIO,caAdmin,caPW,caURL,caTongDao,caTongDaoNum,remarks,remoteType,remoteCode) values('{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}',{11},'{12}')";
-                            string strCamera = string.Format(sqlCamera, roomID, a_name, a_type, a_IP, a_IO, a_admin, a_pw, a_url, a_tongdao, a_shuliang, a_remarks, a_remoteType, a_remoteCode);
-                            clsDataConnect.ExceSql(strCamera);
+                            string sqlCamera = "insert into camera{0}(caName,caType,caIP,caIO,caAdmin,caPW,caURL,caTongDao,caTongDaoNum,remarks,remoteType,remoteCode) values(?,?,?,?,?,?,?,?,?,?,?,?)";
+                            string strCamera = string.Format(sqlCamera, roomID);
+                            clsDataConnect.ExceSql(strCamera, a_name, a_type, a_IP, a_IO, a_admin, a_pw, a_url, a_tongdao, a_shuliang, a_remarks, a_remoteType, a_remoteCode);
                         }
                     }
                     break;
@@ -1429,9 +1425,9 @@ namespace EditLorlarix
                             if (s0_array != null && s0_array.Length > 2) s0_snet = s0_array[2].Replace("\r", "");
                             if (s0_array != null && s0_array.Length > 3) s0_sdevid = s0_array[3].Replace("\r", "");
                             if (s0_array != null && s0_array.Length > 4) s0_pwd = s0_array[4].Replace("\r", "");
-                            string sqlSecurity_0 = "insert into securityName{0}(secuName,snet,sdevid,pwd) values('{1}',{2},{3},'{4}')";
-                            string strSecurity_0 = string.Format(sqlSecurity_0, roomID, s0_securityZoneName, s0_snet, s0_sdevid, s0_pwd);
-                            clsDataConnect.ExceSql(strSecurity_0);
+                            string sqlSecurity_0 = "insert into securityName{0}(secuName,snet,sdevid,pwd) values(?,?,?,?)";
+                            string strSecurity_0 = string.Format(sqlSecurity_0, roomID);
+                            clsDataConnect.ExceSql(strSecurity_0, s0_securityZoneName, s0_snet, s0_sdevid, s0_pwd);
                         }
                     }
                     //getSecurityZone
@@ -1449,8 +1445,8 @@ namespace EditLorlarix
                             if (v_array1 != null && v_array1.Length > 0) zone = v_array1[0].Replace("\r", "");
                             if (v_array1 != null && v_array1.Length > 1) zoneName0 = v_array1[1].Replace("\r", "");
                             if (v_array1 != null && v_array1.Length > 2) id0 = v_array1[2].Replace("\r", "");
-                            string sqlSecurity_1 = string.Format("insert into securityZone{0}(zoneName,zoneID) values('{1}',{2})", roomID, zoneName0, id0);
-                            clsDataConnect.ExceSql(sqlSecurity_1);
+                            string sqlSecurity_1 = string.Format("insert into securityZone{0}(zoneName,zoneID) values(?,?)", roomID);
+                            clsDataConnect.ExceSql(sqlSecurity_1, zoneName0, id0);
 
                             string getSecurityMode = getAppointedStringValue(containText, "#deviceSecurityMode*" + id0, "#Enddevice");
                             getSecurityMode = getSecurityMode.Trim();
@@ -1469,9 +1465,9 @@ namespace EditLorlarix
                                     if (objModeArr != null && objModeArr.Length > 2) onlineOrOff = objModeArr[2].Replace("\r", "");
                                     if (objModeArr != null && objModeArr.Length > 3) zoneId = objModeArr[3].Replace("\r", "");
 
-                                    string sqlSecurity_2 = "insert into securityObj{0}(ModeName,Modeid,onlines,zoneID) values('{1}',{2},{3},{4})";
-                                    string strSecurity_2 = string.Format(sqlSecurity_2, roomID, modeName1, onlineOrOff, zoneId, id0);
-                                    clsDataConnect.ExceSql(strSecurity_2);
+                                    string sqlSecurity_2 = "insert into securityObj{0}(ModeName,Modeid,onlines,zoneID) values(?,?,?,?)";
+                                    string strSecurity_2 = string.Format(sqlSecurity_2, roomID);
+                                    clsDataConnect.ExceSql(strSecurity_2, modeName1, onlineOrOff, zoneId, id0);
                                 }
                             }
                         }
@@ -1498,9 +1494,9 @@ namespace EditLorlarix
                             if (v_array3 != null && v_array3.Length > 3) securesetSens = v_array3[3].Replace("\r", "");
                             if (v_array3 != null && v_array3.Length > 4) securesetConnectsensor = v_array3[4].Replace("\r", "");
                             if (v_array3 != null && v_array3.Length > 5) secureMemo = v_array3[5].Replace("\r", "");
-                            string sqlSecurityStates = "insert into securityState{0}(DiviceName,Remarks,snetID,sdevID,DryContact,ConectTo) values('{1}','{2}',{3},{4},{5},'{6}')";
-                            string strSecurityStates = string.Format(sqlSecurityStates, roomID, stateName, secureMemo, securesetNO, securesetDevices, securesetSens, securesetConnectsensor);
-                            clsDataConnect.ExceSql(strSecurityStates);
+                            string sqlSecurityStates = "insert into securityState{0}(DiviceName,Remarks,snetID,sdevID,DryContact,ConectTo) values(?,?,?,?,?,?)";
+                            string strSecurityStates = string.Format(sqlSecurityStates, roomID);
+                            clsDataConnect.ExceSql(strSecurityStates, stateName, secureMemo, securesetNO, securesetDevices, securesetSens, securesetConnectsensor);
                         }
                     }
                     break;
@@ -1532,9 +1528,9 @@ namespace EditLorlarix
                             hdp_remark = getHDPlayer_remark(hdp_name);
                             if (hdp_name != "test1" && hdp_name != "test2" && hdp_name != "test3")
                             {
-                                string sqlIOs_Data = "insert into hdplayer{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                                string strhdp_Data = string.Format(sqlIOs_Data, roomID, hdp_snet, hdp_sdevid, hdp_stype, hdp_object1, hdp_object2, hdp_name, hdp_remark);
-                                clsDataConnect.ExceSql(strhdp_Data);
+                                string sqlIOs_Data = "insert into hdplayer{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                                string strhdp_Data = string.Format(sqlIOs_Data, roomID);
+                                clsDataConnect.ExceSql(strhdp_Data, hdp_snet, hdp_sdevid, hdp_stype, hdp_object1, hdp_object2, hdp_name, hdp_remark);
                             }
                         }
                     }
@@ -1565,9 +1561,9 @@ namespace EditLorlarix
                             if (tyj_rowStrA != null && tyj_rowStrA.Length > 5) tyj_object2 = tyj_rowStrA[5].Replace("\r", "");
                             tyj_name = getProjector_cotrltype(tyj_name);
                             tyj_remark = getProjector_remark(tyj_name);
-                            string sqlIOs_Data = "insert into projector{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                            string stryj_Data = string.Format(sqlIOs_Data, roomID, tyj_snet, tyj_sdevid, tyj_stype, tyj_object1, tyj_object2, tyj_name, tyj_remark);
-                            clsDataConnect.ExceSql(stryj_Data);
+                            string sqlIOs_Data = "insert into projector{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                            string stryj_Data = string.Format(sqlIOs_Data, roomID);
+                            clsDataConnect.ExceSql(stryj_Data, tyj_snet, tyj_sdevid, tyj_stype, tyj_object1, tyj_object2, tyj_name, tyj_remark);
                         }
                     }
                     break;
@@ -1599,9 +1595,9 @@ namespace EditLorlarix
                             if (section_rowStrA != null && section_rowStrA.Length > 4) section_stype = section_rowStrA[4].Replace("\r", "");
                             if (section_rowStrA != null && section_rowStrA.Length > 5) section_object1 = section_rowStrA[5].Replace("\r", "");
                             if (section_rowStrA != null && section_rowStrA.Length > 6) section_object2 = section_rowStrA[6].Replace("\r", "");
-                            string sqlIOs_Data_Section = "insert into 232fenqu{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                            string strhdp_section_Data = string.Format(sqlIOs_Data_Section, roomID, section_snet, section_sdevid, section_stype, section_object1, section_object2, "", section_remark);
-                            thisSection_id = clsDataConnect.getIdentity(strhdp_section_Data, "232fenqu" + roomID);
+                            string sqlIOs_Data_Section = "insert into 232fenqu{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                            string strhdp_section_Data = string.Format(sqlIOs_Data_Section, roomID);
+                            thisSection_id = clsDataConnect.getIdentity(strhdp_section_Data, "232fenqu" + roomID, section_snet, section_sdevid, section_stype, section_object1, section_object2, "", section_remark);
                             string getPlayerString = getAppointedStringValue(containText, "#deviceObjectSection*" + section_name, "#Enddevice");
                             getPlayerString = getPlayerString.Trim();
                             if (getPlayerString != null && getPlayerString != "\n" && getPlayerString != "")
@@ -1624,9 +1620,9 @@ namespace EditLorlarix
                                     if (player_rowStrA != null && player_rowStrA.Length > 4) player_object1 = player_rowStrA[4].Replace("\r", "");
                                     if (player_rowStrA != null && player_rowStrA.Length > 5) player_object2 = player_rowStrA[5].Replace("\r", "");
                                     player_cotrltype = get232Player_cotrltype(player_name);
-                                    string sqlIOs_Data_Player = "insert into 232player{0}(snet,sdevid,stype,object1,object2,cotrltype,remark,fenquID) values({1},{2},{3},{4},{5},'{6}','{7}',{8})";
-                                    string strhdp_player_Data = string.Format(sqlIOs_Data_Player, roomID, player_snet, player_sdevid, player_stype, player_object1, player_object2, player_cotrltype, player_name, thisSection_id);
-                                    clsDataConnect.ExceSql(strhdp_player_Data);
+                                    string sqlIOs_Data_Player = "insert into 232player{0}(snet,sdevid,stype,object1,object2,cotrltype,remark,fenquID) values(?,?,?,?,?,?,?,?)";
+                                    string strhdp_player_Data = string.Format(sqlIOs_Data_Player, roomID);
+                                    clsDataConnect.ExceSql(strhdp_player_Data, player_snet, player_sdevid, player_stype, player_object1, player_object2, player_cotrltype, player_name, thisSection_id);
                                 }
                             }
                         }
@@ -1666,9 +1662,9 @@ namespace EditLorlarix
                             if (textArray != null && textArray.Length > 1) objDevid = textArray[1].Replace("\r", "");
                             if (textArray != null && textArray.Length > 2) pic = textArray[2].Replace("\r", "");
                             if (pic != "") pictureCopy_ZuHe(pic, out objzuhepic);
-                            string sqlZuheName = "insert into zuhe{0}(zuheName,zuheid,pic,remarks) values('{1}',{2},{3},'{4}')";
-                            string getzu = string.Format(sqlZuheName, roomID, objDevid, 0, objzuhepic, pic);
-                            getZuhe_id = clsDataConnect.getIdentity(getzu, "zuhe" + roomID);
+                            string sqlZuheName = "insert into zuhe{0}(zuheName,zuheid,pic,remarks) values(?,?,?,?)";
+                            string getzu = string.Format(sqlZuheName, roomID);
+                            getZuhe_id = clsDataConnect.getIdentity(getzu, "zuhe" + roomID, objDevid, 0, objzuhepic, pic);
                             string getzuheDevice = getAppointedStringValue(containText, "#devicezuheDevice*" + objSubNet, "#Enddevice");
                             getzuheDevice = getzuheDevice.Trim();
                             if (getzuheDevice != null && getzuheDevice != "\n" && getzuheDevice != "")
@@ -1687,9 +1683,9 @@ namespace EditLorlarix
                                     if (textArray_x != null && textArray_x.Length > 2) objdType_x = textArray_x[2].Replace("\r", "");
                                     if (textArray_x != null && textArray_x.Length > 3) objObject1_x = textArray_x[3].Replace("\r", "");
                                     if (textArray_x != null && textArray_x.Length > 4) objObject2_x = textArray_x[4].Replace("\r", "");
-                                    string sqlIOs_Data = "insert into zuheName{0}(SubNet,Devid,dtype,object1,object2,zuheid) values({1},{2},{3},{4},{5},{6})";
-                                    string str = string.Format(sqlIOs_Data, roomID, objSubNet_x, objDevid_x, objdType_x, objObject1_x, objObject2_x, getZuhe_id);
-                                    clsDataConnect.ExceSql(str);
+                                    string sqlIOs_Data = "insert into zuheName{0}(SubNet,Devid,dtype,object1,object2,zuheid) values(?,?,?,?,?,?)";
+                                    string str = string.Format(sqlIOs_Data, roomID);
+                                    clsDataConnect.ExceSql(str, objSubNet_x, objDevid_x, objdType_x, objObject1_x, objObject2_x, getZuhe_id);
                                 }
                             }
                             string getzuheRootName = getAppointedStringValue(containText, "#devicezuheRootName*" + objSubNet, "#Enddevice");
@@ -1709,9 +1705,9 @@ namespace EditLorlarix
                                     if (textRootName != null && textRootName.Length > 1) zuheClR_text = textRootName[1].Replace("\r", "");
                                     if (textRootName != null && textRootName.Length > 2) zuheClR_pic = textRootName[2].Replace("\r", "");
                                     if (zuheClR_pic != "") pictureCopy_ZuHe(zuheClR_pic, out zuheroot_pic);
-                                    string sqlIOs_Data = "insert into zuheSceneName{0}(listName,zid,pic,remark) values('{1}',{2},{3},'{4}')";
-                                    string zuheRo = string.Format(sqlIOs_Data, roomID, zuheClR_text, getZuhe_id, zuheroot_pic, zuheClR_pic);
-                                    zuheroot_id = clsDataConnect.getIdentity(zuheRo, "zuheSceneName" + roomID);
+                                    string sqlIOs_Data = "insert into zuheSceneName{0}(listName,zid,pic,remark) values(?,?,?,?)";
+                                    string zuheRo = string.Format(sqlIOs_Data, roomID);
+                                    zuheroot_id = clsDataConnect.getIdentity(zuheRo, "zuheSceneName" + roomID, zuheClR_text, getZuhe_id, zuheroot_pic, zuheClR_pic);
                                     string getzuheRootObject = getAppointedStringValue(containText, "#devicezuheRootObject*" + objSubNet + "-" + zuheClR_name, "#Enddevice");
                                     getzuheRootObject = getzuheRootObject.Trim();
                                     if (getzuheRootObject != null && getzuheRootObject != "\n" && getzuheRootObject != "")
@@ -1731,9 +1727,9 @@ namespace EditLorlarix
                                             if (zuheObjArray != null && zuheObjArray.Length > 2) objzuhedtype = zuheObjArray[2].Replace("\r", "");
                                             if (zuheObjArray != null && zuheObjArray.Length > 3) objzuheObject1 = zuheObjArray[3].Replace("\r", "");
                                             if (zuheObjArray != null && zuheObjArray.Length > 4) objzuheObject2 = zuheObjArray[4].Replace("\r", "");
-                                            string sqlZuheObject = "insert into zuheScene{0}(SubNet,Devid,dtype,object1,object2,sceneid,zuheid) values({1},{2},{3},{4},{5},{6},{7})";
-                                            string zsceZH = string.Format(sqlZuheObject, roomID, objzuheSubNet, objzuheDevid, objzuhedtype, objzuheObject1, objzuheObject2, zuheroot_id, getZuhe_id);
-                                            clsDataConnect.ExceSql(zsceZH);
+                                            string sqlZuheObject = "insert into zuheScene{0}(SubNet,Devid,dtype,object1,object2,sceneid,zuheid) values(?,?,?,?,?,?,?)";
+                                            string zsceZH = string.Format(sqlZuheObject, roomID);
+                                            clsDataConnect.ExceSql(zsceZH, objzuheSubNet, objzuheDevid, objzuhedtype, objzuheObject1, objzuheObject2, zuheroot_id, getZuhe_id);
                                         }
                                     }
                                 }
@@ -1767,9 +1763,9 @@ namespace EditLorlarix
                             if (kaloA_rowStrA != null && kaloA_rowStrA.Length > 5) koLao_object2 = kaloA_rowStrA[5].Replace("\r", "");
                             koLao_name = getKaLaOk_cotrltype(koLao_name);
                             koLao_remark = getKaLaOk_remark(koLao_name);
-                            string sqlIOs_Data = "insert into kalaok{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')";
-                            string stryj_Data = string.Format(sqlIOs_Data, roomID, koLao_snet, koLao_sdevid, koLao_stype, koLao_object1, koLao_object2, koLao_name, koLao_remark);
-                            clsDataConnect.ExceSql(stryj_Data);
+                            string sqlIOs_Data = "insert into kalaok{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values(?,?,?,?,?,?,?)";
+                            string stryj_Data = string.Format(sqlIOs_Data, roomID);
+                            clsDataConnect.ExceSql(stryj_Data, koLao_snet, koLao_sdevid, koLao_stype, koLao_object1, koLao_object2, koLao_name, koLao_remark);
                         }
                     }
                     break;
@@ -1797,9 +1793,9 @@ namespace EditLorlarix
                             if (arr != null && arr.Length > 2) sdevid = arr[2].Replace("\r", "");
                             if (arr != null && arr.Length > 3) panelTemprature = arr[3].Replace("\r", "");
                             if (panelTemprature == "") panelTemprature = "0";
-                            string sqlIOs_Data = "insert into hotName{0}(hotName,snet,sdevid,panelTemprature) values('{1}',{2},{3},{4})";
-                            string hot = string.Format(sqlIOs_Data, roomID, hotName, snet, sdevid, panelTemprature);
-                            hotid = clsDataConnect.getIdentity(hot, "hotName" + roomID);
+                            string sqlIOs_Data = "insert into hotName{0}(hotName,snet,sdevid,panelTemprature) values(?,?,?,?)";
+                            string hot = string.Format(sqlIOs_Data, roomID);
+                            hotid = clsDataConnect.getIdentity(hot, "hotName" + roomID, hotName, snet, sdevid, panelTemprature);
                             string sqlh_d = string.Format("insert into hotdevice{0}(HotID) values({1})", roomID, hotid);
                             clsDataConnect.ExceSql(sqlh_d);
                         }
@@ -1828,9 +1824,9 @@ namespace EditLorlarix
                             if (em_array != null && em_array.Length > 2) em_sdevid = em_array[2].Replace("\r", "");
                             if (em_array != null && em_array.Length > 3) em_emtype = em_array[3].Replace("\r", "");
 
-                            string sqlEM = "insert into emName{0}(emName,snet,sdevid,emtype) values('{1}',{2},{3},{4})";
-                            string strEM = string.Format(sqlEM, roomID, em_name, em_snet, em_sdevid, em_emtype);
-                            clsDataConnect.ExceSql(strEM);
+                            string sqlEM = "insert into emName{0}(emName,snet,sdevid,emtype) values(?,?,?,?)";
+                            string strEM = string.Format(sqlEM, roomID);
+                            clsDataConnect.ExceSql(strEM, em_name, em_snet, em_sdevid, em_emtype);
                         }
 
                     }
@@ -1852,9 +1848,8 @@ namespace EditLorlarix
                             if (diiva_array != null && diiva_array.Length > 1) diiva_snet = diiva_array[1].Replace("\r", "");
                             if (diiva_array != null && diiva_array.Length > 2) diiva_sdevid = diiva_array[2].Replace("\r", "");
 
-                            string sqlEM = "insert into diiva(diivaName,subnetID,deviceID,sZone_ID) values('{0}',{1},{2},{3})";
-                            string strEM = string.Format(sqlEM, "", diiva_snet, diiva_sdevid, roomID);
-                            clsDataConnect.ExceSql(strEM);
+                            string sqlEM = "insert into diiva(diivaName,subnetID,deviceID,sZone_ID) values(?,?,?,?)";
+                            clsDataConnect.ExceSql(sqlEM, "", diiva_snet, diiva_sdevid, roomID);
                         }
                     }
 
@@ -1872,8 +1867,8 @@ namespace EditLorlarix
                             string diiva_name = "";
                             if (diiva_array != null && diiva_array.Length > 0) diiva_number = diiva_array[0].Replace("\r", "");
                             if (diiva_array != null && diiva_array.Length > 1) diiva_name = diiva_array[1].Replace("\r", "");
-                            string sqlEM = string.Format("insert into diiva_Zone(zoneName,zoneNumber,sZone_ID) values('{0}',{1},{2})", diiva_name, diiva_number, roomID);
-                            clsDataConnect.ExceSql(sqlEM);
+                            string sqlEM = "insert into diiva_Zone(zoneName,zoneNumber,sZone_ID) values(?,?,?)";
+                            clsDataConnect.ExceSql(sqlEM, diiva_name, diiva_number, roomID);
                         }
                     }
                     //diiva source name
@@ -1893,9 +1888,8 @@ namespace EditLorlarix
                             if (diivaS_array != null && diivaS_array.Length > 2) diiva_image = diivaS_array[2].Replace("\r", "");
                             int DiVA_Image = int.Parse(diiva_image);
                             DiVA_Image--;
-                            string sqlDiiVA_Source = "insert into diiva_Source(sourceName,sourceNumber,sZone_ID,sourceImage) values('{0}',{1},{2},{3})";
-                            string strdiivaS = string.Format(sqlDiiVA_Source, diiva_name, diiva_number, roomID, DiVA_Image);
-                            clsDataConnect.ExceSql(strdiivaS);
+                            string sqlDiiVA_Source = "insert into diiva_Source(sourceName,sourceNumber,sZone_ID,sourceImage) values(?,?,?,?)";
+                            clsDataConnect.ExceSql(sqlDiiVA_Source, diiva_name, diiva_number, roomID, DiVA_Image);
                         }
                     }
                     break;
@@ -1932,9 +1926,9 @@ namespace EditLorlarix
                             if (pictureDown != "") pictureCopy_HomeTheater(pictureDown, out picture_id_up);
                             dev_width = 80;
                             dev_height = 40;
-                            string sqlH_Thread = "insert into HomeYingYuan_Device{0}(deviceName,picName_normal,picName_down,dev_width,dev_height,sort_Num) values('{1}','{2}','{3}',{4},{5},{6})";
-                            string strHT_1 = string.Format(sqlH_Thread, roomID, thisText_name, pictureUp, pictureDown, dev_width, dev_height, thisNO);
-                            int HTID = clsDataConnect.getIdentity(strHT_1, "HomeYingYuan_Device" + roomID);
+                            string sqlH_Thread = "insert into HomeYingYuan_Device{0}(deviceName,picName_normal,picName_down,dev_width,dev_height,sort_Num) values(?,?,?,?,?,?)";
+                            string strHT_1 = string.Format(sqlH_Thread, roomID);
+                            int HTID = clsDataConnect.getIdentity(strHT_1, "HomeYingYuan_Device" + roomID, thisText_name, pictureUp, pictureDown, dev_width, dev_height, thisNO);
                             string getHT_2 = getAppointedStringValue(containText, "#deviceHomeLongDownObject*" + backOpen, "#Enddevice");
                             getHT_2 = getHT_2.Trim();
                             if (getHT_2 != null && getHT_2 != "\n" && getHT_2 != "")
@@ -1960,9 +1954,9 @@ namespace EditLorlarix
                                     if (deviceAddr_Arr != null && deviceAddr_Arr.Length > 6) belong_devid = deviceAddr_Arr[6].Replace("\r", "");
 
 
-                                    string sqlH_Thread_Object = "insert into HomeYingYuan_DeviceObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_devID) values({1},{2},{3},{4},{5},{6},{7})";
-                                    string strHT_Object_Data = string.Format(sqlH_Thread_Object, roomID, subnetd, deviceid, stypeid, obj1, obj2, obj3, HTID);
-                                    clsDataConnect.ExceSql(strHT_Object_Data);
+                                    string sqlH_Thread_Object = "insert into HomeYingYuan_DeviceObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_devID) values(?,?,?,?,?,?,?)";
+                                    string strHT_Object_Data = string.Format(sqlH_Thread_Object, roomID);
+                                    clsDataConnect.ExceSql(strHT_Object_Data, subnetd, deviceid, stypeid, obj1, obj2, obj3, HTID);
                                 }
                             }
                             string getHT_3 = getAppointedStringValue(containText, "#deviceHomeTheaterButton*" + backOpen, "#Enddevice");
@@ -2005,9 +1999,9 @@ namespace EditLorlarix
                                     int btn_picIpad_up = 0;
                                     if (btn_picUp != "") pictureCopy_HomeTheater(btn_picUp, out btn_picIpad_up);
                                     if (btn_picDown != "") pictureCopy_HomeTheater(btn_picDown, out btn_picIpad_up);
-                                    string sqlHtheater = "insert into HomeYingYuan_Button{0}(buttonName,picName_normal,picName_down,buttonWidth_Ipad,buttonHeight_Ipad,buttonX_Ipad,buttonY_Ipad,buttonWidth_Iphone,buttonHeight_Iphone,buttonX_Iphone,buttonY_Iphone,belong_DeviceID,showNameOut) values('{1}','{2}','{3}',{4},{5},{6},{7},{8},{9},{10},{11},{12},{13})";
-                                    string str_HTB = string.Format(sqlHtheater, roomID, btn_Name, btn_picUp, btn_picDown, btn_W_Ipad, btn_H_Ipad, btn_X_Ipad, btn_Y_Ipad, btn_W_Iphone, btn_H_Iphone, btn_X_Iphone, btn_Y_Iphone, HTID, btn_ShowNameOut);
-                                    int btn_lastIM_id = clsDataConnect.getIdentity(str_HTB, "HomeYingYuan_Button" + roomID);
+                                    string sqlHtheater = "insert into HomeYingYuan_Button{0}(buttonName,picName_normal,picName_down,buttonWidth_Ipad,buttonHeight_Ipad,buttonX_Ipad,buttonY_Ipad,buttonWidth_Iphone,buttonHeight_Iphone,buttonX_Iphone,buttonY_Iphone,belong_DeviceID,showNameOut) values(?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                                    string str_HTB = string.Format(sqlHtheater, roomID);
+                                    int btn_lastIM_id = clsDataConnect.getIdentity(str_HTB, "HomeYingYuan_Button" + roomID, btn_Name, btn_picUp, btn_picDown, btn_W_Ipad, btn_H_Ipad, btn_X_Ipad, btn_Y_Ipad, btn_W_Iphone, btn_H_Iphone, btn_X_Iphone, btn_Y_Iphone, HTID, btn_ShowNameOut);
                                     string getDeviceHTB_2 = getAppointedStringValue(containText, "#deviceHomeTheaterButtonObject*" + btn_Key, "#Enddevice");
                                     getDeviceHTB_2 = getDeviceHTB_2.Trim();
                                     if (getDeviceHTB_2 != null && getDeviceHTB_2 != "\n" && getDeviceHTB_2 != "")
@@ -2033,9 +2027,9 @@ namespace EditLorlarix
                                             if (deviceAddr_Arr != null && deviceAddr_Arr.Length > 6) belong_devid = deviceAddr_Arr[6].Replace("\r", "");
 
 
-                                            string sqlH_Thread_Object = "insert into HomeYingYuan_ButtonObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_BtnID,belong_DeviceID) values({1},{2},{3},{4},{5},{6},{7},{8})";
-                                            string strHTB_Object_Data = string.Format(sqlH_Thread_Object, roomID, subnetd, deviceid, stypeid, obj1, obj2, obj3, btn_lastIM_id, HTID);
-                                            clsDataConnect.ExceSql(strHTB_Object_Data);
+                                            string sqlH_Thread_Object = "insert into HomeYingYuan_ButtonObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_BtnID,belong_DeviceID) values(?,?,?,?,?,?,?,?)";
+                                            string strHTB_Object_Data = string.Format(sqlH_Thread_Object, roomID);
+                                            clsDataConnect.ExceSql(strHTB_Object_Data, subnetd, deviceid, stypeid, obj1, obj2, obj3, btn_lastIM_id, HTID);
                                         }
                                     }
                                 }
@@ -2070,9 +2064,9 @@ namespace EditLorlarix
                             int picElbPowerId = 0;
                             if (elb_picOpen != "") pictureCopy_PowerButton(elb_picOpen, out picElbPowerId);
                             if (elb_picClose != "") pictureCopy_PowerButton(elb_picClose, out picElbPowerId);
-                            string sqlElbPower = "insert into PowerButtonMess{0}(powerBtnName,picOpen,picClose) values('{1}','{2}','{3}')";
-                            string strElbPower = string.Format(sqlElbPower, roomID, elb_remark, elb_picOpen, elb_picClose);
-                            elbID = clsDataConnect.getIdentity(strElbPower, "PowerButtonMess" + roomID);
+                            string sqlElbPower = "insert into PowerButtonMess{0}(powerBtnName,picOpen,picClose) values(?,?,?)";
+                            string strElbPower = string.Format(sqlElbPower, roomID);
+                            elbID = clsDataConnect.getIdentity(strElbPower, "PowerButtonMess" + roomID, elb_remark, elb_picOpen, elb_picClose);
                             string getElbPowerTarget = getAppointedStringValue(containText, "#devicePowerElectricTargetList*" + elb_param5, "#Enddevice");
                             getElbPowerTarget = getElbPowerTarget.Trim();
                             if (getElbPowerTarget != null && getElbPowerTarget != "\n" && getElbPowerTarget != "")
@@ -2095,9 +2089,9 @@ namespace EditLorlarix
                                     if (arrTarget != null && arrTarget.Length > 4) v_object2 = arrTarget[4].Replace("\r", "");
                                     if (arrTarget != null && arrTarget.Length > 5) v_object3 = arrTarget[5].Replace("\r", "");
                                     if (arrTarget != null && arrTarget.Length > 6) v_object4 = arrTarget[6].Replace("\r", "");
-                                    string sqlEBPowerTarget = "insert into PowerBtnTarget{0}(SubNet,Devid,dtype,object1,object2,powerBtnID,object3,object4) values({1},{2},{3},{4},{5},{6},{7},{8})";
-                                    string strEBPowTarget = string.Format(sqlEBPowerTarget, roomID, subNet, devID, d_Type, v_object1, v_object2, elbID, v_object3, v_object4);
-                                    clsDataConnect.ExceSql(strEBPowTarget);
+                                    string sqlEBPowerTarget = "insert into PowerBtnTarget{0}(SubNet,Devid,dtype,object1,object2,powerBtnID,object3,object4) values(?,?,?,?,?,?,?,?)";
+                                    string strEBPowTarget = string.Format(sqlEBPowerTarget, roomID);
+                                    clsDataConnect.ExceSql(strEBPowTarget, subNet, devID, d_Type, v_object1, v_object2, elbID, v_object3, v_object4);
                                 }
                             }
                         }
@@ -2319,12 +2313,12 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = string.Format("select * from HomeYingYuan_images where pic_extendname='{0}'", pic_extendName);
-                    object[][] data = clsDataConnect.getData(str_Alarm);
+                    string str_Alarm = "select * from HomeYingYuan_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
                     if (data == null)
                     {
-                        string sql_picture = string.Format("insert into HomeYingYuan_images(pic_name,pic_extendname,pic_path) values('{0}','{1}','{2}')", pictureName, pic_extendName, path);
-                        picture_id = clsDataConnect.getIdentity(sql_picture, "HomeYingYuan_images");//保存该图片文件信息到数据库
+                        string sql_picture = "insert into HomeYingYuan_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
+                        picture_id = clsDataConnect.getIdentity(sql_picture, "HomeYingYuan_images", pictureName, pic_extendName, path);//保存该图片文件信息到数据库
                     }
                     else
                     {
@@ -2357,12 +2351,12 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = string.Format("select * from Elec_images where pic_extendname='{0}'", pic_extendName);
-                    object[][] data = clsDataConnect.getData(str_Alarm);
+                    string str_Alarm = "select * from Elec_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
                     if (data == null)
                     {
-                        string sql_picture = string.Format("insert into Elec_images(pic_name,pic_extendname,pic_path) values('{0}','{1}','{2}')", pictureName, pic_extendName, path);
-                        picture_id = clsDataConnect.getIdentity(sql_picture, "Elec_images");//保存该图片文件信息到数据库
+                        string sql_picture = "insert into Elec_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
+                        picture_id = clsDataConnect.getIdentity(sql_picture, "Elec_images", pictureName, pic_extendName, path);//保存该图片文件信息到数据库
                     }
                     else
                     {
@@ -2395,12 +2389,12 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = string.Format("select * from ZuHe_logo where pic_extendname='{0}'", pic_extendName);
-                    object[][] data = clsDataConnect.getData(str_Alarm);
+                    string str_Alarm = "select * from ZuHe_logo where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
                     if (data == null)
                     {
-                        string sql_picture = string.Format("insert into ZuHe_logo(pic_name,pic_extendname,pic_path) values('{0}','{1}','{2}')", pictureName, pic_extendName, path);
-                        picture_id = clsDataConnect.getIdentity(sql_picture, "ZuHe_logo");//保存该图片文件信息到数据库
+                        string sql_picture = "insert into ZuHe_logo(pic_name,pic_extendname,pic_path) values(?,?,?)";
+                        picture_id = clsDataConnect.getIdentity(sql_picture, "ZuHe_logo", pictureName, pic_extendName, path);//保存该图片文件信息到数据库
                     }
                     else
                     {
@@ -2433,12 +2427,12 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = string.Format("select * from Scene_images where pic_extendname='{0}'", pic_extendName);
-                    object[][] data = clsDataConnect.getData(str_Alarm);
+                    string str_Alarm = "select * from Scene_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
                     if (data == null)
                     {
-                        string sql_picture = string.Format("insert into Scene_images(pic_name,pic_extendname,pic_path) values('{0}','{1}','{2}')", pictureName, pic_extendName, path);
-                        picture_id = clsDataConnect.getIdentity(sql_picture, "Scene_images");//保存该图片文件信息到数据库
+                        string sql_picture = "insert into Scene_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
+                        picture_id = clsDataConnect.getIdentity(sql_picture, "Scene_images", pictureName, pic_extendName, path);//保存该图片文件信息到数据库
                     }
                     else
                     {
@@ -2471,12 +2465,12 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = string.Format("select * from TV_logo where pic_extendname='{0}'", pic_extendName);
-                    object[][] data = clsDataConnect.getData(str_Alarm);
+                    string str_Alarm = "select * from TV_logo where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
                     if (data == null)
                     {
-                        string sql_picture = string.Format("insert into TV_logo(pic_name,pic_extendname,pic_path) values('{0}','{1}','{2}')", pictureName, pic_extendName, path);
-                        picture_id = clsDataConnect.getIdentity(sql_picture, "TV_logo");//保存该图片文件信息到数据库
+                        string sql_picture = "insert into TV_logo(pic_name,pic_extendname,pic_path) values(?,?,?)";
+                        picture_id = clsDataConnect.getIdentity(sql_picture, "TV_logo", pictureName, pic_extendName, path);//保存该图片文件信息到数据库
                     }
                     else
                     {
@@ -2845,8 +2839,8 @@ namespace EditLorlarix
         private static int getProgramIDwithName(string proName, string room_id)
         {
             int proID = 0;
-            string getP = string.Format("select * from tvshowName{0} where listName='{1}'", room_id, proName);
-            object[][] ID_1 = clsDataConnect.getData(getP);
+            string getP = string.Format("select * from tvshowName{0} where listName=?", room_id);
+            object[][] ID_1 = clsDataConnect.getData(getP, proName);
             if (ID_1 != null) proID = int.Parse(ID_1[0][0].ToString());
             return proID;
         }

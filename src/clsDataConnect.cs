@@ -295,6 +295,16 @@ namespace EditLorlarix
             }
         }
 
+        /// <summary>
+        /// getIdentity with the insert's ? placeholders taking values, in order, as parameters.
+        /// </summary>
+        public static int getIdentity(string cmdText, string tableName, params object[] values)
+        {
+            foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
+            try { return clsDataConnect.getIdentity(cmdText, tableName); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+        }
+
         public static bool fieldExitsOrNot(string tablename, string fieldname)
         {
             try

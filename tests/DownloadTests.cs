@@ -81,6 +81,25 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
+        public void NamesWithAQuoteInTheDownloadedFilesReachTheProject()
+        {
+            string root = TestProject.NewFolder(), files = Path.Combine(root, "files");
+            Directory.CreateDirectory(files);
+            File.WriteAllText(Path.Combine(files, "zone.txt"), "#Zone*1*Kid's room\nKid's lamp/2\n#EndZone\n");
+            File.WriteAllText(Path.Combine(files, "Kid's room.txt"), "#deviceLamp*Kid's lamp\n1,12,0,1,100,0,0,0,Kid's ceiling\n#Enddevice\n");
+            Start("python3", "-m http.server 8000 --bind 127.0.0.1 --directory " + root, 8000);
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                form.downloadFromTablet("http://127.0.0.1:8000");
+
+                Assert.Equal(new[] { "Kid's room" }, ImportTests.Zones(form));
+                Assert.Equal(new[] { "Kid's lamp" }, Devices(form));
+                Assert.Equal(new object[] { "Kid's ceiling", 1, 12, 1 }, clsDataConnect.getData("select lightName,SubNet,Devid,channelNo from light1")[0]);
+            }
+        }
+
+        [Fact]
         public void AWrongAddressGetsAMessageAndNoNewProject()
         {
             string before = TestProject.Create("before");
