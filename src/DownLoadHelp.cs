@@ -136,7 +136,7 @@ namespace EditLorlarix
                 if (file_extendName.ToLower() == ".png" || file_extendName.ToLower() == ".zip")
                 {
                     WebClient myWebClient = new WebClient();
-                    myWebClient.DownloadFileAsync(new Uri(thisRemoteURL), file_localSavePath);
+                    myWebClient.DownloadFile(new Uri(thisRemoteURL), file_localSavePath);
 
                     myWebClient.Dispose();
                 }

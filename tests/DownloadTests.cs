@@ -100,6 +100,17 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
+        public void APictureIsWholeOnDiskWhenItsDownloadReturns()
+        {
+            Start("python3", "-m http.server 8000 --bind 127.0.0.1 --directory " + Path.GetDirectoryName(ImportTests.SampleFolder), 8000);
+            DownLoadHelp.folderCreateDownZone(DownLoadHelp.folderPath_DownZone);
+            string errorInfo;
+            DownLoadHelp.getIPADserverFile("http://127.0.0.1:8000", "movie.png", out errorInfo);
+            Assert.Equal("SuccessFully:", errorInfo);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ImportTests.SampleFolder, "movie.png")), File.ReadAllBytes(Path.Combine(DownLoadHelp.folderPath_DownZone, "movie.png")));
+        }
+
+        [Fact]
         public void AWrongAddressGetsAMessageAndNoNewProject()
         {
             string before = TestProject.Create("before");
