@@ -203,6 +203,23 @@ namespace EditLorlarix
             return number.ToString(CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Whether a title line has the six fields that the import reads, with plain numbers where
+        /// toSqlNumber reads them (fields 1, 2, 4 and 5).
+        /// </summary>
+        private static bool isTitleLine(string[] ar)
+        {
+            try
+            {
+                toSqlNumber(ar[1]); toSqlNumber(ar[2]); toSqlNumber(ar[4]); toSqlNumber(ar[5]);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         private string getStringWithNumber(int num)
         {
             string fanhuiString = "";
@@ -347,7 +364,7 @@ namespace EditLorlarix
                                     // such as another timer tick, in the middle of this loop.
                                     Application.DoEvents();
                                 }
-                                if (ar[0] == "#MovieFileMessage") //影片名称消息
+                                if (ar[0] == "#MovieFileMessage" && isTitleLine(ar)) //影片名称消息，字段不符的行跳过
                                 {
                                     Application.DoEvents();
                                     // This counter keeps running from movies into music and is
@@ -364,9 +381,9 @@ namespace EditLorlarix
                                     string sqlQuery2 = "insert into yuyinDevice(SubNet,Devid,dtype,object1,object2,yuyinid,remark,sZoneID) values({0},{1},{2},{3},{4},{5},'{6}',{7})";
                                     // The fields are split on '*'. Field 1 and field 2 are the
                                     // object values, fields 4 and 5 are SubNet and Devid, and
-                                    // field 3 is the title. A line with fewer than six fields
-                                    // throws, and the catch in this method then ends the whole
-                                    // import.
+                                    // field 3 is the title. A line with fewer than six fields or
+                                    // with a number field that is no number fails isTitleLine and
+                                    // is skipped, so it cannot end the import half way.
                                     object[] obj = { toSqlNumber(ar[4]),toSqlNumber(ar[5]),4,toSqlNumber(ar[1]),toSqlNumber(ar[2]),yuyinNameID,safeName,curRoomZoneID};
                                     string sqlQuery = string.Format(sqlQuery2, obj);
                                     clsDataConnect.ExceSql(sqlQuery);
@@ -398,7 +415,7 @@ namespace EditLorlarix
                                     textBox1.Text = textBox1.Text + "音乐类型:【" + ar[1] + "】\r\n\r\n";
                                     Application.DoEvents();
                                 }
-                                if (ar[0] == "#MusicFileMessage") //音乐消息
+                                if (ar[0] == "#MusicFileMessage" && isTitleLine(ar)) //音乐消息，字段不符的行跳过
                                 {
                                     Application.DoEvents();
                                     movieNumber = movieNumber + 1;

@@ -91,18 +91,18 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
-        public void TheFormReadsTitlesWithQuotesAndStopsAtAShortLine()
+        public void TheFormReadsTitlesWithQuotesAndSkipsLinesThatAreNoTitle()
         {
             using (Form1 main = OpenZone(out int zone))
             using (DownLoadMediaForm form = main.mediaVoiceListForm())
             {
                 form.Show();
                 Directory.CreateDirectory(AutoUpdateProject.movieDefaultSaveFolderPath);
-                File.WriteAllText(AutoUpdateProject.movieDefaultFilePath, "#list*Old\r\n#MovieFileMessage*1*1*Rock 'n' Roll*2*9\r\n#MovieFileMessage*1*2\r\n#MovieFileMessage*1*3*Lost*2*9\r\n");
+                File.WriteAllText(AutoUpdateProject.movieDefaultFilePath, "#list*Old\r\n#MovieFileMessage*1*1*Rock 'n' Roll*2*9\r\n#MovieFileMessage*1*2\r\n#MovieFileMessage*1*3*Star*Wars*2*9\r\n#MovieFileMessage*1*4*Lost*2*9\r\n");
                 File.WriteAllText(AutoUpdateProject.musicDefaultFilePath, "#MusicFileMessage*1*1*Lost too*2*9\r\n");
                 clsGloba.isDoneMediaList = true;
                 typeof(DownLoadMediaForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                Assert.Equal(new[] { "Rock 'n' Roll,一|2,9,4,1,1" }, VoiceCommands(zone));
+                Assert.Equal(new[] { "Rock 'n' Roll,一|2,9,4,1,1", "Lost,二|2,9,4,1,4", "Lost too,三|2,9,4,1,1" }, VoiceCommands(zone));
             }
         }
 
