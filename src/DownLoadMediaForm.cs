@@ -479,11 +479,9 @@ namespace EditLorlarix
             textBox1.SelectionStart = textboxTextString.Length;
             textBox1.ScrollToCaret();
 
-            // Keeps only the last four characters. This throws while the text has fewer than four
-            // characters, and timer2 stops only once the text ends in the completion marker, which
-            // is appended only when the music file exists.
-            string ss2 = textboxTextString.Remove(0, textboxTextString.Length - 4);
-            if (ss2 == "更新完成")
+            // timer2 stops once the text ends in the completion marker, which is appended only when
+            // the music file exists; without that file the marker never comes, so it stops at once.
+            if (textboxTextString.EndsWith("更新完成") || !File.Exists(AutoUpdateProject.musicDefaultFilePath))
             {
                 timer2.Stop();
             }

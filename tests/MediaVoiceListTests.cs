@@ -106,6 +106,22 @@ namespace EditLorlarix.Tests
             }
         }
 
+        [Fact]
+        public void WithoutTheListFilesTheScrollTimerStopsQuietly()
+        {
+            using (Form1 main = OpenZone(out int zone))
+            using (DownLoadMediaForm form = main.mediaVoiceListForm())
+            {
+                form.Show();
+                File.Delete(AutoUpdateProject.movieDefaultFilePath);
+                File.Delete(AutoUpdateProject.musicDefaultFilePath);
+                clsGloba.isDoneMediaList = true;
+                typeof(DownLoadMediaForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                typeof(DownLoadMediaForm).GetMethod("timer2_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.False(((System.Windows.Forms.Timer)typeof(DownLoadMediaForm).GetField("timer2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled);
+            }
+        }
+
         static Process StartServer(string media)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
