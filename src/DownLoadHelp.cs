@@ -194,7 +194,7 @@ namespace EditLorlarix
                     string thisPwd = ini.ReadString("MAC" + i, "Password", "");
                     string sql_wechatMac = "insert into WechatMAC(MAC,Pwd,Remark) values(?,?,?)";
                     clsDataConnect.ExceSql(sql_wechatMac, thisMAC, thisPwd, remark);
-                    int thisRoomCount = int.Parse(ini.ReadString("MAC" + i, "RoomCount", ""));
+                    int thisRoomCount = int.Parse(ini.ReadString("MAC" + i, "RoomCount", "0"));
                     for (int j = 1; j <= thisRoomCount; j++)
                     {
                         string roomNames = ini.ReadString("MAC" + i, "RoomName" + j, "");
@@ -2264,27 +2264,31 @@ namespace EditLorlarix
         /// <returns></returns>
         private static string readTxtContextFromTxtFileFullPath(string txtFileFullPath)
         {
-            System.Windows.Forms.TextBox tb_Temp = new System.Windows.Forms.TextBox();    //等价于 TextBox tb_Temp;	
-            tb_Temp.Multiline = true;                                         //将临时TextBox中的内容设置为 多行
-            FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader reader = new StreamReader(fs, System.Text.Encoding.Default);
-            tb_Temp.AppendText(reader.ReadToEnd());
-            reader.Close();
-            fs.Close();
-            return tb_Temp.Text;
+            using (System.Windows.Forms.TextBox tb_Temp = new System.Windows.Forms.TextBox())    //等价于 TextBox tb_Temp;	
+            {
+                tb_Temp.Multiline = true;                                         //将临时TextBox中的内容设置为 多行
+                FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read);
+                StreamReader reader = new StreamReader(fs, System.Text.Encoding.Default);
+                tb_Temp.AppendText(reader.ReadToEnd());
+                reader.Close();
+                fs.Close();
+                return tb_Temp.Text;
+            }
         }
         private static string readTxtContextFromTxtFile(string txtFileName)
         {
             string folderPath = System.IO.Path.Combine(folderPath_DownZone, txtFileName);
-            System.Windows.Forms.TextBox tb_Temp = new System.Windows.Forms.TextBox();    //等价于 TextBox tb_Temp;	
-            tb_Temp.Multiline = true;                                         //将临时TextBox中的内容设置为 多行
+            using (System.Windows.Forms.TextBox tb_Temp = new System.Windows.Forms.TextBox())    //等价于 TextBox tb_Temp;	
+            {
+                tb_Temp.Multiline = true;                                         //将临时TextBox中的内容设置为 多行
 
-            FileStream fs = new FileStream(folderPath, FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader reader = new StreamReader(fs, System.Text.Encoding.Default);
-            tb_Temp.AppendText(reader.ReadToEnd());
-            reader.Close();
-            fs.Close();
-            return tb_Temp.Text;
+                FileStream fs = new FileStream(folderPath, FileMode.OpenOrCreate, FileAccess.Read);
+                StreamReader reader = new StreamReader(fs, System.Text.Encoding.Default);
+                tb_Temp.AppendText(reader.ReadToEnd());
+                reader.Close();
+                fs.Close();
+                return tb_Temp.Text;
+            }
         }
         #endregion
         #region Get the appointed string by given start string and end string

@@ -115,10 +115,11 @@ namespace EditLorlarix
         {
             //使右上角关闭按钮失效
             IntPtr windowHandle = this.Handle;
-            // When bRevert is true, GetSystemMenu resets the window menu to its default, so the
-            // items removed earlier come back before the last two are taken off again. Passing
-            // false works on the current copy, which had its last two items stripped on an earlier
-            // call.
+            // When bRevert is true, GetSystemMenu resets the window menu to its default and returns
+            // NULL, so the RemoveMenu calls below do nothing and the close button is back. The menu
+            // is reset before disabling too, so each call with false takes the last two items off
+            // the default menu and not off a copy stripped by an earlier call.
+            GetSystemMenu(windowHandle, true);
             IntPtr closeMenu = GetSystemMenu(windowHandle, enableTF);
             int closeMenuItemCount = GetMenuItemCount(closeMenu);
             RemoveMenu(closeMenu, closeMenuItemCount - 1, 1024);
@@ -134,19 +135,20 @@ namespace EditLorlarix
             bool pingReturnBool = false;
             try
             {
-                //创建Ping对象
-                Ping ping = new Ping();
-
-                //调用Send方法来发送ICMP回送消息
-                PingReply pr = ping.Send(ipaddress);
-
-                if (pr.Status == System.Net.NetworkInformation.IPStatus.Success)
+                //创建Ping对象，用完释放
+                using (Ping ping = new Ping())
                 {
-                    pingReturnBool = true;
-                }
-                else
-                {
-                    pingReturnBool = false;
+                    //调用Send方法来发送ICMP回送消息
+                    PingReply pr = ping.Send(ipaddress);
+
+                    if (pr.Status == System.Net.NetworkInformation.IPStatus.Success)
+                    {
+                        pingReturnBool = true;
+                    }
+                    else
+                    {
+                        pingReturnBool = false;
+                    }
                 }
 
 
@@ -259,6 +261,7 @@ namespace EditLorlarix
                 }
                 movieNumber = 0;
                 textBox1.Text = "";
+                textboxTextString = "";
                
 
                 // The timer is started before the requests are sent, so the polling is already
