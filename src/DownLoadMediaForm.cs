@@ -115,10 +115,11 @@ namespace EditLorlarix
         {
             //使右上角关闭按钮失效
             IntPtr windowHandle = this.Handle;
-            // When bRevert is true, GetSystemMenu resets the window menu to its default, so the
-            // items removed earlier come back before the last two are taken off again. Passing
-            // false works on the current copy, which had its last two items stripped on an earlier
-            // call.
+            // When bRevert is true, GetSystemMenu resets the window menu to its default and returns
+            // NULL, so the RemoveMenu calls below do nothing and the close button is back. The menu
+            // is reset before disabling too, so each call with false takes the last two items off
+            // the default menu and not off a copy stripped by an earlier call.
+            GetSystemMenu(windowHandle, true);
             IntPtr closeMenu = GetSystemMenu(windowHandle, enableTF);
             int closeMenuItemCount = GetMenuItemCount(closeMenu);
             RemoveMenu(closeMenu, closeMenuItemCount - 1, 1024);
@@ -134,19 +135,20 @@ namespace EditLorlarix
             bool pingReturnBool = false;
             try
             {
-                //创建Ping对象
-                Ping ping = new Ping();
-
-                //调用Send方法来发送ICMP回送消息
-                PingReply pr = ping.Send(ipaddress);
-
-                if (pr.Status == System.Net.NetworkInformation.IPStatus.Success)
+                //创建Ping对象，用完释放
+                using (Ping ping = new Ping())
                 {
-                    pingReturnBool = true;
-                }
-                else
-                {
-                    pingReturnBool = false;
+                    //调用Send方法来发送ICMP回送消息
+                    PingReply pr = ping.Send(ipaddress);
+
+                    if (pr.Status == System.Net.NetworkInformation.IPStatus.Success)
+                    {
+                        pingReturnBool = true;
+                    }
+                    else
+                    {
+                        pingReturnBool = false;
+                    }
                 }
 
 
@@ -203,6 +205,23 @@ namespace EditLorlarix
             return number.ToString(CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Whether a title line has the six fields that the import reads, with plain numbers where
+        /// toSqlNumber reads them (fields 1, 2, 4 and 5).
+        /// </summary>
+        private static bool isTitleLine(string[] ar)
+        {
+            try
+            {
+                toSqlNumber(ar[1]); toSqlNumber(ar[2]); toSqlNumber(ar[4]); toSqlNumber(ar[5]);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         private string getStringWithNumber(int num)
         {
             string fanhuiString = "";
@@ -242,6 +261,7 @@ namespace EditLorlarix
                 }
                 movieNumber = 0;
                 textBox1.Text = "";
+                textboxTextString = "";
                
 
                 // The timer is started before the requests are sent, so the polling is already
@@ -347,7 +367,7 @@ namespace EditLorlarix
                                     // such as another timer tick, in the middle of this loop.
                                     Application.DoEvents();
                                 }
-                                if (ar[0] == "#MovieFileMessage") //影片名称消息
+                                if (ar[0] == "#MovieFileMessage" && isTitleLine(ar)) //影片名称消息，字段不符的行跳过
                                 {
                                     Application.DoEvents();
                                     // This counter keeps running from movies into music and is
@@ -364,9 +384,9 @@ namespace EditLorlarix
                                     string sqlQuery2 = "insert into yuyinDevice(SubNet,Devid,dtype,object1,object2,yuyinid,remark,sZoneID) values({0},{1},{2},{3},{4},{5},'{6}',{7})";
                                     // The fields are split on '*'. Field 1 and field 2 are the
                                     // object values, fields 4 and 5 are SubNet and Devid, and
-                                    // field 3 is the title. A line with fewer than six fields
-                                    // throws, and the catch in this method then ends the whole
-                                    // import.
+                                    // field 3 is the title. A line with fewer than six fields or
+                                    // with a number field that is no number fails isTitleLine and
+                                    // is skipped, so it cannot end the import half way.
                                     object[] obj = { toSqlNumber(ar[4]),toSqlNumber(ar[5]),4,toSqlNumber(ar[1]),toSqlNumber(ar[2]),yuyinNameID,safeName,curRoomZoneID};
                                     string sqlQuery = string.Format(sqlQuery2, obj);
                                     clsDataConnect.ExceSql(sqlQuery);
@@ -398,7 +418,7 @@ namespace EditLorlarix
                                     textBox1.Text = textBox1.Text + "音乐类型:【" + ar[1] + "】\r\n\r\n";
                                     Application.DoEvents();
                                 }
-                                if (ar[0] == "#MusicFileMessage") //音乐消息
+                                if (ar[0] == "#MusicFileMessage" && isTitleLine(ar)) //音乐消息，字段不符的行跳过
                                 {
                                     Application.DoEvents();
                                     movieNumber = movieNumber + 1;
@@ -462,11 +482,9 @@ namespace EditLorlarix
             textBox1.SelectionStart = textboxTextString.Length;
             textBox1.ScrollToCaret();
 
-            // Keeps only the last four characters. This throws while the text has fewer than four
-            // characters, and timer2 stops only once the text ends in the completion marker, which
-            // is appended only when the music file exists.
-            string ss2 = textboxTextString.Remove(0, textboxTextString.Length - 4);
-            if (ss2 == "更新完成")
+            // timer2 stops once the text ends in the completion marker, which is appended only when
+            // the music file exists; without that file the marker never comes, so it stops at once.
+            if (textboxTextString.EndsWith("更新完成") || !File.Exists(AutoUpdateProject.musicDefaultFilePath))
             {
                 timer2.Stop();
             }
