@@ -137,24 +137,26 @@ namespace EditLorlarix
 
         /// <summary>
         /// ExceSql on the OLE DB connection with the statement's ? placeholders taking values, in
-        /// order, as parameters.
+        /// order, as parameters, which another thread's statement cannot share while it runs.
         /// </summary>
         public static bool ExceSql(string strsql, params object[] values)
         {
+            clsDataConnect.gm1.WaitOne();
             foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
             try { return clsDataConnect.ExceSql(strsql); }
-            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); clsDataConnect.gm1.ReleaseMutex(); }
         }
 
         /// <summary>
         /// getData on the OLE DB connection with the statement's ? placeholders taking values, in
-        /// order, as parameters.
+        /// order, as parameters, which another thread's statement cannot share while it runs.
         /// </summary>
         public static object[][] getData(string strsql, params object[] values)
         {
+            clsDataConnect.gm1.WaitOne();
             foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
             try { return clsDataConnect.getOledbData(strsql); }
-            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); clsDataConnect.gm1.ReleaseMutex(); }
         }
 
         /// <summary>
@@ -193,36 +195,42 @@ namespace EditLorlarix
                 clsDataConnect.gm1.ReleaseMutex();
                 return null;
             }
-            int fieldCount = clsDataConnect.reader.FieldCount;
-            int num = 0;
-            num = 0;
-            object[][] objArr2 = null;
-            // The row array grows by one on each row, copying the earlier row references. For 3
-            // rows, that is 0 + 1 + 2 = 3 copies. Each row holds fieldCount values in column
-            // order.
-            while (clsDataConnect.reader.Read())
+            try
             {
-                object[][] objArr = null;
-                if (objArr2 != null)
+                int fieldCount = clsDataConnect.reader.FieldCount;
+                int num = 0;
+                num = 0;
+                object[][] objArr2 = null;
+                // The row array grows by one on each row, copying the earlier row references. For 3
+                // rows, that is 0 + 1 + 2 = 3 copies. Each row holds fieldCount values in column
+                // order.
+                while (clsDataConnect.reader.Read())
                 {
-                    objArr = objArr2;
-                }
-                objArr2 = new object[num + 1][];
-                if (objArr != null)
-                {
-                    for (int i = 0; i < num; i++)
+                    object[][] objArr = null;
+                    if (objArr2 != null)
                     {
-                        objArr2[i] = objArr[i];
+                        objArr = objArr2;
                     }
-                    objArr = null;
+                    objArr2 = new object[num + 1][];
+                    if (objArr != null)
+                    {
+                        for (int i = 0; i < num; i++)
+                        {
+                            objArr2[i] = objArr[i];
+                        }
+                        objArr = null;
+                    }
+                    objArr2[num] = new object[fieldCount];
+                    clsDataConnect.reader.GetValues(objArr2[num]);
+                    num++;
                 }
-                objArr2[num] = new object[fieldCount];
-                clsDataConnect.reader.GetValues(objArr2[num]);
-                num++;
+                return objArr2;
             }
-            clsDataConnect.reader.Close();
-            clsDataConnect.gm1.ReleaseMutex();
-            return objArr2;
+            finally
+            {
+                clsDataConnect.reader.Close();
+                clsDataConnect.gm1.ReleaseMutex();
+            }
         }
 
         public static object[][] getOledbData(string strsql)
@@ -238,45 +246,54 @@ namespace EditLorlarix
                 clsDataConnect.gm1.ReleaseMutex();
                 return null;
             }
-            int fieldCount = clsDataConnect.oleReader.FieldCount;
-            int num = 0;
-            object[][] objArr2 = null;
-            while (clsDataConnect.oleReader.Read())
+            try
             {
-                object[][] objArr = null;
-                if (objArr2 != null)
+                int fieldCount = clsDataConnect.oleReader.FieldCount;
+                int num = 0;
+                object[][] objArr2 = null;
+                while (clsDataConnect.oleReader.Read())
                 {
-                    objArr = objArr2;
-                }
-                objArr2 = new object[num + 1][];
-                if (objArr != null)
-                {
-                    for (int i = 0; i < num; i++)
+                    object[][] objArr = null;
+                    if (objArr2 != null)
                     {
-                        objArr2[i] = objArr[i];
+                        objArr = objArr2;
                     }
-                    objArr = null;
+                    objArr2 = new object[num + 1][];
+                    if (objArr != null)
+                    {
+                        for (int i = 0; i < num; i++)
+                        {
+                            objArr2[i] = objArr[i];
+                        }
+                        objArr = null;
+                    }
+                    objArr2[num] = new object[fieldCount];
+                    clsDataConnect.oleReader.GetValues(objArr2[num]);
+                    num++;
                 }
-                objArr2[num] = new object[fieldCount];
-                clsDataConnect.oleReader.GetValues(objArr2[num]);
-                num++;
+                return objArr2;
             }
-            clsDataConnect.oleReader.Close();
-            clsDataConnect.gm1.ReleaseMutex();
-            return objArr2;
+            finally
+            {
+                clsDataConnect.oleReader.Close();
+                clsDataConnect.gm1.ReleaseMutex();
+            }
         }
 
         /// <summary>
-        /// Works only on the OLE DB connection. Returns -1 if any step throws, after rolling back
-        /// the transaction.
+        /// Works only on the OLE DB connection. Returns -1 if any step after BeginTransaction
+        /// throws, after rolling back the transaction; a failing BeginTransaction goes on to the
+        /// caller. Holds the mutex, like ExceSql and getData, while it uses the shared command.
         /// </summary>
         public static int getIdentity(string cmdText, string tableName)
         {
-            OleDbTransaction oleDbTransaction = clsDataConnect.oleConn.BeginTransaction();
-            clsDataConnect.oleCommand.Connection = clsDataConnect.oleConn;
-            clsDataConnect.oleCommand.Transaction = oleDbTransaction;
+            clsDataConnect.gm1.WaitOne();
+            OleDbTransaction oleDbTransaction = null;
             try
             {
+                oleDbTransaction = clsDataConnect.oleConn.BeginTransaction();
+                clsDataConnect.oleCommand.Connection = clsDataConnect.oleConn;
+                clsDataConnect.oleCommand.Transaction = oleDbTransaction;
                 clsDataConnect.oleCommand.CommandText = cmdText;
                 clsDataConnect.oleCommand.ExecuteNonQuery();
                 // tableName is concatenated into the SQL text as given.
@@ -287,11 +304,13 @@ namespace EditLorlarix
             }
             catch
             {
+                if (oleDbTransaction == null) throw;
                 oleDbTransaction.Rollback();
                 return -1;
             }
             finally
             {
+                clsDataConnect.gm1.ReleaseMutex();
             }
         }
 

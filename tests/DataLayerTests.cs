@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace EditLorlarix.Tests
@@ -19,6 +21,28 @@ namespace EditLorlarix.Tests
             Assert.Equal(2, rows.Length);
             Assert.IsType<int>(rows[1][0]);
             Assert.Equal("Bath", rows[1][1]);
+        }
+
+        [Fact]
+        public void OneCallAtATimeUsesTheSharedCommandAndARowThatCannotBeReadLetsTheNextCallIn()
+        {
+            TestProject.Create();
+            // While this thread is in the middle of a statement, getIdentity on another thread
+            // waits, and leaves the shared command alone.
+            clsDataConnect.gm1.WaitOne();
+            clsDataConnect.oleCommand.CommandText = "select zoneName from sZone";
+            Task<int> other = Task.Run(() => clsDataConnect.getIdentity("insert into sZone(zoneName,backimage) values('Hall','')", "sZone"));
+            Assert.False(other.Wait(500));
+            Assert.Equal("select zoneName from sZone", clsDataConnect.oleCommand.CommandText);
+            clsDataConnect.gm1.ReleaseMutex();
+            Assert.True(other.Wait(5000));
+            Assert.Equal(1, other.Result);
+            // 3000000000 does not fit Jet's Long, so reading the row throws; the next call, from
+            // another thread, still runs.
+            Assert.ThrowsAny<Exception>(() => clsDataConnect.getData("select 3000000000"));
+            Task<object[][]> next = Task.Run(() => clsDataConnect.getData("select zoneName from sZone"));
+            Assert.True(next.Wait(5000));
+            Assert.Equal("Hall", next.Result[0][0]);
         }
 
         [Fact]
