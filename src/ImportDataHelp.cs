@@ -112,8 +112,8 @@ namespace EditLorlarix
         public static bool startProcessingDataChange()
         {
             bool result = true;
-            //1新建数据库
-            newDataBaseConnect();
+            //1新建数据库，打不开新数据库就不导入
+            if (!newDataBaseConnect()) return false;
             //2处理数据发生
             result = processDataChangeBegin();
             return result;
@@ -1956,7 +1956,7 @@ namespace EditLorlarix
             }
             return result;
         }
-        static void newDataBaseConnect()
+        static bool newDataBaseConnect()
         {
             string Date = DateTime.Now.ToString("yyyyMMddHHmmss");
             string path = Application.StartupPath + "\\DataBase\\";
@@ -1965,6 +1965,7 @@ namespace EditLorlarix
             if (File.Exists(newDataBasePath_Import))
             {
                 MessageBox.Show("The database already exists.");
+                return false;
             }
             else
             {
@@ -1980,14 +1981,17 @@ namespace EditLorlarix
                     if (!clsDataConnect.initDataBase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + newDataBasePath_Import, 0))
                     {
                         clsGloba.MessageBoxError(Languages.dataerror, Languages.Errors);
+                        return false;
                     }
                 }
                 catch (Exception e)
                 {
                     clsGloba.MessageBoxError(e.Message, Languages.Errors);
+                    return false;
                 }
                 //创建数据表
                 ControlTableObject.createEmptyTable();
+                return true;
             }
         }
 

@@ -79,7 +79,9 @@ namespace EditLorlarix
         //执行导入任务
         private void importDataStart()
         {
-            ImportDataHelp.startProcessingDataChange();
+            //导入失败(如新数据库打不开)时进度不会走完，也关掉该窗体
+            if (!ImportDataHelp.startProcessingDataChange())
+                BeginInvoke(new MethodInvoker(Close));
         }
         //显示进度条
         private void timer1_Tick(object sender, EventArgs e)
@@ -111,6 +113,15 @@ namespace EditLorlarix
                 Application.DoEvents();
                 Close();//当progressBar1的值大于等于progressBar1.Maximum的值，就关掉该窗体。
             }
+        }
+
+        //关闭时释放画进度文字的Graphics和Font
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            timer1.Stop();
+            gph.Dispose();
+            mf.Dispose();
+            base.OnFormClosed(e);
         }
 
     }
