@@ -2009,30 +2009,30 @@ namespace EditLorlarix
 
         private static string readTxtContextFromTxtFileFullPath(string txtFileFullPath)
         {
-            TextBox tb = new TextBox();
-            tb.Multiline = true;
-            FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader sr = new StreamReader(fs, Encoding.Default);
-            tb.AppendText(sr.ReadToEnd());
-            sr.Close();
-            fs.Close();
-
-            return tb.Text;
+            using (TextBox tb = new TextBox())
+            using (FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read))
+            using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+            {
+                tb.Multiline = true;
+                tb.AppendText(sr.ReadToEnd());
+                return tb.Text;
+            }
         }
         //读取导入目录中的文本文件
        private static string readTxtContextFromTxtFile(string txtFileName)
        {
            string txtPath = Path.Combine(selectFolderPath_Import, txtFileName);
+           //没有的文件(如VoiceControl.txt)读作空，不在导入目录中新建
+           if (!File.Exists(txtPath)) return "";
 
-           TextBox tb = new TextBox();
-           tb.Multiline = true;
-           FileStream fs = new FileStream(txtPath, FileMode.OpenOrCreate, FileAccess.Read);
-           StreamReader sr = new StreamReader(fs, Encoding.Default);
-           tb.AppendText(sr.ReadToEnd());
-           sr.Close();
-           fs.Close();
-
-           return tb.Text; 
+           using (TextBox tb = new TextBox())
+           using (FileStream fs = new FileStream(txtPath, FileMode.Open, FileAccess.Read))
+           using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+           {
+               tb.Multiline = true;
+               tb.AppendText(sr.ReadToEnd());
+               return tb.Text;
+           }
        }
        public static string getAppointedStringValue(string str, string startStr, string endStr)
        {
