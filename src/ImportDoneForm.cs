@@ -169,11 +169,13 @@ namespace EditLorlarix
                     // Only touches the file when the base name actually changed; aimRenameFilePath
                     // is filled in by CellValidated, so with an unchanged or empty target nothing
                     // is moved.
-                    if (System.IO.Path.GetFileNameWithoutExtension(dataGridView26.CurrentRow.Cells[0].Value.ToString()) != System.IO.Path.GetFileNameWithoutExtension(aimRenameFilePath))
+                    if (aimRenameFilePath != "" && System.IO.Path.GetFileNameWithoutExtension(dataGridView26.CurrentRow.Cells[0].Value.ToString()) != System.IO.Path.GetFileNameWithoutExtension(aimRenameFilePath))
                     {
                         // An existing target file blocks the move; the name cell goes back to the
-                        // current file's name so the grid keeps matching the disk.
-                        if (File.Exists(aimRenameFilePath))
+                        // current file's name so the grid keeps matching the disk. A name that
+                        // differs only in letter case finds the project's own file on a
+                        // case-insensitive disk, which does not block.
+                        if (File.Exists(aimRenameFilePath) && !string.Equals(System.IO.Path.GetFileNameWithoutExtension(dataGridView26.CurrentRow.Cells[0].Value.ToString()), System.IO.Path.GetFileNameWithoutExtension(aimRenameFilePath), StringComparison.OrdinalIgnoreCase))
                         {
                             dataGridView26.CurrentRow.Cells[1].Value = System.IO.Path.GetFileNameWithoutExtension(dataGridView26.CurrentRow.Cells[0].Value.ToString());
 
@@ -236,8 +238,9 @@ namespace EditLorlarix
                 string sheetName = dataGridView26.CurrentRow.Cells[1].Value.ToString();
 
                 // The removed characters are those Windows rejects in file names, plus ';'. For
-                // example "a:b?c" becomes "abc".
-                if (sheetName.Contains("/") == true || sheetName.Contains(@"\") == true || sheetName.Contains("<") == true || sheetName.Contains(">") == true || sheetName.Contains("*") == true || sheetName.Contains("|") == true || sheetName.Contains("?") == true || sheetName.Contains(":") == true || sheetName.Contains("\"") == true || sheetName.Contains(";") == true)//name error
+                // example "a:b?c" becomes "abc". An empty name is treated like one made only of
+                // removed characters.
+                if (sheetName == "" || sheetName.Contains("/") == true || sheetName.Contains(@"\") == true || sheetName.Contains("<") == true || sheetName.Contains(">") == true || sheetName.Contains("*") == true || sheetName.Contains("|") == true || sheetName.Contains("?") == true || sheetName.Contains(":") == true || sheetName.Contains("\"") == true || sheetName.Contains(";") == true)//name error
                 {
                     sheetName = sheetName.Replace("/", "");
                     sheetName = sheetName.Replace(@"\", "");
