@@ -52,7 +52,7 @@ namespace EditLorlarix
 		private static byte[]   m_buff   =   null;
 		/// <summary>
 		/// Copies srcFilePath to aimFilePath in chunks, pausing 10 ms after each one; any exception
-		/// is shown in a message box rather than rethrown.
+		/// closes both files and is shown in a message box rather than rethrown.
 		/// </summary>
 		public static void CopyFile(string srcFilePath,string aimFilePath)   
 		{   
@@ -134,6 +134,9 @@ namespace EditLorlarix
 			}
 			catch(Exception ee)
 			{
+				//出错时也关掉源文件和目标文件，不留下打开的文件
+				if (fs != null) fs.Close();
+				try { if (tfs != null) tfs.Close(); } catch { }
 				MessageBox.Show(ee.Message);
 			}
 		}
