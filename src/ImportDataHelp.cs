@@ -112,8 +112,8 @@ namespace EditLorlarix
         public static bool startProcessingDataChange()
         {
             bool result = true;
-            //1新建数据库
-            newDataBaseConnect();
+            //1新建数据库，打不开新数据库就不导入
+            if (!newDataBaseConnect()) return false;
             //2处理数据发生
             result = processDataChangeBegin();
             return result;
@@ -1956,7 +1956,7 @@ namespace EditLorlarix
             }
             return result;
         }
-        static void newDataBaseConnect()
+        static bool newDataBaseConnect()
         {
             string Date = DateTime.Now.ToString("yyyyMMddHHmmss");
             string path = Application.StartupPath + "\\DataBase\\";
@@ -1965,6 +1965,7 @@ namespace EditLorlarix
             if (File.Exists(newDataBasePath_Import))
             {
                 MessageBox.Show("The database already exists.");
+                return false;
             }
             else
             {
@@ -1980,14 +1981,17 @@ namespace EditLorlarix
                     if (!clsDataConnect.initDataBase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + newDataBasePath_Import, 0))
                     {
                         clsGloba.MessageBoxError(Languages.dataerror, Languages.Errors);
+                        return false;
                     }
                 }
                 catch (Exception e)
                 {
                     clsGloba.MessageBoxError(e.Message, Languages.Errors);
+                    return false;
                 }
                 //创建数据表
                 ControlTableObject.createEmptyTable();
+                return true;
             }
         }
 
@@ -2005,30 +2009,30 @@ namespace EditLorlarix
 
         private static string readTxtContextFromTxtFileFullPath(string txtFileFullPath)
         {
-            TextBox tb = new TextBox();
-            tb.Multiline = true;
-            FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader sr = new StreamReader(fs, Encoding.Default);
-            tb.AppendText(sr.ReadToEnd());
-            sr.Close();
-            fs.Close();
-
-            return tb.Text;
+            using (TextBox tb = new TextBox())
+            using (FileStream fs = new FileStream(txtFileFullPath, FileMode.OpenOrCreate, FileAccess.Read))
+            using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+            {
+                tb.Multiline = true;
+                tb.AppendText(sr.ReadToEnd());
+                return tb.Text;
+            }
         }
         //读取导入目录中的文本文件
        private static string readTxtContextFromTxtFile(string txtFileName)
        {
            string txtPath = Path.Combine(selectFolderPath_Import, txtFileName);
+           //没有的文件(如VoiceControl.txt)读作空，不在导入目录中新建
+           if (!File.Exists(txtPath)) return "";
 
-           TextBox tb = new TextBox();
-           tb.Multiline = true;
-           FileStream fs = new FileStream(txtPath, FileMode.OpenOrCreate, FileAccess.Read);
-           StreamReader sr = new StreamReader(fs, Encoding.Default);
-           tb.AppendText(sr.ReadToEnd());
-           sr.Close();
-           fs.Close();
-
-           return tb.Text; 
+           using (TextBox tb = new TextBox())
+           using (FileStream fs = new FileStream(txtPath, FileMode.Open, FileAccess.Read))
+           using (StreamReader sr = new StreamReader(fs, Encoding.Default))
+           {
+               tb.Multiline = true;
+               tb.AppendText(sr.ReadToEnd());
+               return tb.Text;
+           }
        }
        public static string getAppointedStringValue(string str, string startStr, string endStr)
        {
