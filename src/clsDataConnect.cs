@@ -315,13 +315,15 @@ namespace EditLorlarix
         }
 
         /// <summary>
-        /// getIdentity with the insert's ? placeholders taking values, in order, as parameters.
+        /// getIdentity with the insert's ? placeholders taking values, in order, as parameters,
+        /// which another thread's statement cannot share while it runs.
         /// </summary>
         public static int getIdentity(string cmdText, string tableName, params object[] values)
         {
+            clsDataConnect.gm1.WaitOne();
             foreach (object value in values) clsDataConnect.oleCommand.Parameters.AddWithValue("?", value);
             try { return clsDataConnect.getIdentity(cmdText, tableName); }
-            finally { clsDataConnect.oleCommand.Parameters.Clear(); }
+            finally { clsDataConnect.oleCommand.Parameters.Clear(); clsDataConnect.gm1.ReleaseMutex(); }
         }
 
         public static bool fieldExitsOrNot(string tablename, string fieldname)
