@@ -26,6 +26,11 @@ namespace EditLorlarix
         /// until the first click on a cell.
         /// </summary>
         private int dgr1_row_index = -1;// dataGridView1 当前行
+        /// <summary>
+        /// True while a click loads the clicked cell's value into its editor: the editors' change
+        /// handlers then write nothing, as the user has edited nothing yet.
+        /// </summary>
+        private bool isLoadingEditor = false;
         #region 构造函数
         public EditObjectListForm()
         {
@@ -414,6 +419,7 @@ namespace EditLorlarix
             setDataGridView18Rowstyle();
             // A click on the header row (index -1) opens no editor.
             if (e.RowIndex == -1) { return; }
+            isLoadingEditor = true;
             try
             {
                 // Both branches record the clicked row, whether or not it already has a database
@@ -485,7 +491,7 @@ namespace EditLorlarix
                     this.comboBox40.Left = dataGridView18.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Left;
                     this.comboBox40.Width = dataGridView18.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Width;
                     // An empty type cell shows the first item (scene) in the editor. The cell
-                    // itself only changes when the selection changes.
+                    // itself only changes when the user changes the selection.
                     if (dataGridView18[e.ColumnIndex, e.RowIndex].Value != null)
                     {
                         this.comboBox40.Text = dataGridView18[e.ColumnIndex, e.RowIndex].Value.ToString();
@@ -594,8 +600,8 @@ namespace EditLorlarix
                     }
                     else
                     {
-                        // A null cell becomes an empty text box. Assigning Text raises
-                        // TextChanged, which writes the value back to the cell.
+                        // A null cell becomes an empty text box; the cell stays null until the
+                        // user types.
                         this.textBox54.Text = null;
                     }
                     dataGridView18.Controls.Add(this.textBox54);
@@ -608,6 +614,7 @@ namespace EditLorlarix
                 // 还原dataGridView18里的行样式
                 setDataGridView18Rowstyle();
             }
+            isLoadingEditor = false;
         }
         #endregion
         private void dataGridView18_Leave(object sender, EventArgs e)
@@ -750,6 +757,7 @@ namespace EditLorlarix
             if (this.numericUpDown14.Value == -1) this.numericUpDown14.Value = 255;
             if (this.numericUpDown14.Value > 255) this.numericUpDown14.Value = 255;
             if (this.numericUpDown14.Value < 0) this.numericUpDown14.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int colIndex = 2;
@@ -884,6 +892,7 @@ namespace EditLorlarix
             if (this.numericUpDown13.Value == -1) this.numericUpDown13.Value = 255;
             if (this.numericUpDown13.Value > 255) this.numericUpDown13.Value = 255;
             if (this.numericUpDown13.Value < 0) this.numericUpDown13.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int colIndex = 3;
@@ -1076,6 +1085,7 @@ namespace EditLorlarix
         /// </summary>
         private void comboBox40_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 // 第四列下拉列表选择index改变相应列数量
@@ -1321,6 +1331,7 @@ namespace EditLorlarix
             if (this.numericUpDown9.Value == -1) this.numericUpDown9.Value = 255;
             if (this.numericUpDown9.Value > 255) this.numericUpDown9.Value = 255;
             if (this.numericUpDown9.Value < 0) this.numericUpDown9.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 // 第五列编辑组件
@@ -1455,6 +1466,7 @@ namespace EditLorlarix
             if (this.numericUpDown8.Value == -1) this.numericUpDown8.Value = 255;
             if (this.numericUpDown8.Value > 255) this.numericUpDown8.Value = 255;
             if (this.numericUpDown8.Value < 0) this.numericUpDown8.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
 
@@ -1587,6 +1599,7 @@ namespace EditLorlarix
         /// </summary>
         private void comboBox39_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 int colIndex = 6;
@@ -1644,6 +1657,7 @@ namespace EditLorlarix
         /// </summary>
         private void textBox54_TextChanged(object sender, EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 int colIndex = 8;

@@ -56,6 +56,11 @@ namespace EditLorlarix
         /// The row last clicked, which the editors write to. It stays -1 until a cell is clicked.
         /// </summary>
         private int dgr1_row_index = -1;
+        /// <summary>
+        /// True while a click loads the clicked cell's value into its editor: the editors' change
+        /// handlers then write nothing, as the user has edited nothing yet.
+        /// </summary>
+        private bool isLoadingEditor = false;
 
 
         /// <summary>
@@ -449,6 +454,7 @@ namespace EditLorlarix
             {
                 return;
             }
+            isLoadingEditor = true;
             try
             {
                 // Both branches record the clicked row. The ValueChanged and TextChanged handlers
@@ -471,10 +477,9 @@ namespace EditLorlarix
                     numericUpDown14.Width = this.dataGridView18.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Width; ;//设置宽度
                     if (dataGridView18[e.ColumnIndex, e.RowIndex].Value != null)
                     {
-                        // The editor is loaded from the cell before it is shown. A changed Value
-                        // raises ValueChanged, which writes straight back through the current edit
-                        // mode. In a bulk mode, opening an editor on a cell whose value differs
-                        // from the spinner's last value can therefore already update other rows.
+                        // The editor is loaded from the cell before it is shown. The ValueChanged
+                        // this raises writes nothing (isLoadingEditor), so opening an editor in a
+                        // bulk mode changes no row.
                         numericUpDown14.Value = int.Parse(dataGridView18[e.ColumnIndex, e.RowIndex].Value.ToString()); //设置初值
                     }
                     else
@@ -670,8 +675,8 @@ namespace EditLorlarix
                     }
                     else
                     {
-                        // Setting Text here raises TextChanged, which writes the text back to the
-                        // row.
+                        // The TextChanged this raises writes nothing (isLoadingEditor), so the
+                        // cell stays null until the user types.
                         textBox54.Text = null; //设置初值
                     }
                     this.dataGridView18.Controls.Add(textBox54);
@@ -684,6 +689,7 @@ namespace EditLorlarix
                 clsGloba.MessageBoxError(ERR.Message, Languages.Errors);
                 setDataGridView18Rowstyle();
             }
+            isLoadingEditor = false;
             #endregion
         }
 
@@ -841,6 +847,7 @@ namespace EditLorlarix
             if (numericUpDown14.Value == -1) numericUpDown14.Value = 255;
             if (numericUpDown14.Value > 255) numericUpDown14.Value = 255;
             if (numericUpDown14.Value < 0) numericUpDown14.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 2;
@@ -985,6 +992,7 @@ namespace EditLorlarix
             if (numericUpDown13.Value == -1) numericUpDown13.Value = 255;
             if (numericUpDown13.Value > 255) numericUpDown13.Value = 255;
             if (numericUpDown13.Value < 0) numericUpDown13.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 3;
@@ -1166,6 +1174,7 @@ namespace EditLorlarix
         /// </summary>
         private void comboBox40_SelectedValueChanged(object sender, System.EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 4;
@@ -1411,6 +1420,7 @@ namespace EditLorlarix
             if (numericUpDown9.Value == -1) numericUpDown9.Value = 255;
             if (numericUpDown9.Value > 255) numericUpDown9.Value = 255;
             if (numericUpDown9.Value < 0) numericUpDown9.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 5;
@@ -1543,6 +1553,7 @@ namespace EditLorlarix
             if (numericUpDown8.Value == -1) numericUpDown8.Value = 255;
             if (numericUpDown8.Value > 255) numericUpDown8.Value = 255;
             if (numericUpDown8.Value < 0) numericUpDown8.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 6;
@@ -1658,6 +1669,7 @@ namespace EditLorlarix
 
         private void comboBox39_SelectedValueChanged(object sender, System.EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 6;
@@ -1709,6 +1721,7 @@ namespace EditLorlarix
 
         private void textBox54_TextChanged(object sender, System.EventArgs e)
         {
+            if (isLoadingEditor) return;
             try
             {
                 int column_index = 8;
@@ -1913,6 +1926,7 @@ namespace EditLorlarix
             if (numericUpDown1.Value == -1) numericUpDown1.Value = 60000;
             if (numericUpDown1.Value > 60000) numericUpDown1.Value = 60000;
             if (numericUpDown1.Value < 0) numericUpDown1.Value = 0;
+            if (isLoadingEditor) return;
             try
             {
                 int column_index =7;

@@ -261,6 +261,45 @@ namespace EditLorlarix.Tests
         }
 
         [Fact]
+        public void AClickThatOnlyOpensAnEditorChangesNoRowInTheBulkModes()
+        {
+            Sample(main =>
+            {
+                using (HomeYingYuanButtonObjectForm buttons = MovieMode(main))
+                using (EditObjectListForm voice = main.voiceFailTargetsForm())
+                {
+                    voice.Show();
+                    foreach (Form form in new Form[] { voice, buttons })
+                    {
+                        Click(form, 8, 0);
+                        Get<TextBox>(form, "textBox54").Text = "first";
+                        Click(form, 8, 1);
+                        Get<TextBox>(form, "textBox54").Text = "second";
+                        string[] rows = Rows(form);
+                        // All rows, then Auto increment: each cell of each row is clicked with its row selected.
+                        foreach (string mode in new[] { "radioButton33", "radioButton32" })
+                        {
+                            Get<RadioButton>(form, mode).Checked = true;
+                            for (int column = 2; column <= 8; column++)
+                                for (int row = 0; row < rows.Length; row++)
+                                {
+                                    Select(form, row);
+                                    Click(form, column, row);
+                                }
+                            Assert.Equal(rows, Rows(form));
+                        }
+                        // A remark typed in All rows still goes into every row.
+                        Get<RadioButton>(form, "radioButton33").Checked = true;
+                        Select(form, 2);
+                        Click(form, 8, 2);
+                        Get<TextBox>(form, "textBox54").Text = "all";
+                        Assert.All(Rows(form), r => Assert.EndsWith("|all", r));
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void AOneCharacterNumberTypedOverTheShownValueIsKept()
         {
             Sample(main =>
