@@ -1188,7 +1188,7 @@ namespace EditLorlarix
                             {
                                 // 如果是改成开关控制，则第6列默认为关
                                 // 如果是改成窗帘，则第6列默认为关  
-                                if (dgr.Cells[6].Value.ToString() != Languages.aOn && dgr.Cells[6].Value.ToString() != Languages.aStop)
+                                if (dgr.Cells[6].Value.ToString() != Languages.aOn && (dgr.Cells[6].Value.ToString() != Languages.aStop || dgr.Cells[4].Value.ToString() == Languages.aSwitch))
                                 {
                                     dgr.Cells[6].Value = Languages.aOff;
                                 }
@@ -1212,7 +1212,7 @@ namespace EditLorlarix
                             {
                                 // 如果是改成开关控制，则第6列默认为关
                                 // 如果是改成窗帘，则第6列默认为关
-                                if (dgr.Cells[6].Value.ToString() != Languages.aOn && dgr.Cells[6].Value.ToString() != Languages.aStop)
+                                if (dgr.Cells[6].Value.ToString() != Languages.aOn && (dgr.Cells[6].Value.ToString() != Languages.aStop || dgr.Cells[4].Value.ToString() == Languages.aSwitch))
                                 {
                                     dgr.Cells[6].Value = Languages.aOff;
                                 }

@@ -1273,7 +1273,7 @@ namespace EditLorlarix
                                 dgr1.Cells[column_index].Value.ToString() == Languages.aCurtainModule)//窗帘控制器
                             {
                                 if (dgr1.Cells[6].Value.ToString() != Languages.aOn
-                                && dgr1.Cells[6].Value.ToString() != Languages.aStop)
+                                && (dgr1.Cells[6].Value.ToString() != Languages.aStop || dgr1.Cells[column_index].Value.ToString() == Languages.aSwitch))
                                 {
                                     dgr1.Cells[6].Value = Languages.aOff;
                                 }
@@ -1299,7 +1299,7 @@ namespace EditLorlarix
                                 dgr1.Cells[column_index].Value.ToString() == Languages.aCurtainModule)//窗帘控制器
                             {
                                 if (dgr1.Cells[6].Value.ToString() != Languages.aOn
-                                && dgr1.Cells[6].Value.ToString() != Languages.aStop)
+                                && (dgr1.Cells[6].Value.ToString() != Languages.aStop || dgr1.Cells[column_index].Value.ToString() == Languages.aSwitch))
                                 {
                                     dgr1.Cells[6].Value = Languages.aOff;
                                 }
