@@ -81,6 +81,19 @@ namespace EditLorlarix.Tests
             }
         }
 
+        // Help, Check for updates from the main window, answered Yes; the texts of the boxes shown.
+        static string[] UpdateFromTheMainWindow()
+        {
+            SynchronizationContext.SetSynchronizationContext(new ThisThread());
+            using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                form.checkForUpdates();
+                return dialogs.Texts.ToArray();
+            }
+        }
+
         static byte[] ThisProgram()
         {
             return File.ReadAllBytes(Application.ExecutablePath);
@@ -146,14 +159,7 @@ namespace EditLorlarix.Tests
             Publish("9.9.9");
             try
             {
-                SynchronizationContext.SetSynchronizationContext(new ThisThread());
-                using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
-                using (Form1 form = new Form1())
-                {
-                    form.Show();
-                    form.checkForUpdates();
-                    Assert.Equal(new[] { Newer, "Upgrade is completed, press OK to restart the program!|Upgrade Information :" }, dialogs.Texts);
-                }
+                Assert.Equal(new[] { Newer, "Upgrade is completed, press OK to restart the program!|Upgrade Information :" }, UpdateFromTheMainWindow());
                 Assert.Equal(new[] { "welneZa Editor.exe" }, Directory.GetFiles(updatetemp).Select(Path.GetFileName));
                 Assert.Equal("new program", File.ReadAllText(Path.Combine(updatetemp, "welneZa Editor.exe")));
                 string[] lines = File.ReadAllLines(bat);
@@ -178,15 +184,9 @@ namespace EditLorlarix.Tests
             Publish("9.9.9");
             try
             {
-                SynchronizationContext.SetSynchronizationContext(new ThisThread());
-                using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
-                using (Form1 form = new Form1())
-                {
-                    form.Show();
-                    form.checkForUpdates();
-                    Assert.Equal(2, dialogs.Texts.Count);
-                    Assert.StartsWith("Download failed, the upgrade is stopped: extra.txt", dialogs.Texts[1]);
-                }
+                string[] texts = UpdateFromTheMainWindow();
+                Assert.Equal(2, texts.Length);
+                Assert.StartsWith("Download failed, the upgrade is stopped: extra.txt", texts[1]);
                 Assert.False(File.Exists(bat));
             }
             finally

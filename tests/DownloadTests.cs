@@ -52,6 +52,21 @@ namespace EditLorlarix.Tests
             Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -u tablet -P secret -d " + root, 2121);
         }
 
+        /// <summary>
+        /// The upload server on port 21 over a new folder holding the given server folders, and a
+        /// Zone/zone.txt beside the program to send; gives the server's folder.
+        /// </summary>
+        string StartUploadServer(params string[] folders)
+        {
+            string served = TestProject.NewFolder();
+            foreach (string folder in folders)
+                Directory.CreateDirectory(Path.Combine(served, folder));
+            Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -u " + ftp.UserName + " -P " + ftp.PassWord + " -w -d " + served, 21);
+            Directory.CreateDirectory(Application.StartupPath + "\\Zone");
+            File.WriteAllText(Application.StartupPath + "\\Zone\\zone.txt", "#Zone*1*Hall\n");
+            return served;
+        }
+
         static string[] Devices(Form1 form)
         {
             return ((ListView)form.Controls.Find("listViewDevices", true)[0]).Items.Cast<ListViewItem>().Select(d => d.Text).ToArray();
@@ -151,12 +166,7 @@ namespace EditLorlarix.Tests
         public void TheUploadPutsTheUsedPicturesAndTheZoneTextFilesOnTheServer()
         {
             StartTabletFtp();
-            string served = TestProject.NewFolder();
-            foreach (string folder in new[] { "Zone", "HomeYingYuan_images", "Scene_images" })
-                Directory.CreateDirectory(Path.Combine(served, folder));
-            Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -u " + ftp.UserName + " -P " + ftp.PassWord + " -w -d " + served, 21);
-            Directory.CreateDirectory(Application.StartupPath + "\\Zone");
-            File.WriteAllText(Application.StartupPath + "\\Zone\\zone.txt", "#Zone*1*Hall\n");
+            string served = StartUploadServer("Zone", "HomeYingYuan_images", "Scene_images");
             using (Dialogs dialogs = new Dialogs())
             using (Form1 form = new Form1())
             {
@@ -175,11 +185,7 @@ namespace EditLorlarix.Tests
         [Fact]
         public void TheUploadLeavesNoConnectionToTheServerOpen()
         {
-            string served = TestProject.NewFolder();
-            Directory.CreateDirectory(Path.Combine(served, "Zone"));
-            Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 21 -u " + ftp.UserName + " -P " + ftp.PassWord + " -w -d " + served, 21);
-            Directory.CreateDirectory(Application.StartupPath + "\\Zone");
-            File.WriteAllText(Application.StartupPath + "\\Zone\\zone.txt", "#Zone*1*Hall\n");
+            StartUploadServer("Zone");
             using (Dialogs dialogs = new Dialogs())
             using (Form1 form = new Form1())
             {

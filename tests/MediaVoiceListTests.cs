@@ -101,7 +101,7 @@ namespace EditLorlarix.Tests
                 File.WriteAllText(AutoUpdateProject.movieDefaultFilePath, "#list*Old\r\n#MovieFileMessage*1*1*Rock 'n' Roll*2*9\r\n#MovieFileMessage*1*2\r\n#MovieFileMessage*1*3*Star*Wars*2*9\r\n#MovieFileMessage*1*4*Lost*2*9\r\n");
                 File.WriteAllText(AutoUpdateProject.musicDefaultFilePath, "#MusicFileMessage*1*1*Lost too*2*9\r\n");
                 clsGloba.isDoneMediaList = true;
-                typeof(DownLoadMediaForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Tick(form, "timer1_Tick");
                 Assert.Equal(new[] { "Rock 'n' Roll,一|2,9,4,1,1", "Lost,二|2,9,4,1,4", "Lost too,三|2,9,4,1,1" }, VoiceCommands(zone));
             }
         }
@@ -116,10 +116,16 @@ namespace EditLorlarix.Tests
                 File.Delete(AutoUpdateProject.movieDefaultFilePath);
                 File.Delete(AutoUpdateProject.musicDefaultFilePath);
                 clsGloba.isDoneMediaList = true;
-                typeof(DownLoadMediaForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                typeof(DownLoadMediaForm).GetMethod("timer2_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Tick(form, "timer1_Tick");
+                Tick(form, "timer2_Tick");
                 Assert.False(((System.Windows.Forms.Timer)typeof(DownLoadMediaForm).GetField("timer2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled);
             }
+        }
+
+        /// <summary>Runs one tick of the form's timer handler (timer1_Tick or timer2_Tick).</summary>
+        static void Tick(DownLoadMediaForm form, string handler)
+        {
+            typeof(DownLoadMediaForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         static Process StartServer(string media)
