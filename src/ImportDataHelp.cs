@@ -111,12 +111,10 @@ namespace EditLorlarix
         }
         public static bool startProcessingDataChange()
         {
-            bool result = true;
             //1新建数据库，打不开新数据库就不导入
             if (!newDataBaseConnect()) return false;
             //2处理数据发生
-            result = processDataChangeBegin();
-            return result;
+            return processDataChangeBegin();
         }
         static bool processDataChangeBegin()
         {
@@ -162,8 +160,8 @@ namespace EditLorlarix
                     //hotelControl数据
                     if (trit.Room_hotel_port != null && trit.Room_hotel_password != "")
                     {
-                        string voicSql = string.Format("create table zoneHotelMessage{0}(ID AutoIncrement not null primary key,IPvalue string, Portvalue string,MACvalue string,PASSvalue string)", roomIdentity);
-                        clsDataConnect.ExceSql(voicSql);
+                        string hotelTableSql = string.Format("create table zoneHotelMessage{0}(ID AutoIncrement not null primary key,IPvalue string, Portvalue string,MACvalue string,PASSvalue string)", roomIdentity);
+                        clsDataConnect.ExceSql(hotelTableSql);
                         string sqling = String.Format("insert into zoneHotelMessage{0}(IPvalue,Portvalue,MACvalue,PASSvalue) values('{1}','{2}','{3}','{4}')", roomIdentity,
                             toSqlText(trit.Room_hotel_ip), toSqlText(trit.Room_hotel_port), toSqlText(trit.Room_hotel_mac), toSqlText(trit.Room_hotel_password));
                         clsDataConnect.ExceSql(sqling);
@@ -418,8 +416,8 @@ namespace EditLorlarix
             {
                 case "1"://"电视"
                     //--TV
-                    string voicSql = string.Format("create table tv{0}(id AutoIncrement not null primary key,snet int not null default 0, sdevid int not null default 0,stype int not null default 2,object1 int not null default 0,object2 int not null default 0,cotrltype string,remarks string,choose int not null default 0)",roomID);
-                    clsDataConnect.ExceSql(voicSql);
+                    string tvTableSql = string.Format("create table tv{0}(id AutoIncrement not null primary key,snet int not null default 0, sdevid int not null default 0,stype int not null default 2,object1 int not null default 0,object2 int not null default 0,cotrltype string,remarks string,choose int not null default 0)",roomID);
+                    clsDataConnect.ExceSql(tvTableSql);
                     string tvString = getAppointedStringValue(allString, "#deviceTV*" + deviceName, "#Enddevice");
                     tvString = tvString.Trim();
                     if (tvString != null && tvString != "\n" && tvString != "")
@@ -452,8 +450,8 @@ namespace EditLorlarix
                     //--电视选台
                     string speTVString = string.Format("create table tvshowName{0}(ID AutoIncrement not null primary key,listName string, zid int not null default 0,pic int not null default 0,remark string)", roomID);
                     clsDataConnect.ExceSql(speTVString);
-                    string menjinDataTvString = string.Format("create table tvshowdata{0}(ID AutoIncrement not null primary key,SubNet int not null default 0, Devid int not null default 0,dtype int not null default 0,object1 int not null default 0,object2 int not null default 0,tvid int not null default 0,remark memo,delay_time int not null default 0)", roomID);
-                    clsDataConnect.ExceSql(menjinDataTvString);
+                    string tvShowDataTableSql = string.Format("create table tvshowdata{0}(ID AutoIncrement not null primary key,SubNet int not null default 0, Devid int not null default 0,dtype int not null default 0,object1 int not null default 0,object2 int not null default 0,tvid int not null default 0,remark memo,delay_time int not null default 0)", roomID);
+                    clsDataConnect.ExceSql(tvShowDataTableSql);
 
                     string tvListString = string.Format("create table TVshowChannle{0}(ID AutoIncrement not null primary key,tvChannleName string, tvChnanleSeq int not null default 0)", roomID);
                     clsDataConnect.ExceSql(tvListString);
@@ -494,17 +492,17 @@ namespace EditLorlarix
                                     string discOne = discDeviceData[ds];
                                     string[] discOneData = discOne.Split(',');
                                     string subNet = "0"; string devid = "0"; string dType = "0";
-                                    string object1 = "0"; string object2 = "0"; string remama = "0";
+                                    string object1 = "0"; string object2 = "0"; string delayTime = "0";
                                     if (discOneData != null && discOneData.Length > 0) subNet = discOneData[0].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 1) devid = discOneData[1].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 2) dType = discOneData[2].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 3) object1 = discOneData[3].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 4) object2 = discOneData[4].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 5) remama = discOneData[5].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 7) remama = discOneData[7].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 5) delayTime = discOneData[5].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 7) delayTime = discOneData[7].Replace("\r", "");
 
                                     string activeDetaiString = string.Format("insert into tvshowdata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values({1},{2},{3},{4},{5},{6},'{7}',{8})",
-                                    roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlNumber(dType), toSqlNumber(object1), toSqlNumber(object2), sceneIdentity, "", toSqlNumber(remama));
+                                    roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlNumber(dType), toSqlNumber(object1), toSqlNumber(object2), sceneIdentity, "", toSqlNumber(delayTime));
                                     clsDataConnect.ExceSql(activeDetaiString);
                                 }
                             }
@@ -550,10 +548,10 @@ namespace EditLorlarix
                     }
                     //--卫星电视数据
                     {
-                        string verticalScreen = string.Format("create table tvSatellite{0}(id AutoIncrement not null primary key,tvName string,choose int not null default 1,remarks string)", roomID);
-                        clsDataConnect.ExceSql(verticalScreen);
-                        string verticalScreenChild = string.Format("create table tvSatellitedata{0}(ID AutoIncrement not null primary key,SubNet int not null default 0, Devid int not null default 0,dtype int not null default 0,object1 int not null default 0,object2 int not null default 0,tvid int not null default 0,remark memo,delay_time int not null default 0)", roomID);
-                        clsDataConnect.ExceSql(verticalScreenChild);
+                        string tvSatelliteTableSql = string.Format("create table tvSatellite{0}(id AutoIncrement not null primary key,tvName string,choose int not null default 1,remarks string)", roomID);
+                        clsDataConnect.ExceSql(tvSatelliteTableSql);
+                        string tvSatelliteDataTableSql = string.Format("create table tvSatellitedata{0}(ID AutoIncrement not null primary key,SubNet int not null default 0, Devid int not null default 0,dtype int not null default 0,object1 int not null default 0,object2 int not null default 0,tvid int not null default 0,remark memo,delay_time int not null default 0)", roomID);
+                        clsDataConnect.ExceSql(tvSatelliteDataTableSql);
 
                         string tvatStString = getAppointedStringValue(allString, "#deviceWXTV*卫星电视", "#Enddevice");
                         tvatStString = tvatStString.Trim();
@@ -583,17 +581,17 @@ namespace EditLorlarix
                                         string discOne = discDeviceData[ds];
                                         string[] discOneData = discOne.Split(',');
                                         string subNet = "0"; string devid = "0"; string dType = "0";
-                                        string object1 = "0"; string object2 = "0"; string remama = "0";
+                                        string object1 = "0"; string object2 = "0"; string delayTime = "0";
                                         if (discOneData != null && discOneData.Length > 0) subNet = discOneData[0].Replace("\r", "");
                                         if (discOneData != null && discOneData.Length > 1) devid = discOneData[1].Replace("\r", "");
                                         if (discOneData != null && discOneData.Length > 2) dType = discOneData[2].Replace("\r", "");
                                         if (discOneData != null && discOneData.Length > 3) object1 = discOneData[3].Replace("\r", "");
                                         if (discOneData != null && discOneData.Length > 4) object2 = discOneData[4].Replace("\r", "");
-                                        if (discOneData != null && discOneData.Length > 5) remama = discOneData[5].Replace("\r", "");
-                                        if (discOneData != null && discOneData.Length > 7) remama = discOneData[7].Replace("\r", "");
+                                        if (discOneData != null && discOneData.Length > 5) delayTime = discOneData[5].Replace("\r", "");
+                                        if (discOneData != null && discOneData.Length > 7) delayTime = discOneData[7].Replace("\r", "");
 
                                         string activeDetaiString = string.Format("insert into tvSatellitedata{0}(SubNet,Devid,dtype,object1,object2,tvid,remark,delay_time) values({1},{2},{3},{4},{5},{6},'{7}',{8})",
-                                        roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlNumber(dType), toSqlNumber(object1), toSqlNumber(object2), stIdentity, "", toSqlNumber(remama));
+                                        roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlNumber(dType), toSqlNumber(object1), toSqlNumber(object2), stIdentity, "", toSqlNumber(delayTime));
                                         clsDataConnect.ExceSql(activeDetaiString);
                                     }
                                 }
@@ -702,10 +700,10 @@ namespace EditLorlarix
                     condictionString = condictionString.Trim();
                     if (condictionString != null && condictionString != "\n" && condictionString != "" )
                     {
-                        string[] verticalScreenChild = condictionString.Split('\n');
-                        for (int scc = 0; scc < verticalScreenChild.Length; scc++)
+                        string[] airLines = condictionString.Split('\n');
+                        for (int scc = 0; scc < airLines.Length; scc++)
                         {
-                            string[] chileScreenData = verticalScreenChild[scc].Split(',');
+                            string[] chileScreenData = airLines[scc].Split(',');
                             string chileName = "";
                             string chileValue = "";
                             string chileType = "1";
@@ -885,14 +883,14 @@ namespace EditLorlarix
                                     string discOne = condictionData[ds];
                                     string[] discOneData = discOne.Split(',');
                                     string subNet = "0"; string devid = "0"; string dType = "0";
-                                    string object1 = "0"; string object2 = "0"; string stet = "0"; string remama = "0";
+                                    string object1 = "0"; string object2 = "0"; string object3 = "0"; string object4 = "0";
                                     if (discOneData != null && discOneData.Length > 0) subNet = discOneData[0].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 1) devid = discOneData[1].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 2) dType = discOneData[2].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 3) object1 = discOneData[3].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 4) object2 = discOneData[4].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 5) stet = discOneData[5].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 6) remama = discOneData[6].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 5) object3 = discOneData[5].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 6) object4 = discOneData[6].Replace("\r", "");
 
                                     string trageerOneSql = string.Format("insert into zscene{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})"
                                     , roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlText(dType), toSqlNumber(object1), toSqlNumber(object2), psLinkID);
@@ -910,14 +908,14 @@ namespace EditLorlarix
                                     string discOne = condictionData[ds];
                                     string[] discOneData = discOne.Split(',');
                                     string subNet = "0"; string devid = "0"; string dType = "0";
-                                    string object1 = "0"; string object2 = "0"; string stet = "0"; string remama = "0";
+                                    string object1 = "0"; string object2 = "0"; string object3 = "0"; string object4 = "0";
                                     if (discOneData != null && discOneData.Length > 0) subNet = discOneData[0].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 1) devid = discOneData[1].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 2) dType = discOneData[2].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 3) object1 = discOneData[3].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 4) object2 = discOneData[4].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 5) stet = discOneData[5].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 6) remama = discOneData[6].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 5) object3 = discOneData[5].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 6) object4 = discOneData[6].Replace("\r", "");
 
                                     string trageerOneSql = string.Format("insert into zsceneOFF{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})"
                                     , roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlText(dType), toSqlNumber(object1), toSqlNumber(object2), psLinkID);
@@ -935,14 +933,14 @@ namespace EditLorlarix
                                     string discOne = condictionData[ds];
                                     string[] discOneData = discOne.Split(',');
                                     string subNet = "0"; string devid = "0"; string dType = "0";
-                                    string object1 = "0"; string object2 = "0"; string stet = "0"; string remama = "0";
+                                    string object1 = "0"; string object2 = "0"; string object3 = "0"; string object4 = "0";
                                     if (discOneData != null && discOneData.Length > 0) subNet = discOneData[0].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 1) devid = discOneData[1].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 2) dType = discOneData[2].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 3) object1 = discOneData[3].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 4) object2 = discOneData[4].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 5) stet = discOneData[5].Replace("\r", "");
-                                    if (discOneData != null && discOneData.Length > 6) remama = discOneData[6].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 5) object3 = discOneData[5].Replace("\r", "");
+                                    if (discOneData != null && discOneData.Length > 6) object4 = discOneData[6].Replace("\r", "");
 
                                     string trageerOneSql = string.Format("insert into zsceneUP{0}(SubNet,Devid,dtype,object1,object2,sceneid) values({1},{2},'{3}',{4},{5},{6})",
                                     roomID, toSqlNumber(subNet), toSqlNumber(devid), toSqlText(dType), toSqlNumber(object1), toSqlNumber(object2), psLinkID);
@@ -1156,17 +1154,17 @@ namespace EditLorlarix
                     break;
                 case "9":
                     //amplifier
-                    string dirverString = string.Format("create table amplifier{0}(id AutoIncrement not null primary key,snet int not null default 0, sdevid int not null default 0,stype int not null default 2,object1 int not null default 0,object2 int not null default 0,cotrltype string,remark string,choose int not null default 0)", roomID);
-                    clsDataConnect.ExceSql(dirverString);
+                    string amplifierTableSql = string.Format("create table amplifier{0}(id AutoIncrement not null primary key,snet int not null default 0, sdevid int not null default 0,stype int not null default 2,object1 int not null default 0,object2 int not null default 0,cotrltype string,remark string,choose int not null default 0)", roomID);
+                    clsDataConnect.ExceSql(amplifierTableSql);
                     //patControl
                     string patControlString = getAppointedStringValue(allString, "#devicePA*" + deviceName, "#Enddevice");
                     patControlString = patControlString.Trim();
                     if (patControlString != null && patControlString != "\n" && patControlString != "")
                     {
-                        string[] dirverStringArr = patControlString.Split('\n');
-                        for (int cal = 0; cal < dirverStringArr.Length; cal++)
+                        string[] amplifierLines = patControlString.Split('\n');
+                        for (int cal = 0; cal < amplifierLines.Length; cal++)
                         {
-                            string[] oneData = dirverStringArr[cal].Split(',');
+                            string[] oneData = amplifierLines[cal].Split(',');
                             string snet = "0"; string devid = "0"; string stype = "2";
                             string object1 = "0"; string object2 = "0"; string controlType = ""; string remark = "";
                             if (oneData != null && oneData.Length > 0) controlType = oneData[0].Replace("\r", "");
@@ -1185,8 +1183,8 @@ namespace EditLorlarix
                     break;
                 case "10":
                     //--------cameraList
-                    string verticalSql = string.Format("create table camera{0}(id AutoIncrement not null primary key,caName string,caType string,caIP string,caIO string,caAdmin string,caPW string,caURL string,caTongDao string,caTongDaoNum string,remarks string,remoteType int not null default 0,remoteCode string)", roomID);
-                    clsDataConnect.ExceSql(verticalSql);
+                    string cameraTableSql = string.Format("create table camera{0}(id AutoIncrement not null primary key,caName string,caType string,caIP string,caIO string,caAdmin string,caPW string,caURL string,caTongDao string,caTongDaoNum string,remarks string,remoteType int not null default 0,remoteCode string)", roomID);
+                    clsDataConnect.ExceSql(cameraTableSql);
 
                     string cameraString = getAppointedStringValue(allString, "#deviceCamera*摄像监控", "#Enddevice");
                     cameraString = cameraString.Trim();
@@ -1197,15 +1195,15 @@ namespace EditLorlarix
                     }
                     if (cameraString != null && cameraString != "\n" && cameraString != "")
                     {
-                        string[] verticalScreenChild = cameraString.Split('\n');
-                        for (int scc = 0; scc < verticalScreenChild.Length; scc++)
+                        string[] cameraLines = cameraString.Split('\n');
+                        for (int scc = 0; scc < cameraLines.Length; scc++)
                         {
                             string chileName = "";
                             string chileType = "1";
                             string caIP = ""; string caIO = ""; string caAdmin = ""; string caPW = "";
                             string caURL = ""; string caTongDao = ""; string caTongDaoNum = "";
                             string remarks = ""; string remoteType = "0"; string remoteCode = ""; 
-                            string[] chileScreenData = verticalScreenChild[scc].Split(',');
+                            string[] chileScreenData = cameraLines[scc].Split(',');
                             if (chileScreenData != null && chileScreenData.Length > 0) chileName = chileScreenData[0].Replace("\r", "");
                             if (chileScreenData != null && chileScreenData.Length > 1) chileType = chileScreenData[1].Replace("\r", "");
                             
@@ -1267,25 +1265,25 @@ namespace EditLorlarix
                         }
                     }
                     //zonez
-                    string lif = getAppointedStringValue(allString, "#deviceSecurityZone*区域", "#Enddevice");
-                    lif = lif.Trim();
-                    if (lif != null && lif != "\n" && lif != "")
+                    string securityZoneString = getAppointedStringValue(allString, "#deviceSecurityZone*区域", "#Enddevice");
+                    securityZoneString = securityZoneString.Trim();
+                    if (securityZoneString != null && securityZoneString != "\n" && securityZoneString != "")
                     {
-                        string[] lifArr = lif.Split('\n');
-                        for (int cal = 0; cal < lifArr.Length; cal++)
+                        string[] securityZoneArr = securityZoneString.Split('\n');
+                        for (int cal = 0; cal < securityZoneArr.Length; cal++)
                         {
-                            string[] oneFloor = lifArr[cal].Split(',');
+                            string[] oneFloor = securityZoneArr[cal].Split(',');
                             string psID = "";string names = ""; string zoneIds = "";
                             if (oneFloor != null && oneFloor.Length > 0) psID = oneFloor[0].Replace("\r", "");
                             if (oneFloor != null && oneFloor.Length > 1) names = oneFloor[1].Replace("\r", "");
                             if (oneFloor != null && oneFloor.Length > 2) zoneIds = oneFloor[2].Replace("\r", "");
                             string logInZoneSql = string.Format("insert into securityZone{0}(zoneName,zoneID) values('{1}',{2})",roomID,toSqlText(names),toSqlNumber(zoneIds));
                             clsDataConnect.ExceSql(logInZoneSql);
-                            string lfString = getAppointedStringValue(allString, "#deviceSecurityMode*" + zoneIds, "#Enddevice");
-                            lfString = lfString.Trim();
-                            if (lfString != null && lfString != "\n" && lfString != "")
+                            string securityModeString = getAppointedStringValue(allString, "#deviceSecurityMode*" + zoneIds, "#Enddevice");
+                            securityModeString = securityModeString.Trim();
+                            if (securityModeString != null && securityModeString != "\n" && securityModeString != "")
                             {
-                                string[] sAResult = lfString.Split('\n');
+                                string[] sAResult = securityModeString.Split('\n');
                                 for (int si = 0; si < sAResult.Length; si++)
                                 {
                                     string[] oneGResult = sAResult[si].Split(',');
@@ -1413,7 +1411,7 @@ namespace EditLorlarix
                             string snet = "0"; string devid = "0"; string stype = "2";
                             string object1 = "0"; string object2 = "0";
                             string orderNum = ""; string orderName = "";
-                            int oldIndex = 0;
+                            int fenquIdentity = 0;
                             if (oneData != null && oneData.Length > 0) orderNum = oneData[0].Replace("\r", "");
                             if (oneData != null && oneData.Length > 1) orderName = oneData[1].Replace("\r", "");
                             if (oneData != null && oneData.Length > 2) snet = oneData[2].Replace("\r", "");
@@ -1424,7 +1422,7 @@ namespace EditLorlarix
 
                             string inSqlTb = string.Format("insert into 232fenqu{0}(snet,sdevid,stype,object1,object2,cotrltype,remark) values({1},{2},{3},{4},{5},'{6}','{7}')",
                                     roomID, toSqlNumber(snet), toSqlNumber(devid), toSqlNumber(stype), toSqlNumber(object1), toSqlNumber(object2), "", toSqlText(orderName));
-                            oldIndex = clsDataConnect.getIdentity(inSqlTb, "232fenqu" + roomID);
+                            fenquIdentity = clsDataConnect.getIdentity(inSqlTb, "232fenqu" + roomID);
                             
                             string player232disCDataString = getAppointedStringValue(allString, "#deviceObjectSection*" + orderNum, "#Enddevice");
                             player232disCDataString = player232disCDataString.Trim();
@@ -1447,7 +1445,7 @@ namespace EditLorlarix
                                     controlType444 = get232Player_cotrltype(remakName444);
                                     
                                     string inSqlTb444 = string.Format("insert into 232player{0}(snet,sdevid,stype,object1,object2,cotrltype,remark,fenquID) values({1},{2},{3},{4},{5},'{6}','{7}',{8})",
-                                        roomID, toSqlNumber(snet444), toSqlNumber(devid444), toSqlNumber(stype444), toSqlNumber(object1444), toSqlNumber(object2444), toSqlText(controlType444), toSqlText(remakName444), oldIndex);
+                                        roomID, toSqlNumber(snet444), toSqlNumber(devid444), toSqlNumber(stype444), toSqlNumber(object1444), toSqlNumber(object2444), toSqlText(controlType444), toSqlText(remakName444), fenquIdentity);
                                     clsDataConnect.ExceSql(inSqlTb444);
                                 }
                             }
@@ -1600,31 +1598,31 @@ namespace EditLorlarix
                     string hotTableinString = string.Format("create table hotdevice{0}(id AutoIncrement not null primary key,HotID int not null default 0, tempMode int not null default 0,tempBit int not null default 0,switch int not null default 0,mode int not null default 0,comTemp int not null default 0,dayTemp int not null default 0,nightTemp int not null default 0,leaveTemp int not null default 0,TimerMode int not null default 0,remarks int not null default 0)", roomID);
                     clsDataConnect.ExceSql(hotTableinString);
 
-                    string fiveString = getAppointedStringValue(allString, "#deviceHot*" + deviceName, "#Enddevice");
-                    fiveString = fiveString.Trim();
-                    if (fiveString != null && fiveString != "\n" && fiveString != "")
+                    string hotString = getAppointedStringValue(allString, "#deviceHot*" + deviceName, "#Enddevice");
+                    hotString = hotString.Trim();
+                    if (hotString != null && hotString != "\n" && hotString != "")
                     {
-                        string[] oneFloor = fiveString.Split('\n');
+                        string[] oneFloor = hotString.Split('\n');
                         for (int dI = 0; dI < oneFloor.Length; dI++)
                         {
                             string discOne = oneFloor[dI];
                             string[] oneObj = discOne.Split(',');
                             string namer = "";
-                            string orderNum = "0";
-                            string orderName = "0";
+                            string snetValue = "0";
+                            string devidValue = "0";
                             string panel = "0";
-                            int pan_i = 0;
+                            int hotIdentity = 0;
                             if (oneObj != null && oneObj.Length > 0) namer = oneObj[0].Replace("\r", "");
-                            if (oneObj != null && oneObj.Length > 1) orderNum = oneObj[1].Replace("\r", "");
-                            if (oneObj != null && oneObj.Length > 2) orderName = oneObj[2].Replace("\r", "");
+                            if (oneObj != null && oneObj.Length > 1) snetValue = oneObj[1].Replace("\r", "");
+                            if (oneObj != null && oneObj.Length > 2) devidValue = oneObj[2].Replace("\r", "");
                             if (oneObj != null && oneObj.Length > 3) panel = oneObj[3].Replace("\r", "");
                             if (panel == "") panel = "0";
                             string insertObjTbSql = string.Format("insert into hotName{0}(hotName,snet,sdevid,panelTemprature) values('{1}',{2},{3},{4})",
-                                roomID, toSqlText(namer), toSqlNumber(orderNum), toSqlNumber(orderName), toSqlNumber(panel));
-                            pan_i = clsDataConnect.getIdentity(insertObjTbSql, "hotName" + roomID);
+                                roomID, toSqlText(namer), toSqlNumber(snetValue), toSqlNumber(devidValue), toSqlNumber(panel));
+                            hotIdentity = clsDataConnect.getIdentity(insertObjTbSql, "hotName" + roomID);
 
-                            string stst = string.Format("insert into hotdevice{0}(HotID) values({1})", roomID, pan_i);
-                            clsDataConnect.ExceSql(stst);
+                            string hotDeviceSql = string.Format("insert into hotdevice{0}(HotID) values({1})", roomID, hotIdentity);
+                            clsDataConnect.ExceSql(hotDeviceSql);
                         }
                     }
                     break;
@@ -1745,13 +1743,13 @@ namespace EditLorlarix
                           {
                               string disOne = deviceDataArr[ct];
                               string[] discOneArr = disOne.Split(',');
-                              string indexValue = "0"; string nameValue = ""; string nmalPic = "0";
+                              string indexValue = "0"; string nameValue = ""; string deviceKey = "0";
                               string icon_normalPic = ""; string icon_downPic = "";
-                              int personTable = 0; 
+                              int deviceIdentity = 0; 
                             //整体配置
                               if (discOneArr != null && discOneArr.Length > 0) indexValue = discOneArr[0].Replace("\r", "");
                               if (discOneArr != null && discOneArr.Length > 1) nameValue = discOneArr[1].Replace("\r", "");
-                              if (discOneArr != null && discOneArr.Length > 2) nmalPic = discOneArr[2].Replace("\r", "");
+                              if (discOneArr != null && discOneArr.Length > 2) deviceKey = discOneArr[2].Replace("\r", "");
                               if (discOneArr != null && discOneArr.Length > 3) icon_normalPic = discOneArr[3].Replace("\r", "");
                               if (discOneArr != null && discOneArr.Length > 4) icon_downPic = discOneArr[4].Replace("\r", "");
                               int widthValue = 80; int heightValue = 40;
@@ -1760,9 +1758,9 @@ namespace EditLorlarix
                               if (icon_downPic != "") pictureCopy_HomeTheater(icon_downPic, out pic_num, fromExeFolder_Or_ExportBackUpFolder);
 
                               string sqlIn_device = string.Format("insert into HomeYingYuan_Device{0}(deviceName,picName_normal,picName_down,dev_width,dev_height,sort_Num) values('{1}','{2}','{3}',{4},{5},{6})", roomID, toSqlText(nameValue), toSqlText(icon_normalPic), toSqlText(icon_downPic), widthValue, heightValue, toSqlNumber(indexValue));
-                              personTable = clsDataConnect.getIdentity(sqlIn_device, "HomeYingYuan_Device" + roomID);
+                              deviceIdentity = clsDataConnect.getIdentity(sqlIn_device, "HomeYingYuan_Device" + roomID);
                               //单个控制
-                              string discDatakey = getAppointedStringValue(allString, "#deviceHomeLongDownObject*" + nmalPic, "#Enddevice");
+                              string discDatakey = getAppointedStringValue(allString, "#deviceHomeLongDownObject*" + deviceKey, "#Enddevice");
                               discDatakey = discDatakey.Trim();
                               if (discDatakey != null && discDatakey != "\n" && discDatakey != "")
                               {
@@ -1780,12 +1778,12 @@ namespace EditLorlarix
                                       if (discOneData != null && discOneData.Length > 4) objobject2 = discOneData[4].Replace("\r", "");
                                       if (discOneData != null && discOneData.Length > 5) objobject3 = discOneData[5].Replace("\r", "");
                                       if (discOneData != null && discOneData.Length > 6) objbelong_devID = discOneData[6].Replace("\r", "");
-                                      string strgyg = string.Format("insert into HomeYingYuan_DeviceObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_devID) values({1},{2},{3},{4},{5},{6},{7})", roomID, toSqlNumber(objssnet), toSqlNumber(objdevid), toSqlNumber(objdtype), toSqlNumber(objobject1), toSqlNumber(objobject2), toSqlNumber(objobject3), personTable);
-                                      clsDataConnect.ExceSql(strgyg);
+                                      string deviceObjectSql = string.Format("insert into HomeYingYuan_DeviceObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_devID) values({1},{2},{3},{4},{5},{6},{7})", roomID, toSqlNumber(objssnet), toSqlNumber(objdevid), toSqlNumber(objdtype), toSqlNumber(objobject1), toSqlNumber(objobject2), toSqlNumber(objobject3), deviceIdentity);
+                                      clsDataConnect.ExceSql(deviceObjectSql);
                                   }
                               }
                               //按钮
-                              string btnDatakey = getAppointedStringValue(allString, "#deviceHomeTheaterButton*" + nmalPic, "#Enddevice");
+                              string btnDatakey = getAppointedStringValue(allString, "#deviceHomeTheaterButton*" + deviceKey, "#Enddevice");
                               btnDatakey = btnDatakey.Trim();
                               if (btnDatakey != null && btnDatakey != "\n" && btnDatakey != "")
                               {
@@ -1818,7 +1816,7 @@ namespace EditLorlarix
                                       if (normalImageName != "") pictureCopy_HomeTheater(normalImageName, out pic_numBtn, fromExeFolder_Or_ExportBackUpFolder);
                                       if (downImageName != "") pictureCopy_HomeTheater(downImageName, out pic_numBtn, fromExeFolder_Or_ExportBackUpFolder);
 
-                                      string sqlIn_button = string.Format("insert into HomeYingYuan_Button{0}(buttonName,picName_normal,picName_down,buttonWidth_Ipad,buttonHeight_Ipad,buttonX_Ipad,buttonY_Ipad,buttonWidth_Iphone,buttonHeight_Iphone,buttonX_Iphone,buttonY_Iphone,belong_DeviceID,showNameOut) values('{1}','{2}','{3}',{4},{5},{6},{7},{8},{9},{10},{11},{12},{13})", roomID, toSqlText(keyName), toSqlText(normalImageName), toSqlText(downImageName), toSqlNumber(iPadWidth), toSqlNumber(iPadHeight), toSqlNumber(iPadX), toSqlNumber(iPadY), toSqlNumber(iPhoneWidth), toSqlNumber(iPhoneHeight), toSqlNumber(iPhoneX), toSqlNumber(iPhoneY), personTable, toSqlNumber(showName));
+                                      string sqlIn_button = string.Format("insert into HomeYingYuan_Button{0}(buttonName,picName_normal,picName_down,buttonWidth_Ipad,buttonHeight_Ipad,buttonX_Ipad,buttonY_Ipad,buttonWidth_Iphone,buttonHeight_Iphone,buttonX_Iphone,buttonY_Iphone,belong_DeviceID,showNameOut) values('{1}','{2}','{3}',{4},{5},{6},{7},{8},{9},{10},{11},{12},{13})", roomID, toSqlText(keyName), toSqlText(normalImageName), toSqlText(downImageName), toSqlNumber(iPadWidth), toSqlNumber(iPadHeight), toSqlNumber(iPadX), toSqlNumber(iPadY), toSqlNumber(iPhoneWidth), toSqlNumber(iPhoneHeight), toSqlNumber(iPhoneX), toSqlNumber(iPhoneY), deviceIdentity, toSqlNumber(showName));
                                       iPad_iphonId = clsDataConnect.getIdentity(sqlIn_button, "HomeYingYuan_Button" + roomID);
 
                                       string discDatakey3 = getAppointedStringValue(allString, "#deviceHomeTheaterButtonObject*" + kyValue, "#Enddevice");
@@ -1840,8 +1838,8 @@ namespace EditLorlarix
                                               if (discOneData != null && discOneData.Length > 5) obj_object3 = discOneData[5].Replace("\r", "");
                                               if (discOneData != null && discOneData.Length > 6) obj_belong_devID = discOneData[6].Replace("\r", "");
 
-                                              string strgyg3 = string.Format("insert into HomeYingYuan_ButtonObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_BtnID,belong_DeviceID) values({1},{2},{3},{4},{5},{6},{7},{8})", roomID, toSqlNumber(obj_ssnet), toSqlNumber(obj_devid), toSqlNumber(obj_dtype), toSqlNumber(obj_object1), toSqlNumber(obj_object2), toSqlNumber(obj_object3), iPad_iphonId, personTable);
-                                              clsDataConnect.ExceSql(strgyg3);
+                                              string buttonObjectSql = string.Format("insert into HomeYingYuan_ButtonObject{0}(SubnetID,DeviceID,Stype,Object1,Object2,Object3,belong_BtnID,belong_DeviceID) values({1},{2},{3},{4},{5},{6},{7},{8})", roomID, toSqlNumber(obj_ssnet), toSqlNumber(obj_devid), toSqlNumber(obj_dtype), toSqlNumber(obj_object1), toSqlNumber(obj_object2), toSqlNumber(obj_object3), iPad_iphonId, deviceIdentity);
+                                              clsDataConnect.ExceSql(buttonObjectSql);
                                           }
                                       }
                                   }
@@ -1864,26 +1862,26 @@ namespace EditLorlarix
                         {
                             string oneString = jingBoArr[cal];
                             string[] oneData = oneString.Split(',');
-                            string idValue = ""; string nameValue = ""; string onImage = ""; string offImage = ""; string maxValue="0"; 
-                            int backImage = 0;
+                            string idValue = ""; string nameValue = ""; string onImage = ""; string offImage = ""; string targetListKey="0"; 
+                            int powerButtonIdentity = 0;
                             if (oneData != null && oneData.Length > 0) idValue = oneData[0].Replace("\r", "");
                             if (oneData != null && oneData.Length > 1) nameValue = oneData[1].Replace("\r", "");//按钮名称
                             if (oneData != null && oneData.Length > 2) onImage = oneData[2].Replace("\r", "");//开关图片
                             if (oneData != null && oneData.Length > 3) offImage = oneData[3].Replace("\r", "");//开关图片
-                            if (oneData != null && oneData.Length > 4) maxValue = oneData[4].Replace("\r", "");//目标列表编号
+                            if (oneData != null && oneData.Length > 4) targetListKey = oneData[4].Replace("\r", "");//目标列表编号
                             int pic_numBtn = 0;
                             if (onImage != "") pictureCopy_PowerButton(onImage, out pic_numBtn, fromExeFolder_Or_ExportBackUpFolder);
                             if (offImage != "") pictureCopy_PowerButton(offImage, out pic_numBtn, fromExeFolder_Or_ExportBackUpFolder);
 
                             //--name,pic
                             string spec = string.Format("insert into PowerButtonMess{0}(powerBtnName,picOpen,picClose) values('{1}','{2}','{3}')", roomID, toSqlText(nameValue), toSqlText(onImage), toSqlText(offImage));
-                            backImage = clsDataConnect.getIdentity(spec, "PowerButtonMess" + roomID);
+                            powerButtonIdentity = clsDataConnect.getIdentity(spec, "PowerButtonMess" + roomID);
                             //--target-
-                            string psid = getAppointedStringValue(allString, "#devicePowerElectricTargetList*" + maxValue, "#Enddevice");
-                            psid = psid.Trim();
-                            if (psid != null && psid != "\n" && psid != "")
+                            string targetString = getAppointedStringValue(allString, "#devicePowerElectricTargetList*" + targetListKey, "#Enddevice");
+                            targetString = targetString.Trim();
+                            if (targetString != null && targetString != "\n" && targetString != "")
                             {
-                                string[] cds = psid.Split('\n');
+                                string[] cds = targetString.Split('\n');
                                 for (int ds = 0; ds < cds.Length; ds++)
                                 {
                                     string discOne = cds[ds];
@@ -1899,9 +1897,9 @@ namespace EditLorlarix
                                     if (discOneData != null && discOneData.Length > 5) objobject3 = discOneData[5].Replace("\r", "");
                                     if (discOneData != null && discOneData.Length > 6) objobject4 = discOneData[6].Replace("\r", "");
 
-                                    string strgyg = string.Format("insert into PowerBtnTarget{0}(SubNet,Devid,dtype,object1,object2,powerBtnID,object3,object4) values({1},{2},{3},{4},{5},{6},{7},{8})",
-                                        roomID, toSqlNumber(objssnet), toSqlNumber(objdevid), toSqlNumber(objdtype), toSqlNumber(objobject1), toSqlNumber(objobject2), backImage, toSqlNumber(objobject3), toSqlNumber(objobject4));
-                                    clsDataConnect.ExceSql(strgyg);
+                                    string targetSql = string.Format("insert into PowerBtnTarget{0}(SubNet,Devid,dtype,object1,object2,powerBtnID,object3,object4) values({1},{2},{3},{4},{5},{6},{7},{8})",
+                                        roomID, toSqlNumber(objssnet), toSqlNumber(objdevid), toSqlNumber(objdtype), toSqlNumber(objobject1), toSqlNumber(objobject2), powerButtonIdentity, toSqlNumber(objobject3), toSqlNumber(objobject4));
+                                    clsDataConnect.ExceSql(targetSql);
                                 }
                             }
                         }
@@ -1960,8 +1958,7 @@ namespace EditLorlarix
         {
             string Date = DateTime.Now.ToString("yyyyMMddHHmmss");
             string path = Application.StartupPath + "\\DataBase\\";
-            string newDataBasePath = path + "Import(" + Date + ").mdb";
-            newDataBasePath_Import = newDataBasePath;
+            newDataBasePath_Import = path + "Import(" + Date + ").mdb";
             if (File.Exists(newDataBasePath_Import))
             {
                 MessageBox.Show("The database already exists.");
