@@ -106,28 +106,27 @@ namespace EditLorlarix
                 thisRemoteURL = openURL + "/files/" + fileName;
                 if (file_extendName.ToLower() == ".txt")
                 {
-                    WinHttp testObj = new WinHttp();
-                    testObj.Open("GET", openURL + "/files/" + fileName, false);
-                    testObj.CharsetCodeName = "UTF-8";
-                    testObj.SetRequestHeader("Accept", "image/gif, image/jpeg, image/pjpeg, image/pjpeg, application/xaml+xml, application/x-ms-xbap, application/x-ms-application, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, */*");
-                    testObj.SetRequestHeader("Accept-Language", "zh-cn");
-                    testObj.SetRequestHeader("User-Agent", "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; .NET CLR 2.0.50727; .NET4.0C; .NET4.0E; InfoPath.2)");
-                    testObj.SetRequestHeader("Accept-Encoding", "gzip, deflate");
+                    WinHttp request = new WinHttp();
+                    request.Open("GET", openURL + "/files/" + fileName, false);
+                    request.CharsetCodeName = "UTF-8";
+                    request.SetRequestHeader("Accept", "image/gif, image/jpeg, image/pjpeg, image/pjpeg, application/xaml+xml, application/x-ms-xbap, application/x-ms-application, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, */*");
+                    request.SetRequestHeader("Accept-Language", "zh-cn");
+                    request.SetRequestHeader("User-Agent", "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; .NET CLR 2.0.50727; .NET4.0C; .NET4.0E; InfoPath.2)");
+                    request.SetRequestHeader("Accept-Encoding", "gzip, deflate");
                     string addr = openURL.Replace("http://", "");
-                    testObj.SetRequestHeader("Host", addr);
-                    testObj.SetRequestHeader("Connection", "Keep-Alive");
-                    testObj.SetTimeouts(waitForTime, waitForTime, waitForTime, waitForTime);
-                    testObj.Send(null);
-                    bool bout = true;
-                    testObj.WaitForResponse(20, out bout);
-                    response = testObj.ResponseBody;
-                    testObj.ClearPostData();
-                    testObj = null;
+                    request.SetRequestHeader("Host", addr);
+                    request.SetRequestHeader("Connection", "Keep-Alive");
+                    request.SetTimeouts(waitForTime, waitForTime, waitForTime, waitForTime);
+                    request.Send(null);
+                    bool succeeded = true;
+                    request.WaitForResponse(20, out succeeded);
+                    response = request.ResponseBody;
+                    request.ClearPostData();
+                    request = null;
                     GC.Collect();
                     if (!File.Exists(file_localSavePath))
                     {
-                        FileStream f = File.Create(file_localSavePath);
-                        f.Close();
+                        File.Create(file_localSavePath).Close();
                     }
                     StreamWriter sw = new StreamWriter(file_localSavePath, false, Encoding.UTF8);
                     sw.Write(response);
@@ -162,19 +161,15 @@ namespace EditLorlarix
         //重要  
         public static bool startProcessingDataChange()
         {
-            bool isSucess = true;
             newDataBaseConnect();
             string VoiceControlString = readTxtContextFromTxtFile("VoiceControl.txt");
-            isSucess = processDataChangeBegin();
-            return isSucess;
+            return processDataChangeBegin();
         }
 
         public static bool startProcessingDataChange(string filename)
         {
-            bool isSucess = true;
             newDataBaseConnect(filename);
-            isSucess = processDataChangeBegin();
-            return isSucess;
+            return processDataChangeBegin();
         }
 
 
@@ -197,9 +192,9 @@ namespace EditLorlarix
                     int thisRoomCount = int.Parse(ini.ReadString("MAC" + i, "RoomCount", "0"));
                     for (int j = 1; j <= thisRoomCount; j++)
                     {
-                        string roomNames = ini.ReadString("MAC" + i, "RoomName" + j, "");
+                        string roomName = ini.ReadString("MAC" + i, "RoomName" + j, "");
                         string sql_wechatRoomMac = "insert into WechatRoomMAC(RoomName,MAC) values(?,?)";
-                        clsDataConnect.ExceSql(sql_wechatRoomMac, roomNames, thisMAC);
+                        clsDataConnect.ExceSql(sql_wechatRoomMac, roomName, thisMAC);
                     }
                 }
             }
@@ -246,12 +241,12 @@ namespace EditLorlarix
                         {
                             for (int e = 0; e < elementsArray.Length; e++)
                             {
-                                string eTemperatureAttribute = elementsArray[e];
+                                string elementText = elementsArray[e];
                                 string elementString = "Null";
                                 string elementType = "0";
-                                string[] eTemperatureA = eTemperatureAttribute.Split('/');
-                                if (eTemperatureA != null && eTemperatureA.Length > 0) elementString = eTemperatureA[0];
-                                if (eTemperatureA != null && eTemperatureA.Length > 1) elementType = eTemperatureA[1];
+                                string[] elementParts = elementText.Split('/');
+                                if (elementParts != null && elementParts.Length > 0) elementString = elementParts[0];
+                                if (elementParts != null && elementParts.Length > 1) elementType = elementParts[1];
                                 string sql = "insert into cDeviceOrder(cDevice_Name,cDevice_cid,cDevice_orderNum,sZone_ID) values(?,?,?,?)";
                                 clsDataConnect.ExceSql(sql, elementString, elementType, e + 1, room_id);//将设备类型保存到cDevice表，
                                 isSucess = dataDeviceInfo(roomObj.Room_name, room_id.ToString(), elementString, elementType);
@@ -549,7 +544,7 @@ namespace EditLorlarix
 
         private static bool dataDeviceInfo(string roomName, string roomID, string deviceName, string deviceType)
         {
-            bool isE = true; string containText = readTxtContextFromTxtFile(roomName + ".txt");
+            bool isSuccess = true; string containText = readTxtContextFromTxtFile(roomName + ".txt");
             containText = containText.Trim();
             string drop_tv = ""; string getTvString = "";
             switch (deviceType)
@@ -983,7 +978,7 @@ namespace EditLorlarix
                             string Numbers_A = "0";//iphone
                             string Numbers_B = "0";//ipad
                             string weichat_D = "0";//weichat
-                            int createtype = 0;
+                            int sceneIdentity = 0;
 
                             if (arr != null && arr.Length > 0) sceneID = arr[0].Replace("\r", "");
                             if (arr != null && arr.Length > 1) scenename = arr[1].Replace("\r", "");
@@ -997,7 +992,7 @@ namespace EditLorlarix
                             string DpicPath = pic + ".png";
                             string sqlZSence = "insert into zonescene{0}(listName,zid,pic,remark,linkType,wechatID) values(?,?,?,?,?,?)";
                             string sceZ = string.Format(sqlZSence, roomID);
-                            createtype = clsDataConnect.getIdentity(sceZ, "zonescene" + roomID, scenename, Numbers_A, pic, DpicPath, Numbers_B, weichat_D);
+                            sceneIdentity = clsDataConnect.getIdentity(sceZ, "zonescene" + roomID, scenename, Numbers_A, pic, DpicPath, Numbers_B, weichat_D);
                             if (weichat_D != "0")
                             {
                                 string sqlWeiChat = string.Format("insert into Wechat{0}(sceneName,wechatID) values(?,?)", roomID);
@@ -1028,7 +1023,7 @@ namespace EditLorlarix
 
                                     string sqlIOs_Data = "insert into zscene{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
                                     string strIOs_Data = string.Format(sqlIOs_Data, roomID);
-                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, sceneIdentity);
                                 }
                             }
                             string getOBJOFF = getAppointedStringValue(containText, "#deviceObjectOFF*" + sceneID, "#Enddevice");
@@ -1056,7 +1051,7 @@ namespace EditLorlarix
 
                                     string sqlIOs_Data = "insert into zsceneOFF{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
                                     string strIOs_Data = string.Format(sqlIOs_Data, roomID);
-                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, sceneIdentity);
                                 }
                             }
                             string getOBJUP = getAppointedStringValue(containText, "#deviceObjectUP*" + sceneID, "#Enddevice");
@@ -1084,7 +1079,7 @@ namespace EditLorlarix
 
                                     string sqlIOs_Data = "insert into zsceneUP{0}(SubNet,Devid,dtype,object1,object2,sceneid) values(?,?,?,?,?,?)";
                                     string strIOs_Data = string.Format(sqlIOs_Data, roomID);
-                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, createtype);
+                                    clsDataConnect.ExceSql(strIOs_Data, objSubNet, objDevid, objdType, objObject1, objObject2, sceneIdentity);
                                 }
                             }
                         }
@@ -1654,18 +1649,18 @@ namespace EditLorlarix
                         {
                             int getZuhe_id = 0;
                             string[] textArray = text.Split(',');
-                            string objSubNet = "";
-                            string objDevid = "";
+                            string zuheKey = "";
+                            string zuheName = "";
                             string pic = "";
                             int objzuhepic = 0;
-                            if (textArray != null && textArray.Length > 0) objSubNet = textArray[0].Replace("\r", "");
-                            if (textArray != null && textArray.Length > 1) objDevid = textArray[1].Replace("\r", "");
+                            if (textArray != null && textArray.Length > 0) zuheKey = textArray[0].Replace("\r", "");
+                            if (textArray != null && textArray.Length > 1) zuheName = textArray[1].Replace("\r", "");
                             if (textArray != null && textArray.Length > 2) pic = textArray[2].Replace("\r", "");
                             if (pic != "") pictureCopy_ZuHe(pic, out objzuhepic);
                             string sqlZuheName = "insert into zuhe{0}(zuheName,zuheid,pic,remarks) values(?,?,?,?)";
                             string getzu = string.Format(sqlZuheName, roomID);
-                            getZuhe_id = clsDataConnect.getIdentity(getzu, "zuhe" + roomID, objDevid, 0, objzuhepic, pic);
-                            string getzuheDevice = getAppointedStringValue(containText, "#devicezuheDevice*" + objSubNet, "#Enddevice");
+                            getZuhe_id = clsDataConnect.getIdentity(getzu, "zuhe" + roomID, zuheName, 0, objzuhepic, pic);
+                            string getzuheDevice = getAppointedStringValue(containText, "#devicezuheDevice*" + zuheKey, "#Enddevice");
                             getzuheDevice = getzuheDevice.Trim();
                             if (getzuheDevice != null && getzuheDevice != "\n" && getzuheDevice != "")
                             {
@@ -1688,7 +1683,7 @@ namespace EditLorlarix
                                     clsDataConnect.ExceSql(str, objSubNet_x, objDevid_x, objdType_x, objObject1_x, objObject2_x, getZuhe_id);
                                 }
                             }
-                            string getzuheRootName = getAppointedStringValue(containText, "#devicezuheRootName*" + objSubNet, "#Enddevice");
+                            string getzuheRootName = getAppointedStringValue(containText, "#devicezuheRootName*" + zuheKey, "#Enddevice");
                             getzuheRootName = getzuheRootName.Trim();
                             if (getzuheRootName != null && getzuheRootName != "\n" && getzuheRootName != "")
                             {
@@ -1708,7 +1703,7 @@ namespace EditLorlarix
                                     string sqlIOs_Data = "insert into zuheSceneName{0}(listName,zid,pic,remark) values(?,?,?,?)";
                                     string zuheRo = string.Format(sqlIOs_Data, roomID);
                                     zuheroot_id = clsDataConnect.getIdentity(zuheRo, "zuheSceneName" + roomID, zuheClR_text, getZuhe_id, zuheroot_pic, zuheClR_pic);
-                                    string getzuheRootObject = getAppointedStringValue(containText, "#devicezuheRootObject*" + objSubNet + "-" + zuheClR_name, "#Enddevice");
+                                    string getzuheRootObject = getAppointedStringValue(containText, "#devicezuheRootObject*" + zuheKey + "-" + zuheClR_name, "#Enddevice");
                                     getzuheRootObject = getzuheRootObject.Trim();
                                     if (getzuheRootObject != null && getzuheRootObject != "\n" && getzuheRootObject != "")
                                     {
@@ -1838,9 +1833,9 @@ namespace EditLorlarix
                     if (getDiiVAString != null && getDiiVAString != "\n" && getDiiVAString != "")
                     {
                         string[] diivaArr = getDiiVAString.Split('\n');
-                        foreach (string emNo in diivaArr)
+                        foreach (string diivaLine in diivaArr)
                         {
-                            string[] diiva_array = emNo.Split(',');
+                            string[] diiva_array = diivaLine.Split(',');
                             string diiva_name = "";
                             string diiva_snet = "0";
                             string diiva_sdevid = "0";
@@ -1848,8 +1843,8 @@ namespace EditLorlarix
                             if (diiva_array != null && diiva_array.Length > 1) diiva_snet = diiva_array[1].Replace("\r", "");
                             if (diiva_array != null && diiva_array.Length > 2) diiva_sdevid = diiva_array[2].Replace("\r", "");
 
-                            string sqlEM = "insert into diiva(diivaName,subnetID,deviceID,sZone_ID) values(?,?,?,?)";
-                            clsDataConnect.ExceSql(sqlEM, "", diiva_snet, diiva_sdevid, roomID);
+                            string sqlDiiVA = "insert into diiva(diivaName,subnetID,deviceID,sZone_ID) values(?,?,?,?)";
+                            clsDataConnect.ExceSql(sqlDiiVA, "", diiva_snet, diiva_sdevid, roomID);
                         }
                     }
 
@@ -1860,15 +1855,15 @@ namespace EditLorlarix
                     if (getDiiVAString_zone != null && getDiiVAString_zone != "\n" && getDiiVAString_zone != "")
                     {
                         string[] diivaZoneArr = getDiiVAString_zone.Split('\n');
-                        foreach (string emNo in diivaZoneArr)
+                        foreach (string diivaLine in diivaZoneArr)
                         {
-                            string[] diiva_array = emNo.Split(',');
+                            string[] diiva_array = diivaLine.Split(',');
                             string diiva_number = "";
                             string diiva_name = "";
                             if (diiva_array != null && diiva_array.Length > 0) diiva_number = diiva_array[0].Replace("\r", "");
                             if (diiva_array != null && diiva_array.Length > 1) diiva_name = diiva_array[1].Replace("\r", "");
-                            string sqlEM = "insert into diiva_Zone(zoneName,zoneNumber,sZone_ID) values(?,?,?)";
-                            clsDataConnect.ExceSql(sqlEM, diiva_name, diiva_number, roomID);
+                            string sqlDiiVAZone = "insert into diiva_Zone(zoneName,zoneNumber,sZone_ID) values(?,?,?)";
+                            clsDataConnect.ExceSql(sqlDiiVAZone, diiva_name, diiva_number, roomID);
                         }
                     }
                     //diiva source name
@@ -1877,9 +1872,9 @@ namespace EditLorlarix
                     if (getDiiVAString_source != null && getDiiVAString_source != "\n" && getDiiVAString_source != "")
                     {
                         string[] diivaSourceArr = getDiiVAString_source.Split('\n');
-                        foreach (string emNo in diivaSourceArr)
+                        foreach (string diivaLine in diivaSourceArr)
                         {
-                            string[] diivaS_array = emNo.Split(',');
+                            string[] diivaS_array = diivaLine.Split(',');
                             string diiva_number = "";
                             string diiva_name = "";
                             string diiva_image = "0";
@@ -2050,23 +2045,23 @@ namespace EditLorlarix
                         foreach (string objText in getPowerEBArr)
                         {
                             string[] arr = objText.Split(',');
-                            string elbName = "";
+                            string elbKey = "";
                             string elb_picOpen = "";
                             string elb_picClose = "";
-                            string elb_remark = "";
+                            string elb_btnName = "";
                             string elb_param5 = "0";
                             int elbID = 0;
-                            if (arr != null && arr.Length > 0) elbName = arr[0].Replace("\r", "");
+                            if (arr != null && arr.Length > 0) elbKey = arr[0].Replace("\r", "");
                             if (arr != null && arr.Length > 2) elb_picOpen = arr[2].Replace("\r", "");
                             if (arr != null && arr.Length > 3) elb_picClose = arr[3].Replace("\r", "");
-                            if (arr != null && arr.Length > 1) elb_remark = arr[1].Replace("\r", "");
+                            if (arr != null && arr.Length > 1) elb_btnName = arr[1].Replace("\r", "");
                             if (arr != null && arr.Length > 4) elb_param5 = arr[4].Replace("\r", "");
                             int picElbPowerId = 0;
                             if (elb_picOpen != "") pictureCopy_PowerButton(elb_picOpen, out picElbPowerId);
                             if (elb_picClose != "") pictureCopy_PowerButton(elb_picClose, out picElbPowerId);
                             string sqlElbPower = "insert into PowerButtonMess{0}(powerBtnName,picOpen,picClose) values(?,?,?)";
                             string strElbPower = string.Format(sqlElbPower, roomID);
-                            elbID = clsDataConnect.getIdentity(strElbPower, "PowerButtonMess" + roomID, elb_remark, elb_picOpen, elb_picClose);
+                            elbID = clsDataConnect.getIdentity(strElbPower, "PowerButtonMess" + roomID, elb_btnName, elb_picOpen, elb_picClose);
                             string getElbPowerTarget = getAppointedStringValue(containText, "#devicePowerElectricTargetList*" + elb_param5, "#Enddevice");
                             getElbPowerTarget = getElbPowerTarget.Trim();
                             if (getElbPowerTarget != null && getElbPowerTarget != "\n" && getElbPowerTarget != "")
@@ -2100,7 +2095,7 @@ namespace EditLorlarix
                 default:
                     break;
             }
-            return isE;
+            return isSuccess;
         }
         #region 以，分割txt的一行字符串，
         private static string getOneLineAppointString(string txtLineValues, string startStr)
@@ -2109,11 +2104,11 @@ namespace EditLorlarix
             if (txtLineValues != null && txtLineValues != "\n" && txtLineValues != "")
             {
                 string[] elementsArraySum = txtLineValues.Split('\n');
-                foreach (string box in elementsArraySum)
+                foreach (string line in elementsArraySum)
                 {
-                    if (box.StartsWith(startStr))
+                    if (line.StartsWith(startStr))
                     {
-                        string boxRowStr = box;
+                        string boxRowStr = line;
                         boxRowStr = boxRowStr.Trim();
                         boxRowStr = boxRowStr.Replace(startStr, "");
                         resultStr = boxRowStr;
@@ -2136,8 +2131,7 @@ namespace EditLorlarix
             RoomDataString = RoomDataString.Trim();
             if (RoomDataString != null && RoomDataString != "")
             {
-                string roomString = RoomDataString;
-                string[] roomArr = roomString.Split('\n');
+                string[] roomArr = RoomDataString.Split('\n');
                 if (roomArr != null && roomArr.Length >= 3)
                 {
                     for (int i = 0; i < roomArr.Length; i++)
@@ -2277,12 +2271,12 @@ namespace EditLorlarix
         }
         private static string readTxtContextFromTxtFile(string txtFileName)
         {
-            string folderPath = System.IO.Path.Combine(folderPath_DownZone, txtFileName);
+            string txtFilePath = System.IO.Path.Combine(folderPath_DownZone, txtFileName);
             using (System.Windows.Forms.TextBox tb_Temp = new System.Windows.Forms.TextBox())    //等价于 TextBox tb_Temp;	
             {
                 tb_Temp.Multiline = true;                                         //将临时TextBox中的内容设置为 多行
 
-                FileStream fs = new FileStream(folderPath, FileMode.OpenOrCreate, FileAccess.Read);
+                FileStream fs = new FileStream(txtFilePath, FileMode.OpenOrCreate, FileAccess.Read);
                 StreamReader reader = new StreamReader(fs, System.Text.Encoding.Default);
                 tb_Temp.AppendText(reader.ReadToEnd());
                 reader.Close();
@@ -2317,8 +2311,8 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = "select * from HomeYingYuan_images where pic_extendname=?";
-                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
+                    string sql_select = "select * from HomeYingYuan_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(sql_select, pic_extendName);
                     if (data == null)
                     {
                         string sql_picture = "insert into HomeYingYuan_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
@@ -2355,8 +2349,8 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = "select * from Elec_images where pic_extendname=?";
-                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
+                    string sql_select = "select * from Elec_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(sql_select, pic_extendName);
                     if (data == null)
                     {
                         string sql_picture = "insert into Elec_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
@@ -2393,8 +2387,8 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = "select * from ZuHe_logo where pic_extendname=?";
-                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
+                    string sql_select = "select * from ZuHe_logo where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(sql_select, pic_extendName);
                     if (data == null)
                     {
                         string sql_picture = "insert into ZuHe_logo(pic_name,pic_extendname,pic_path) values(?,?,?)";
@@ -2431,8 +2425,8 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = "select * from Scene_images where pic_extendname=?";
-                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
+                    string sql_select = "select * from Scene_images where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(sql_select, pic_extendName);
                     if (data == null)
                     {
                         string sql_picture = "insert into Scene_images(pic_name,pic_extendname,pic_path) values(?,?,?)";
@@ -2469,8 +2463,8 @@ namespace EditLorlarix
             {
                 if (new FileInfo(localPath).Length > 0)
                 {
-                    string str_Alarm = "select * from TV_logo where pic_extendname=?";
-                    object[][] data = clsDataConnect.getData(str_Alarm, pic_extendName);
+                    string sql_select = "select * from TV_logo where pic_extendname=?";
+                    object[][] data = clsDataConnect.getData(sql_select, pic_extendName);
                     if (data == null)
                     {
                         string sql_picture = "insert into TV_logo(pic_name,pic_extendname,pic_path) values(?,?,?)";
