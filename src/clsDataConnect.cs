@@ -74,9 +74,8 @@ namespace EditLorlarix
                         // are. Every later call branches on this flag.
                         clsDataConnect.dbType = true;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        Exception exception = ex;
                         return false;
                     }
                     break;
@@ -93,10 +92,9 @@ namespace EditLorlarix
                     }
                     catch (Exception ex)
                     {
-                        Exception exception = ex;
                         // Only the OLE DB branch shows the error to the user. An ODBC failure just
                         // returns false.
-                        MessageBox.Show(exception.Message);
+                        MessageBox.Show(ex.Message);
                         return false;
                     }
                     break;
@@ -126,9 +124,8 @@ namespace EditLorlarix
                     clsDataConnect.oleCommand.ExecuteNonQuery();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex = ex;
                 flag = true;
             }
             clsDataConnect.gm1.ReleaseMutex();
@@ -199,7 +196,6 @@ namespace EditLorlarix
             {
                 int fieldCount = clsDataConnect.reader.FieldCount;
                 int num = 0;
-                num = 0;
                 object[][] objArr2 = null;
                 // The row array grows by one on each row, copying the earlier row references. For 3
                 // rows, that is 0 + 1 + 2 = 3 copies. Each row holds fieldCount values in column
@@ -299,8 +295,7 @@ namespace EditLorlarix
                 // tableName is concatenated into the SQL text as given.
                 clsDataConnect.oleCommand.CommandText = "select @@identity from " + tableName;
                 oleDbTransaction.Commit();
-                int int32 = Convert.ToInt32(clsDataConnect.oleCommand.ExecuteScalar());
-                return int32;
+                return Convert.ToInt32(clsDataConnect.oleCommand.ExecuteScalar());
             }
             catch
             {
