@@ -470,7 +470,7 @@ namespace EditLorlarix
         /// <returns></returns>
         public static String getUploadIPAddress()
         {
-            String IPddress = "";
+            String uploadAddress = "";
             String createString = string.Format("select * from SoftDefaultSetting");
             object[][] retArray = clsDataConnect.getData(createString);
 
@@ -478,10 +478,10 @@ namespace EditLorlarix
             {
                 // Only the first row is read. Column 1 is uploadAddress, the first column after
                 // ID. An absent or empty table gives "".
-                IPddress = retArray[0][1].ToString();
+                uploadAddress = retArray[0][1].ToString();
             }
 
-            return IPddress;
+            return uploadAddress;
         }
 
         /// <summary>
@@ -916,8 +916,7 @@ namespace EditLorlarix
             byte[] defaultBytes = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.Default, unicodeBytes);
             char[] defaultChars = new char[System.Text.Encoding.Default.GetCharCount(defaultBytes, 0, defaultBytes.Length)];
             System.Text.Encoding.Default.GetChars(defaultBytes, 0, defaultBytes.Length, defaultChars, 0);
-            string value = new string(defaultChars);
-            return value;
+            return new string(defaultChars);
         }
 
         //读取PLS文件内容
@@ -938,13 +937,13 @@ namespace EditLorlarix
             string musicListName = System.IO.Path.GetFileNameWithoutExtension(txtFilePath);
             // getBytesToString must run before the checks below, because it clears and refills
             // plsMusicNameList.
-            string retStr = getBytesToString(buffer1);
+            string plsNumber = getBytesToString(buffer1);
             // A file with no song records, or with a list number of "0", saves nothing and returns
             // false.
-            if (plsMusicNameList != null && plsMusicNameList.Count >= 1 && retStr != "0")
+            if (plsMusicNameList != null && plsMusicNameList.Count >= 1 && plsNumber != "0")
             {
                 //保存播放列表到图控数据库
-                string getContextString1 = string.Format("select * from PlsListMusicList where plsName='{0}' and plsNumber={1} and music_btn_id={2} and zone_id={3}", escapeSql(musicListName), retStr, music_btn_id, zone_id);
+                string getContextString1 = string.Format("select * from PlsListMusicList where plsName='{0}' and plsNumber={1} and music_btn_id={2} and zone_id={3}", escapeSql(musicListName), plsNumber, music_btn_id, zone_id);
                 object[][] selPlsName2 = clsDataConnect.getData(getContextString1);
                 if (selPlsName2 != null)
                 {
@@ -962,17 +961,17 @@ namespace EditLorlarix
                 }
                 else
                 {
-                    string insertString = string.Format("insert into PlsListMusicList(plsName,plsNumber,music_btn_id,zone_id) values('{0}',{1},{2},{3})", escapeSql(musicListName), retStr, music_btn_id, zone_id);
+                    string insertString = string.Format("insert into PlsListMusicList(plsName,plsNumber,music_btn_id,zone_id) values('{0}',{1},{2},{3})", escapeSql(musicListName), plsNumber, music_btn_id, zone_id);
                     clsDataConnect.ExceSql(insertString);
                     // The new row is selected again to read its AutoIncrement ID, which the song
                     // rows need as plsID.
-                    string selString = string.Format("select * from PlsListMusicList where plsName='{0}' and plsNumber={1} and music_btn_id={2} and zone_id={3}", escapeSql(musicListName), retStr, music_btn_id, zone_id);
-                    object[][] inserResult = clsDataConnect.getData(selString);
-                    if (inserResult != null)
+                    string selString = string.Format("select * from PlsListMusicList where plsName='{0}' and plsNumber={1} and music_btn_id={2} and zone_id={3}", escapeSql(musicListName), plsNumber, music_btn_id, zone_id);
+                    object[][] insertResult = clsDataConnect.getData(selString);
+                    if (insertResult != null)
                     {
                         foreach (string tempStr in plsMusicNameList)
                         {
-                            string insertString1 = string.Format("insert into PlsMusicNameList(musicName,plsID) values('{0}',{1})", escapeSql(tempStr), inserResult[0][0].ToString());
+                            string insertString1 = string.Format("insert into PlsMusicNameList(musicName,plsID) values('{0}',{1})", escapeSql(tempStr), insertResult[0][0].ToString());
                             clsDataConnect.ExceSql(insertString1);
 
                         }
@@ -984,20 +983,20 @@ namespace EditLorlarix
         }
 
         //读取PLS播放列表字节内容
-        private static string getBytesToString(byte[] ArayTmp)
+        private static string getBytesToString(byte[] plsBytes)
         {
             plsMusicNameList.Clear();
             string playNum = "0";
 
             // The file is read as 128-byte records. A trailing partial record is ignored, e.g. 300
             // bytes gives 2 records.
-            for (int i = 0; i < (ArayTmp.Length / 128); i++)
+            for (int i = 0; i < (plsBytes.Length / 128); i++)
             {
                 if (i == 0)
                 {
                     // Record 0 is a header. Bytes 9 and 10 form a big-endian list number, e.g.
                     // 0x01, 0x2C gives 1*256+44 = 300.
-                    playNum = ((ArayTmp[9] * 256) + ArayTmp[10]).ToString();
+                    playNum = ((plsBytes[9] * 256) + plsBytes[10]).ToString();
                     continue;
                 }
 
@@ -1009,8 +1008,8 @@ namespace EditLorlarix
                     if (j != 0 && (j + 1) % 2 == 0)
                     {
                         byte[] temp1 = new byte[2];
-                        temp1[0] = ArayTmp[i * 128 + 2 + j - 1];
-                        temp1[1] = ArayTmp[i * 128 + 2 + j];
+                        temp1[0] = plsBytes[i * 128 + 2 + j - 1];
+                        temp1[1] = plsBytes[i * 128 + 2 + j];
                         // A 0x00 0x00 pair ends the name early. A record whose first pair is zero
                         // adds an empty name.
                         if (temp1[0] == 0 && temp1[1] == 0)
@@ -1266,19 +1265,19 @@ namespace EditLorlarix
             string zonefolder = Application.StartupPath + "\\Zone";
             // A missing Zone folder makes Directory.GetFileSystemEntries throw, and that exception
             // propagates to the caller.
-            getFileListWithZoneFolder(zonefolder);
+            countTxtFilesInFolder(zonefolder);
             fileCount += countTxtFile;
             return fileCount;
         }
         private static int countTxtFile = 0;
-        private static void getFileListWithZoneFolder(string folderpath)
+        private static void countTxtFilesInFolder(string folderpath)
         {
-            String[] o = Directory.GetFileSystemEntries(folderpath);
-            foreach (string item in o)
+            String[] entries = Directory.GetFileSystemEntries(folderpath);
+            foreach (string item in entries)
             {
                 if (Directory.Exists(item))
                 {
-                    getFileListWithZoneFolder(item);
+                    countTxtFilesInFolder(item);
                 }
                 else
                 {
