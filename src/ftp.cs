@@ -86,11 +86,11 @@ namespace EditLorlarix
         /// <summary>
         /// 上传函数
         /// </summary>
-        public bool Upload(string soureFilePath, string path, out string errorInfo)
+        public bool Upload(string sourceFilePath, string path, out string errorInfo)
         {
             // Backslashes become slashes so Windows-style folder paths form a valid FTP URI.
             path = path.Replace("\\", "/");
-            FileInfo fileInf = new FileInfo(soureFilePath);
+            FileInfo fileInf = new FileInfo(sourceFilePath);
             connect(path + "/" + fileInf.Name);
             ftpWebRequest.KeepAlive = false;
             ftpWebRequest.Method = WebRequestMethods.Ftp.UploadFile;
@@ -117,8 +117,8 @@ namespace EditLorlarix
                 stream.Close();
                 // Size is integer division plus one, so it always rounds up and never reports
                 // zero: 2048 bytes gives 3, 500 bytes gives 1.
-                long bufflength = fileInf.Length / 1024 + 1;
-                errorInfo = fileInf.Name+" (" + bufflength + "KB)";
+                long sizeKB = fileInf.Length / 1024 + 1;
+                errorInfo = fileInf.Name+" (" + sizeKB + "KB)";
                 return true;
             }
             catch (Exception ex)
@@ -185,8 +185,8 @@ namespace EditLorlarix
                 }
                 // Uses the server-reported length, which may be -1 when unknown; then the result
                 // is 0 KB.
-                long bufflength = cl / 1024 + 1;
-                errorinfo = fileName + " (" +bufflength+ "KB)";
+                long sizeKB = cl / 1024 + 1;
+                errorinfo = fileName + " (" +sizeKB+ "KB)";
                 return true;
             }
             catch (Exception ex)
@@ -232,22 +232,21 @@ namespace EditLorlarix
             {
                 WebResponse response = ftpWebRequest.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                string firstline = reader.ReadLine();
-                while (firstline != null)
+                string line = reader.ReadLine();
+                while (line != null)
                 {
-                    result.Append(firstline);
+                    result.Append(line);
                     result.Append("\n");
-                    firstline = reader.ReadLine();
+                    line = reader.ReadLine();
                 }
                 // Drops the trailing newline; an empty listing has none and gives an empty list.
                 if (result.Length > 0) result.Remove(result.ToString().LastIndexOf('\n'), 1);
                 reader.Close();
                 response.Close();
-                string fileListString = result.ToString();
-                string[] strfileArray = fileListString.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] strfileArray = result.ToString().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < strfileArray.Length; i++)
                 {
-                    ftpFileNameList.Add(strfileArray[i].ToString());
+                    ftpFileNameList.Add(strfileArray[i]);
                 }
                 errorinfo = "Finish UP";
                 return ftpFileNameList;
