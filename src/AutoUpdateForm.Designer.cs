@@ -95,11 +95,11 @@ namespace EditLorlarix
         private void startDownLoadFile(String xmlSaveFilePath)
         {
             if (xmldoc == null) xmldoc = new XmlDocument();
-            string folderPath = Application.StartupPath + "\\updatetemp";
-            emptyDownloadTempFolder(folderPath);
-            if (!System.IO.Directory.Exists(folderPath))
+            string updateTempFolder = Application.StartupPath + "\\updatetemp";
+            emptyDownloadTempFolder(updateTempFolder);
+            if (!System.IO.Directory.Exists(updateTempFolder))
             {
-                System.IO.Directory.CreateDirectory(folderPath);
+                System.IO.Directory.CreateDirectory(updateTempFolder);
             }
             xmldoc.Normalize();
             xmldoc.XmlResolver = null;
@@ -118,8 +118,8 @@ namespace EditLorlarix
                 {
                     string FolderPath = xe.Attributes.GetNamedItem("FolderPath").Value;
                     string fileServerPath = string.Empty;
-                    string originalMD5 = string.Empty;
-                    string originalMD5compress = string.Empty;
+                    string localMD5 = string.Empty;
+                    string serverMD5 = string.Empty;
                     string fileLocalPath = string.Empty;
                     string tempFileLocalPath = string.Empty;
                     string fileName = string.Empty;
@@ -130,7 +130,7 @@ namespace EditLorlarix
                         if (xe2.Name == "FileName")
                         {
                             fileLocalPath = Path.Combine(Application.StartupPath + FolderPath, xe2.InnerText);
-                            tempFileLocalPath = Path.Combine(folderPath + FolderPath, xe2.InnerText);
+                            tempFileLocalPath = Path.Combine(updateTempFolder + FolderPath, xe2.InnerText);
                             if (fileLocalPath.Contains(".rar"))
                             {
                                 fileLocalPath = fileLocalPath.Replace(".rar", ".ini");
@@ -144,11 +144,11 @@ namespace EditLorlarix
                             if (xe2.InnerText == "welneZa Editor.exe")
                             {
                                 string exeLocalPath = Path.Combine(Application.StartupPath + FolderPath, Path.GetFileName(Application.ExecutablePath));
-                                originalMD5 = AutoUpdateProject.getMD5_HashValue(exeLocalPath);
+                                localMD5 = AutoUpdateProject.getMD5_HashValue(exeLocalPath);
                             }
                             else
                             {
-                                originalMD5 = AutoUpdateProject.getMD5_HashValue(fileLocalPath);
+                                localMD5 = AutoUpdateProject.getMD5_HashValue(fileLocalPath);
                             }
                         }
                         if (xe2.Name == "FileServerPath")
@@ -157,10 +157,10 @@ namespace EditLorlarix
                         }
                         if (xe2.Name == "MD5")
                         {
-                            originalMD5compress = xe2.InnerText;
+                            serverMD5 = xe2.InnerText;
                         }
                     }
-                    if (originalMD5 != originalMD5compress)
+                    if (localMD5 != serverMD5)
                     {
                         serverFilePathList.Add(fileServerPath);
                         localFilePathList.Add(fileLocalPath);
@@ -266,10 +266,10 @@ namespace EditLorlarix
                     AutoUpdateProject.batCmdList.Add("Del %0");
                     AutoUpdateProject.batCmdList.Add("Exit");
                     //创建bat文件到当前exe根路径下，并且运行.
-                    string userUpdatetempFolderPath = Application.StartupPath;
+                    string batFolderPath = Application.StartupPath;
                     string updateProjectName = "updateProject.bat";
-                    string batFullPath = Path.Combine(userUpdatetempFolderPath, updateProjectName);
-                    AutoUpdateProject.createBat(AutoUpdateProject.batCmdList, userUpdatetempFolderPath, updateProjectName);
+                    string batFullPath = Path.Combine(batFolderPath, updateProjectName);
+                    AutoUpdateProject.createBat(AutoUpdateProject.batCmdList, batFolderPath, updateProjectName);
                     AutoUpdateProject.RunBat(batFullPath);
                 }
             }
@@ -311,14 +311,13 @@ namespace EditLorlarix
             label4.Text = Path.GetFileName(localPath);
             progressBar2.Value = e.ProgressPercentage;
             TimeSpan ts = DateTime.Now - startTime;
-            double tss = ts.TotalSeconds;
-            label5.Text = (e.BytesReceived / 1024 / tss).ToString("0.00") + "KB/" + hintString6;
+            label5.Text = (e.BytesReceived / 1024 / ts.TotalSeconds).ToString("0.00") + "KB/" + hintString6;
         }
 
         protected void CloseButtonEnable(bool enableTF)
         {
-            IntPtr hmenu = this.Handle;
-            IntPtr sysmenu = GetSystemMenu(hmenu, enableTF);
+            IntPtr hwnd = this.Handle;
+            IntPtr sysmenu = GetSystemMenu(hwnd, enableTF);
             int cnt = GetMenuItemCount(sysmenu);
             RemoveMenu(sysmenu, cnt - 1, 0x400);
             RemoveMenu(sysmenu, cnt - 2, 0x400);

@@ -131,12 +131,9 @@ namespace EditLorlarix
                 if (xe.Name == "FileInfo")
                 {
                     string folderPath = xe.Attributes.GetNamedItem("FolderPath").Value;
-                    string filePath = string.Empty;
-                    string originalMD5 = string.Empty;
-                    string originalMD5compress = string.Empty;
+                    string localMD5 = string.Empty;
+                    string serverMD5 = string.Empty;
                     string path_Localfullname = string.Empty;
-                    string path_Updatetempfullname = string.Empty;
-                    string fileName = string.Empty;
                     XmlNodeList xnl2 = xe.ChildNodes;
                     foreach (XmlNode xn2 in xnl2)
                     {
@@ -151,19 +148,19 @@ namespace EditLorlarix
                             if (xe2.InnerText == "welneZa Editor.exe")
                             {
                                 path_Localfullname = Path.Combine(Application.StartupPath + folderPath, Path.GetFileName(Application.ExecutablePath));
-                                originalMD5 = getMD5_HashValue(path_Localfullname);
+                                localMD5 = getMD5_HashValue(path_Localfullname);
                             }
                             else
                             {
-                                originalMD5 = getMD5_HashValue(path_Localfullname);
+                                localMD5 = getMD5_HashValue(path_Localfullname);
                             }
                         }
                         if (xe2.Name == "MD5")
                         {
-                            originalMD5compress = xe2.InnerText;
+                            serverMD5 = xe2.InnerText;
                         }
                     }
-                    if (originalMD5 != originalMD5compress) notsameNumber++;
+                    if (localMD5 != serverMD5) notsameNumber++;
                 }
             }
             return notsameNumber;
