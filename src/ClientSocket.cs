@@ -15,19 +15,17 @@ namespace EditLorlarix
         public void Start(string data,string ServerIP)//开启客户端连接服务器并进行相应操作
         {
             //设置服务IP，设置TCP端口123
-            IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
+            IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
             //定义一个套接字用于通信
             clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                clientSocket.Connect(serverIP);//连接到服务器
+                clientSocket.Connect(serverEndPoint);//连接到服务器
 
-                string userMessage;
                 byte[] Message = new byte[512];
                 byte[] ReturnMessage = new byte[512];
 
-                userMessage = data;//读取格式化用户信息
-                Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+                Message = System.Text.Encoding.UTF8.GetBytes(data); //将字符串写入本地用户信息缓存
 
                 //向服务器发送信息
                 clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
@@ -42,20 +40,18 @@ namespace EditLorlarix
         public byte[] Start1(string data,string ServerIP)
         {
             //设置服务IP，设置TCP端口123
-            IPEndPoint serverIP = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
+            IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Parse(ServerIP), 123);
             //定义一个套接字用于通信
             clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             System.IO.MemoryStream reply = new System.IO.MemoryStream();
             try
             {
-                clientSocket.Connect(serverIP);//连接到服务器
+                clientSocket.Connect(serverEndPoint);//连接到服务器
 
-                string userMessage;
                 byte[] Message = new byte[512];
                 byte[] ReturnMessage = new byte[512];
 
-                userMessage = data;//读取格式化用户信息
-                Message = System.Text.Encoding.UTF8.GetBytes(userMessage); //将字符串写入本地用户信息缓存
+                Message = System.Text.Encoding.UTF8.GetBytes(data); //将字符串写入本地用户信息缓存
 
                 //向服务器发送信息
                 clientSocket.Send(Message, Message.Length, SocketFlags.None);//向服务器发送缓存信息
