@@ -125,7 +125,7 @@ namespace EditLorlarix.UI
             comboBox57.Visible = false;
         }
 
-        private MeterPbject read_Meter_ButtonInfo(Button button)
+        private MeterObject read_Meter_ButtonInfo(Button button)
         {
             try
             {
@@ -133,30 +133,30 @@ namespace EditLorlarix.UI
 
                 CurrentButton = button;
 
-                MeterPbject _MeterPbject = new MeterPbject();
+                MeterObject _MeterObject = new MeterObject();
 
                 string str = string.Format("select * from emName{0} where id={1} order by id asc", ch_id, (int)CurrentButton.Tag);
 
                 object[][] obj = clsDataConnect.getData(str);
 
-                _MeterPbject.Name = obj[0][1].ToString();
-                _MeterPbject.SubnetID = (int)obj[0][2];
-                _MeterPbject.DeviceID = (int)obj[0][3];
-                _MeterPbject.Type = (int)obj[0][4];
-                _MeterPbject.Phase = (int)obj[0][5];
+                _MeterObject.Name = obj[0][1].ToString();
+                _MeterObject.SubnetID = (int)obj[0][2];
+                _MeterObject.DeviceID = (int)obj[0][3];
+                _MeterObject.Type = (int)obj[0][4];
+                _MeterObject.Phase = (int)obj[0][5];
 
-                return _MeterPbject;
+                return _MeterObject;
             }
             catch { return null; }
         }
 
-        private void ShowMeterInfo(MeterPbject _MeterPbject)
+        private void ShowMeterInfo(MeterObject _MeterObject)
         {
-            textBox23.Text = _MeterPbject.Name;
-            numericUpDown34.Value = _MeterPbject.SubnetID;
-            numericUpDown20.Value = _MeterPbject.DeviceID;
+            textBox23.Text = _MeterObject.Name;
+            numericUpDown34.Value = _MeterObject.SubnetID;
+            numericUpDown20.Value = _MeterObject.DeviceID;
 
-            if (_MeterPbject.Type == 0)
+            if (_MeterObject.Type == 0)
             {
                 comboBox29.Text = comboBox29.Items[0].ToString();
                 comboBox57.Visible = false;
@@ -166,7 +166,7 @@ namespace EditLorlarix.UI
             {
                 comboBox29.Text = comboBox29.Items[1].ToString();
                 comboBox57.Visible = true;
-                comboBox57.Text = _MeterPbject.Phase.ToString();
+                comboBox57.Text = _MeterObject.Phase.ToString();
             }
         }
 
@@ -175,17 +175,17 @@ namespace EditLorlarix.UI
             return value == null ? value : value.Replace("'", "''");
         }
 
-        private static bool AddData(MeterPbject _MeterPbject)
+        private static bool AddData(MeterObject _MeterObject)
         {
             string str = "insert into emName{0}(emName,snet,sdevid,emtype,Phase) values('{1}',{2},{3},{4},{5})";
-            str = string.Format(str, ch_id, EscapeSql(_MeterPbject.Name), _MeterPbject.SubnetID, _MeterPbject.DeviceID, _MeterPbject.Type, _MeterPbject.Phase);
+            str = string.Format(str, ch_id, EscapeSql(_MeterObject.Name), _MeterObject.SubnetID, _MeterObject.DeviceID, _MeterObject.Type, _MeterObject.Phase);
             return clsDataConnect.ExceSql(str);
         }
         
-        private static bool SaveData(MeterPbject _MeterPbject)
+        private static bool SaveData(MeterObject _MeterObject)
         {
             string str = "update emName{0} set snet={1},sdevid={2},emtype={3},Phase={4},emName='{5}' where ID={6}";
-            str = string.Format(str, ch_id, _MeterPbject.SubnetID, _MeterPbject.DeviceID, _MeterPbject.Type, _MeterPbject.Phase, EscapeSql(_MeterPbject.Name),(int)CurrentButton.Tag);
+            str = string.Format(str, ch_id, _MeterObject.SubnetID, _MeterObject.DeviceID, _MeterObject.Type, _MeterObject.Phase, EscapeSql(_MeterObject.Name),(int)CurrentButton.Tag);
             return clsDataConnect.ExceSql(str);
         }
 
@@ -205,53 +205,53 @@ namespace EditLorlarix.UI
         private void button143_Click(object sender, EventArgs e)
         {
             this.ResetInfo();
-            MeterPbject _MeterPbject = this.read_Meter_ButtonInfo(sender as Button);
-            if (_MeterPbject == null) return;
-            this.ShowMeterInfo(_MeterPbject);
+            MeterObject _MeterObject = this.read_Meter_ButtonInfo(sender as Button);
+            if (_MeterObject == null) return;
+            this.ShowMeterInfo(_MeterObject);
         }
 
         private void button142_Click(object sender, EventArgs e)
         {
             this.ResetInfo();
-            MeterPbject _MeterPbject = this.read_Meter_ButtonInfo(sender as Button);
-            if (_MeterPbject == null) return;
-            this.ShowMeterInfo(_MeterPbject);
+            MeterObject _MeterObject = this.read_Meter_ButtonInfo(sender as Button);
+            if (_MeterObject == null) return;
+            this.ShowMeterInfo(_MeterObject);
         }
 
         private void button141_Click(object sender, EventArgs e)
         {
             this.ResetInfo();
-            MeterPbject _MeterPbject = this.read_Meter_ButtonInfo(sender as Button);
-            if (_MeterPbject == null) return;
-            this.ShowMeterInfo(_MeterPbject);
+            MeterObject _MeterObject = this.read_Meter_ButtonInfo(sender as Button);
+            if (_MeterObject == null) return;
+            this.ShowMeterInfo(_MeterObject);
         }
 
         private void button140_Click(object sender, EventArgs e)
         {
             this.ResetInfo();
-            MeterPbject _MeterPbject = this.read_Meter_ButtonInfo(sender as Button);
-            if (_MeterPbject == null) return;
-            this.ShowMeterInfo(_MeterPbject);
+            MeterObject _MeterObject = this.read_Meter_ButtonInfo(sender as Button);
+            if (_MeterObject == null) return;
+            this.ShowMeterInfo(_MeterObject);
         }
 
         private void button145_Click(object sender, EventArgs e)
         {
-            if (textBox23.Text.ToString().Trim() == "") return;
+            if (textBox23.Text.Trim() == "") return;
 
-            MeterPbject _MeterPbject = new MeterPbject();
-            _MeterPbject.Name = textBox23.Text.ToString().Trim();
-            _MeterPbject.SubnetID = (int)numericUpDown34.Value;
-            _MeterPbject.DeviceID = (int)numericUpDown20.Value;
-            _MeterPbject.Type = comboBox29.SelectedIndex;
-            _MeterPbject.Phase = int.Parse(comboBox57.Text);
+            MeterObject _MeterObject = new MeterObject();
+            _MeterObject.Name = textBox23.Text.Trim();
+            _MeterObject.SubnetID = (int)numericUpDown34.Value;
+            _MeterObject.DeviceID = (int)numericUpDown20.Value;
+            _MeterObject.Type = comboBox29.SelectedIndex;
+            _MeterObject.Phase = int.Parse(comboBox57.Text);
 
             if ((CurrentButton == null) || ((int)CurrentButton.Tag == -1))
             {
-                AddData(_MeterPbject);
+                AddData(_MeterObject);
             }
             else
             {
-                SaveData(_MeterPbject);
+                SaveData(_MeterObject);
             }
             this.ResetInfo();
             this.init();
@@ -291,7 +291,7 @@ namespace EditLorlarix.UI
 
         #endregion
 
-        private class MeterPbject
+        private class MeterObject
         {
             public string Name;
             public int SubnetID;

@@ -216,7 +216,7 @@ namespace EditLorlarix.UI
                 _HotDataObject.LoopID = (int)dataObjects[0][4];//LoopID
                 // 0 means panel and any other value means module, matching ShowHotInfo and the
                 // Save handler.
-                _HotDataObject.IsPanel = (int)dataObjects[0][5];//IsPanel
+                _HotDataObject.IsModule = (int)dataObjects[0][5];//IsModule
 
                 return _HotDataObject;
             }
@@ -238,7 +238,7 @@ namespace EditLorlarix.UI
             this.numericUpDown90.Value = _HotDataObject.SubNetID; //SubNetID           
             this.numericUpDown89.Value = _HotDataObject.DeviceID; //DeviceID
             this.numericUpDown102.Value = _HotDataObject.LoopID;//LoopID
-            if (_HotDataObject.IsPanel == 0)// IsPanel
+            if (_HotDataObject.IsModule == 0)// IsModule
             {
                 this.radioButton71.Checked = true;//panel
                 this.radioButton79.Checked = false;
@@ -269,7 +269,7 @@ namespace EditLorlarix.UI
                                      _HotDataObject.SubNetID,
                                      _HotDataObject.DeviceID,
                                      _HotDataObject.LoopID,
-                                     _HotDataObject.IsPanel);
+                                     _HotDataObject.IsModule);
 
             return clsDataConnect.ExceSql(sqlStr);
         }
@@ -290,7 +290,7 @@ namespace EditLorlarix.UI
                                 _HotDataObject.SubNetID,
                                 _HotDataObject.DeviceID,
                                 _HotDataObject.LoopID,
-                                _HotDataObject.IsPanel,
+                                _HotDataObject.IsModule,
                                 (_HotDataObject.Name ?? "").Replace("'", "''"),
                                 (int)CurrentButton.Tag);
 
@@ -480,24 +480,23 @@ namespace EditLorlarix.UI
         private void button218_Click(object sender, EventArgs e)
         {
             // A name that is blank after trimming saves nothing and keeps the current selection.
-            if (this.textBox45.Text.ToString().Trim() == "") return;
+            if (this.textBox45.Text.Trim() == "") return;
             HotDataObject _HotDataObject = new HotDataObject();
-            _HotDataObject.Name = this.textBox45.Text.ToString().Trim();//Name
+            _HotDataObject.Name = this.textBox45.Text.Trim();//Name
             _HotDataObject.SubNetID = (int)this.numericUpDown90.Value;//SubNetID
             _HotDataObject.DeviceID = (int)this.numericUpDown89.Value;//DeviceID
             _HotDataObject.LoopID = (int)this.numericUpDown102.Value;//LoopID
             // The panel choice is stored as 0 and the module choice as 1.
-            _HotDataObject.IsPanel = (this.radioButton71.Checked ? 0 : 1);// IsPanel
-            bool flag;
+            _HotDataObject.IsModule = (this.radioButton71.Checked ? 0 : 1);// IsModule
             // Either no selection or an empty slot adds a new row, and any other selection
             // overwrites that row.
             if ((CurrentButton == null) || ((int)CurrentButton.Tag == -1))//当前选中按钮
             {//添加
-                flag = Hot.AddData(_HotDataObject);
+                Hot.AddData(_HotDataObject);
             }
             else
             {//更新当前选中按钮
-                flag = Hot.SaveData(_HotDataObject);
+                Hot.SaveData(_HotDataObject);
             }
 
             // Reloading after every save redraws all nine buttons from the table and drops the
@@ -868,7 +867,7 @@ namespace EditLorlarix.UI
             public int SubNetID;
             public int DeviceID;
             public int LoopID;
-            public int IsPanel;
+            public int IsModule;
         }
         #endregion
     }
