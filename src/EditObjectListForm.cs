@@ -275,9 +275,9 @@ namespace EditLorlarix
                     int yuanlaicount = this.dataGridView18.Rows.Count;
                     this.dataGridView18.Rows.Add(count);
                     int jishu2 = -1;
-                    foreach (object dd in copyCutPaste.aim_object_list)
+                    foreach (object tmpObject in copyCutPaste.aim_object_list)
                     {
-                        CopyObjectData PartObj = (CopyObjectData)dd;
+                        CopyObjectData PartObj = (CopyObjectData)tmpObject;
                         jishu2++;
                         dataGridView18.Rows[jishu2 + yuanlaicount].Cells[2].Value = PartObj.Copy_subnet_value;
                         dataGridView18.Rows[jishu2 + yuanlaicount].Cells[3].Value = PartObj.Copy_deviceid_value;
@@ -296,10 +296,10 @@ namespace EditLorlarix
                         }
                     }
                     // 序号
-                    int no2 = 1;
+                    int no = 1;
                     for (int i = 0; i < this.dataGridView18.Rows.Count; i++)
                     {
-                        dataGridView18.Rows[i].Cells[1].Value = no2++;
+                        dataGridView18.Rows[i].Cells[1].Value = no++;
                     }
                 }
             }
@@ -810,11 +810,11 @@ namespace EditLorlarix
                     // example, a start of 1 over four rows gives 1, 2, 3, 4.
                     if (dataGridView18.SelectedRows.Count == 1)
                     {
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (DataGridViewRow dgr in dataGridView18.Rows)
                         {
-                            wx++;
-                            dgr.Cells[2].Value = this.numericUpDown14.Value + wx;
+                            linenum++;
+                            dgr.Cells[2].Value = this.numericUpDown14.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dgr.Cells[2].Value.ToString()) > 255)
                             {
@@ -839,11 +839,11 @@ namespace EditLorlarix
                             arrRowIndex.Add(dgr.Index);
                         }
                         arrRowIndex.Sort();
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (int rowIndex2 in arrRowIndex)
                         {
-                            wx++;
-                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[2].Value = this.numericUpDown14.Value + wx;
+                            linenum++;
+                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[2].Value = this.numericUpDown14.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dataGridView18[colIndex, rowIndex2].OwningRow.Cells[2].Value.ToString()) > 255)
                             {
@@ -944,11 +944,11 @@ namespace EditLorlarix
                     // grid order, with results capped at 255.
                     if (dataGridView18.SelectedRows.Count == 1)
                     {
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (DataGridViewRow dgr in dataGridView18.Rows)
                         {
-                            wx++;
-                            dgr.Cells[3].Value = this.numericUpDown13.Value + wx;
+                            linenum++;
+                            dgr.Cells[3].Value = this.numericUpDown13.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dgr.Cells[3].Value.ToString()) > 255)
                             {
@@ -971,11 +971,11 @@ namespace EditLorlarix
                             arrRowIndex.Add(dgr.Index);
                         }
                         arrRowIndex.Sort();
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (int rowIndex2 in arrRowIndex)
                         {
-                            wx++;
-                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[3].Value = this.numericUpDown13.Value + wx;
+                            linenum++;
+                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[3].Value = this.numericUpDown13.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dataGridView18[colIndex, rowIndex2].OwningRow.Cells[3].Value.ToString()) > 255)
                             {
@@ -1384,11 +1384,11 @@ namespace EditLorlarix
                     // its position, with results capped at 255.
                     if (dataGridView18.SelectedRows.Count == 1)
                     {
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (DataGridViewRow dgr in dataGridView18.Rows)
                         {
-                            wx++;
-                            dgr.Cells[5].Value = this.numericUpDown9.Value + wx;
+                            linenum++;
+                            dgr.Cells[5].Value = this.numericUpDown9.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dgr.Cells[5].Value.ToString()) > 255)
                             {
@@ -1411,11 +1411,11 @@ namespace EditLorlarix
                             arrRowIndex.Add(dgr.Index);
                         }
                         arrRowIndex.Sort();
-                        int wx = -1;// 累加辅助
+                        int linenum = -1;// 累加辅助
                         foreach (int rowIndex2 in arrRowIndex)
                         {
-                            wx++;
-                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[5].Value = this.numericUpDown9.Value + wx;
+                            linenum++;
+                            dataGridView18[colIndex, rowIndex2].OwningRow.Cells[5].Value = this.numericUpDown9.Value + linenum;
                             // 判断值是否越界
                             if (int.Parse(dataGridView18[colIndex, rowIndex2].OwningRow.Cells[5].Value.ToString()) > 255)
                             {
@@ -1535,11 +1535,11 @@ namespace EditLorlarix
                     {
                         if (canSynchronousModify(18, false) && copyCutPaste.synchronous_string_or_number == "number")
                         {
-                            int wx = -1;// 累加辅助
+                            int linenum = -1;// 累加辅助
                             foreach (DataGridViewRow dgr in dataGridView18.Rows)
                             {
-                                wx++;
-                                dgr.Cells[6].Value = this.numericUpDown8.Value + wx;
+                                linenum++;
+                                dgr.Cells[6].Value = this.numericUpDown8.Value + linenum;
                                 // 判断值是否越界
                                 if (int.Parse(dgr.Cells[6].Value.ToString()) > 255)
                                 {
@@ -1565,11 +1565,11 @@ namespace EditLorlarix
                                 arrRowIndex.Add(dgr.Index);
                             }
                             arrRowIndex.Sort();
-                            int wx = -1;// 累加辅助
+                            int linenum = -1;// 累加辅助
                             foreach (int rowIndex2 in arrRowIndex)
                             {
-                                wx++;
-                                dataGridView18[colIndex, rowIndex2].OwningRow.Cells[6].Value = this.numericUpDown8.Value + wx;
+                                linenum++;
+                                dataGridView18[colIndex, rowIndex2].OwningRow.Cells[6].Value = this.numericUpDown8.Value + linenum;
                                 // 判断值是否越界
                                 if (int.Parse(dataGridView18[colIndex, rowIndex2].OwningRow.Cells[6].Value.ToString()) > 255)
                                 {

@@ -272,22 +272,22 @@ namespace EditLorlarix
                     copy_value_get = (CopyObjectData)copyCutPaste.aim_object_list[0];
                     if (copy_value_get != null)
                     {
-                        foreach (DataGridViewRow change_value in dataGridView18.SelectedRows)
+                        foreach (DataGridViewRow dgr in dataGridView18.SelectedRows)
                         {
-                            change_value.Cells[2].Value = copy_value_get.Copy_subnet_value;
-                            change_value.Cells[3].Value = copy_value_get.Copy_deviceid_value;
-                            change_value.Cells[4].Value = copy_value_get.Copy_device_type_value;
-                            change_value.Cells[5].Value = copy_value_get.Copy_object1_value;
-                            change_value.Cells[6].Value = copy_value_get.Copy_object2_value;
+                            dgr.Cells[2].Value = copy_value_get.Copy_subnet_value;
+                            dgr.Cells[3].Value = copy_value_get.Copy_deviceid_value;
+                            dgr.Cells[4].Value = copy_value_get.Copy_device_type_value;
+                            dgr.Cells[5].Value = copy_value_get.Copy_object1_value;
+                            dgr.Cells[6].Value = copy_value_get.Copy_object2_value;
                             if (copy_comefrom_datagridview_num == 180)
                             {
-                                change_value.Cells[7].Value = copy_value_get.Copy_object3_value;
-                                change_value.Cells[8].Value = copy_value_get.Copy_remark_value;
+                                dgr.Cells[7].Value = copy_value_get.Copy_object3_value;
+                                dgr.Cells[8].Value = copy_value_get.Copy_remark_value;
                             }
                             else
                             {
-                                change_value.Cells[7].Value = "N/A";
-                                change_value.Cells[8].Value = "";
+                                dgr.Cells[7].Value = "N/A";
+                                dgr.Cells[8].Value = "";
                             }
                         }
                     }
@@ -773,8 +773,7 @@ namespace EditLorlarix
         private void dataGridView18_Scroll(object sender, ScrollEventArgs e)
         {
             setDataGridView18Rowstyle();
-            DataGridView cur_dgr1 = dataGridView18;
-            cur_dgr1.Refresh();
+            dataGridView18.Refresh();
 
         }
 
