@@ -185,8 +185,7 @@ namespace EditLorlarix
             {
                 string subString = nvalue.Substring(jj, 1);
                 // Every character must be a digit 0 to 9. A minus sign would make int.Parse throw.
-                string xxx = getStringWithNumber(int.Parse(subString));
-                fanhuiString = fanhuiString + xxx;
+                fanhuiString = fanhuiString + getStringWithNumber(int.Parse(subString));
             }
             return fanhuiString;
         }
@@ -270,26 +269,26 @@ namespace EditLorlarix
                 clsGloba.isConnectMediaServer = false;
 
                 //发送请求下载多媒体列表
-                string strPicServerIP = textBox2.Text;
+                string mediaServerIP = textBox2.Text;
                 // The requests go out on port 400, and the replies come back to the listener on
                 // port 600 that was started in Load.
-                int localPort = int.Parse("400");
+                int requestPort = 400;
 
-                SendStrMsg(strPicServerIP, localPort, "MovieRequest");
-                SendStrMsg(strPicServerIP, localPort, "MusicRequest");
+                SendStrMsg(mediaServerIP, requestPort, "MovieRequest");
+                SendStrMsg(mediaServerIP, requestPort, "MusicRequest");
                 // The address is stored only after it has passed both the format check and the
                 // ping.
                 setMediaIPAddress(textBox2.Text);
             }
         }
-        private static void SendStrMsg(string strPicServerIP, int sendRequestPort, string requestType)
+        private static void SendStrMsg(string mediaServerIP, int sendRequestPort, string requestType)
         {
             
             string requestString = requestType + ";";
 
             // Throws when the text is not a valid IP address. The caller validates the address
             // first, so this point is only reached with a checked address.
-            IPEndPoint targetIP = new IPEndPoint(IPAddress.Parse(strPicServerIP.ToString()), sendRequestPort);
+            IPEndPoint targetIP = new IPEndPoint(IPAddress.Parse(mediaServerIP), sendRequestPort);
 
             Socket dataSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
