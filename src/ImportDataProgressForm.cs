@@ -26,8 +26,7 @@ namespace EditLorlarix
 
         protected void CloseButtonEnable(bool enableTF)
         {
-            IntPtr WINDOW_HANDLE = Handle;
-            IntPtr hMenu = GetSystemMenu(WINDOW_HANDLE, enableTF);
+            IntPtr hMenu = GetSystemMenu(Handle, enableTF);
             int count = GetMenuItemCount(hMenu);
             // Takes out the last two system menu entries by position (0x400 means by position),
             // counting from the item count read just above.

@@ -71,10 +71,10 @@ namespace EditLorlarix
 
                 dataGridView26.ColumnCount = 2;
                 dataGridView26.RowCount = 1;
-                int index = 1;
+                int rowCount = 1;
                 // Only the one new database is listed: column 0 holds the full path, and column 1
                 // holds the name without its extension.
-                for (int i = 0; i < index; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     dataGridView26[0,i].Value = importDataFilePath;
                     dataGridView26[1, i].Value = System.IO.Path.GetFileNameWithoutExtension(importDataFilePath);
@@ -235,39 +235,39 @@ namespace EditLorlarix
             if (dataGridView26.SelectedRows.Count == 1)
             {
                 if (dataGridView26.CurrentRow.Cells[1].Value == null) return;
-                string sheetName = dataGridView26.CurrentRow.Cells[1].Value.ToString();
+                string projectName = dataGridView26.CurrentRow.Cells[1].Value.ToString();
 
                 // The removed characters are those Windows rejects in file names, plus ';'. For
                 // example "a:b?c" becomes "abc". An empty name is treated like one made only of
                 // removed characters.
-                if (sheetName == "" || sheetName.Contains("/") == true || sheetName.Contains(@"\") == true || sheetName.Contains("<") == true || sheetName.Contains(">") == true || sheetName.Contains("*") == true || sheetName.Contains("|") == true || sheetName.Contains("?") == true || sheetName.Contains(":") == true || sheetName.Contains("\"") == true || sheetName.Contains(";") == true)//name error
+                if (projectName == "" || projectName.Contains("/") == true || projectName.Contains(@"\") == true || projectName.Contains("<") == true || projectName.Contains(">") == true || projectName.Contains("*") == true || projectName.Contains("|") == true || projectName.Contains("?") == true || projectName.Contains(":") == true || projectName.Contains("\"") == true || projectName.Contains(";") == true)//name error
                 {
-                    sheetName = sheetName.Replace("/", "");
-                    sheetName = sheetName.Replace(@"\", "");
-                    sheetName = sheetName.Replace("<", "");
-                    sheetName = sheetName.Replace(">", "");
-                    sheetName = sheetName.Replace("*", "");
-                    sheetName = sheetName.Replace("|", "");
-                    sheetName = sheetName.Replace("?", "");
-                    sheetName = sheetName.Replace(":", "");
-                    sheetName = sheetName.Replace("\"", "");
-                    sheetName = sheetName.Replace(";", "");
+                    projectName = projectName.Replace("/", "");
+                    projectName = projectName.Replace(@"\", "");
+                    projectName = projectName.Replace("<", "");
+                    projectName = projectName.Replace(">", "");
+                    projectName = projectName.Replace("*", "");
+                    projectName = projectName.Replace("|", "");
+                    projectName = projectName.Replace("?", "");
+                    projectName = projectName.Replace(":", "");
+                    projectName = projectName.Replace("\"", "");
+                    projectName = projectName.Replace(";", "");
                     // A name made only of removed characters falls back to the current file name,
                     // which leaves the rename target equal to the present path.
-                    if (sheetName == "")
+                    if (projectName == "")
                     {
                         dataGridView26.CurrentRow.Cells[1].Value = System.IO.Path.GetFileNameWithoutExtension(dataGridView26.CurrentRow.Cells[0].Value.ToString());
-                        sheetName = dataGridView26.CurrentRow.Cells[1].Value.ToString();
-                        aimRenameFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(dataGridView26.CurrentRow.Cells[0].Value.ToString()), sheetName + ".mdb");
+                        projectName = dataGridView26.CurrentRow.Cells[1].Value.ToString();
+                        aimRenameFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(dataGridView26.CurrentRow.Cells[0].Value.ToString()), projectName + ".mdb");
                     }
                     else
                     {
-                        dataGridView26.CurrentRow.Cells[1].Value = sheetName;
+                        dataGridView26.CurrentRow.Cells[1].Value = projectName;
                     }
                 }
                 // Recomputed for every validated name-column edit, keeping the current folder and
                 // forcing the ".mdb" extension.
-                aimRenameFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(dataGridView26.CurrentRow.Cells[0].Value.ToString()), sheetName + ".mdb");
+                aimRenameFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(dataGridView26.CurrentRow.Cells[0].Value.ToString()), projectName + ".mdb");
             }
         }
 
