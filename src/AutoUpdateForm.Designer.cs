@@ -316,8 +316,7 @@ namespace EditLorlarix
 
         protected void CloseButtonEnable(bool enableTF)
         {
-            IntPtr hwnd = this.Handle;
-            IntPtr sysmenu = GetSystemMenu(hwnd, enableTF);
+            IntPtr sysmenu = GetSystemMenu(this.Handle, enableTF);
             int cnt = GetMenuItemCount(sysmenu);
             RemoveMenu(sysmenu, cnt - 1, 0x400);
             RemoveMenu(sysmenu, cnt - 2, 0x400);
